@@ -1,0 +1,54 @@
+/*
+ * Holds the user's points for this month, last month and this year as text, and writes them into a
+ * packet under three keys.
+ */
+using Bravilin.Net;
+using Bravilin.Net.XmlPacket;
+
+namespace Bravilin.iApp.welmedor.StatusTrack
+{
+    public partial class UserIntegral: UserDataBase
+    {
+        /// <summary>
+        /// Starts at "100", while the other two start empty.
+        /// </summary>
+        private string _currentIntegral = "100";
+        private string _lastMonthIntegral = "";
+        private string _thisYearIntegral = "";
+
+        public UserIntegral()
+	    {
+	    }
+
+        public string CurrentIntegral
+        {
+            set { _currentIntegral = value; }
+        }
+
+
+        public string LastMonthIntegral
+        {
+            set { _lastMonthIntegral = value; }
+        }
+
+        public string ThisYearIntegral
+        {
+            set { _thisYearIntegral = value; }
+        }
+
+        public override void WriteToXmlPacket(XmlPacket packet)
+        {
+            packet.SetValue("CURRENT_INTEGRAL", _currentIntegral);
+            packet.SetValue("LAST_MONTH_INTEGRAL", _lastMonthIntegral);
+            packet.SetValue("THIS_YEAR_INTEGRAL", _thisYearIntegral);
+        }
+
+        /// <summary>
+        /// Empty, so UserStatus.Clean and ReleaseMemory leave all three point values in place.
+        /// </summary>
+        public override void Clean()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,32 @@
+/*
+ * Wraps the user's mobile service list as one UserDataBase part of UserStatus; Clean is empty, so
+ * UserStatus.Clean and ReleaseMemory leave the list in place.
+ */
+using Bravilin.Net;
+using Bravilin.Net.XmlPacket;
+
+
+namespace Bravilin.iApp.welmedor.StatusTrack
+{
+    public partial class UserMobileBusinessInfo : UserDataBase
+    {
+        UserBusinessMobile _userBusinessMobileList = new UserBusinessMobile();
+
+        public UserMobileBusinessInfo()
+        {
+        }
+
+        public UserBusinessMobile UserBusinessMobileList
+        {
+            set { _userBusinessMobileList = value; }
+        }
+
+        public override void WriteToXmlPacket(XmlPacket packet)
+        {
+        }
+
+        public override void Clean()
+        {
+        }
+    }
+}

@@ -1,0 +1,113 @@
+/*
+ * Holds the user's package usage in three groups, voice, SMS and GPRS, each with a type, a total
+ * and the amount left. Voice and SMS counts are integers and the GPRS amounts are doubles.
+ * WriteToXmlPacket writes all nine values as text; the brand is kept in the object but not
+ * written.
+ */
+using Bravilin.Net;
+using Bravilin.Net.XmlPacket;
+using Bravilin.iApp.welmedor.MobileBusiness.Accept;
+
+namespace Bravilin.iApp.welmedor.StatusTrack
+{
+    public partial class UserPackageInfo : UserDataBase
+    {
+        AcceptBusinessBrand _brand = AcceptBusinessBrand.ANP;
+
+        string _voicePackageType = "";
+        int _voicePackageTotal = 0;
+        int _voicePackageLeft = 0;
+
+        string _smsPackageType = "";
+        int _smsPackageTotal = 0;
+        int _smsPackageLeft = 0;
+
+        string _gprsPackageType = "";
+        /// <summary>
+        /// Doubles, so fractional amounts survive here, unlike the integer voice and SMS counts.
+        /// </summary>
+        double _gprsPackageTotal = 0;
+        double _gprsPackageLeft = 0;
+
+        public UserPackageInfo()
+	    {
+        }
+
+        public AcceptBusinessBrand Brand
+        {
+            set { _brand = value; }
+        }
+
+        public string VoicePackageType
+        {
+            set { _voicePackageType = value; }
+        }
+
+        public int VoicePackageTotal
+        {
+            set { _voicePackageTotal = value; }
+        }
+
+        public int VoicePackageLeft
+        {
+            set { _voicePackageLeft = value; }
+        }
+
+        public string SmsPackageType
+        {
+            set { _smsPackageType = value; }
+        }
+
+        public int SmsPackageTotal
+        {
+            set { _smsPackageTotal = value; }
+        }
+
+        public int SmsPackageLeft
+        {
+            set { _smsPackageLeft = value; }
+        }
+
+        public string GprsPackageType
+        {
+            set { _gprsPackageType = value; }
+        }
+
+        public double GprsPackageTotal
+        {
+            set { _gprsPackageTotal = value; }
+        }
+
+        public double GprsPackageLeft
+        {
+            set { _gprsPackageLeft = value; }
+        }
+
+        /// <summary>
+        /// Numbers are written with ToString, which follows the current culture: 12.5 becomes
+        /// "12.5" or "12,5" depending on the device's number format, so whoever parses the text
+        /// must use the same culture.
+        /// </summary>
+        public override void WriteToXmlPacket(XmlPacket packet)
+        {
+            packet.SetValue("VOICE_TYPE", _voicePackageType);
+            packet.SetValue("VOICE_TOTAL", this._voicePackageTotal.ToString());
+            packet.SetValue("VOICE_LEFT", this._voicePackageLeft.ToString());
+
+            packet.SetValue("SMS_TYPE", _smsPackageType);
+            packet.SetValue("SMS_TOTAL", this._smsPackageTotal.ToString());
+            packet.SetValue("SMS_LEFT", this._smsPackageLeft.ToString());
+
+            packet.SetValue("GPRS_TYPE", _gprsPackageType);
+            packet.SetValue("GPRS_TOTAL", this._gprsPackageTotal.ToString());
+            packet.SetValue("GPRS_LEFT", this._gprsPackageLeft.ToString());
+        }
+
+        /// <summary>
+        /// Empty, so UserStatus.Clean and ReleaseMemory leave the package figures unchanged.
+        /// </summary>
+        public override void Clean()
+        {
+        }
+    }
+}

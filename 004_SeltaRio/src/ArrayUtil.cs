@@ -1,0 +1,8 @@
+namespace SeltaRio
+{
+  /// 常用数组操作方法
+  public class ArrayUtil
+  {
+  }
+
+}

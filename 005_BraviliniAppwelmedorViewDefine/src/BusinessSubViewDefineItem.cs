@@ -1,0 +1,69 @@
+/*
+ * Holds the settings for one sub-menu entry: title, description, icon name, target screen name,
+ * definition file, parameter strings, a nested sub-menu list and a data packet. Every property is
+ * write-only, so the stored values can only be read inside this class.
+ * BusinessSubViewDefineList.LoadFromFile fills everything except the nested list and the packet.
+ */
+using Bravilin.Net.XmlPacket;
+
+namespace Bravilin.iApp.welmedor.ViewDefine
+{
+	/// <summary>
+	/// Summary description for BusinessSubViewDefineItem.
+	/// </summary>
+	public class BusinessSubViewDefineItem
+	{
+		private string _title;
+		private string _desc;
+		private string _iconName;
+
+		private string _viewName;
+		private string _viewDefineFile;
+		/// <summary>
+		/// Holds one string per ViewParam element, in document order. The array is empty, not null,
+		/// when the loader finds no ViewParam elements.
+		/// </summary>
+		private string[] _viewParam;
+
+		private BusinessSubViewDefineList _subViewDefineList;
+		private XmlPacket _subViewDataPacket;//从iPhone端传来的数据包
+
+		public BusinessSubViewDefineItem()
+		{
+		
+		}
+
+		public string Title
+		{
+			set{this._title = value;}
+		}
+		public string Desc
+		{
+			set{this._desc = value;}
+		}
+		public string IconName
+		{
+			set{this._iconName = value;}
+		}
+		public string ViewName
+		{
+			set{this._viewName = value;}
+		}
+		public string ViewDefineFile
+		{
+			set{this._viewDefineFile = value;}
+		}
+		public string[] ViewParam
+		{
+			set{this._viewParam = value;}
+		}
+		public BusinessSubViewDefineList SubViewDefineList
+		{
+			set{this._subViewDefineList = value;}	
+		}
+		public XmlPacket SubViewDataPacket
+		{
+			set{this._subViewDataPacket = value;}
+		}
+	}
+}

@@ -1,0 +1,57 @@
+/*
+ * Holds one top-level business entry: its code, name, target screen name, definition file,
+ * parameter strings and a sub-menu list. All properties are write-only.
+ * BusinessViewDefineList.LoadFromFile fills every property except SubViewDefineList, which stays
+ * null.
+ */
+namespace Bravilin.iApp.welmedor.ViewDefine
+{
+	/// <summary>
+	/// Summary description for BusinessViewDefine.
+	/// </summary>
+	public class BusinessViewDefineItem
+	{
+		private string _businessCode;
+		private string _businessName;
+		private string _viewName;
+		private string _viewDefineFile;
+		/// <summary>
+		/// Holds one string per ViewParam element, in document order, and is empty when there are
+		/// none.
+		/// </summary>
+		private string[] _viewParam;
+
+		private BusinessSubViewDefineList _subViewDefineList;
+
+		public BusinessViewDefineItem()
+		{
+		}
+
+
+		public string BusinessCode
+		{
+			set{this._businessCode = value;}
+		}
+		public string BusinessName
+		{
+			set{this._businessName = value;}
+		}
+		public string ViewName
+		{
+			set{this._viewName = value;}
+		}	
+		public string ViewDefineFile
+		{
+			set{this._viewDefineFile = value;}
+		}
+		public string[] ViewParam
+		{
+			set{this._viewParam = value;}
+		}
+		public BusinessSubViewDefineList SubViewDefineList
+		{
+			set{this._subViewDefineList = value;}	
+		}
+		
+	}
+}

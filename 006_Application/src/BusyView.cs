@@ -1,0 +1,61 @@
+/*
+ * Declares a UIView subclass registered as "BusyView", which holds an activity indicator and a
+ * message label as outlets. Its public methods start, stop, show with a message string, and hide.
+ */
+using MonoTouch.UIKit;
+using MonoTouch.Foundation;
+
+namespace Application
+{
+	/// <summary>
+	/// Register works for views as well as controllers, so the interface file can create this view
+	/// by name.
+	/// </summary>
+	[Register("BusyView")]
+    public class BusyView : UIView
+    {
+		#region Outlet
+		/// <summary>
+		/// The spinner outlet; the cast requires a UIActivityIndicatorView in the native field.
+		/// </summary>
+		[Connect("activityIndicator")]
+		private UIActivityIndicatorView activityIndicator {
+			get {
+				return ((UIActivityIndicatorView)(this.GetNativeField("activityIndicator")));
+			}
+			set {
+				this.SetNativeField("activityIndicator", value);
+			}
+		}
+		/// <summary>
+		/// The message label, bound by the name "lblMsg".
+		/// </summary>
+		[Connect("lblMsg")]
+		private UILabel lblMsg {
+			get {
+				return ((UILabel)(this.GetNativeField("lblMsg")));
+			}
+			set {
+				this.SetNativeField("lblMsg", value);
+			}
+		}
+		#endregion
+		#region Method
+		public void Start()
+		{
+		}
+		public void Stop()
+		{
+		}
+		public void Show(string message)
+		{
+		}
+		public void Hide()
+		{
+		}
+		private void UpdateLayout()
+		{
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,60 @@
+/*
+ * Common base for every request type. It keeps a command identifier and a device identifier that
+ * callers set through write-only properties. Both packet synchronization hooks are overridden here
+ * with empty bodies.
+ */
+namespace  Bravilin.App.HTCC.Message
+{
+	using Bravilin.Net.XmlPacket;
+
+	/// <summary>
+	///		HTMRequestBase 的摘要说明。
+	/// </summary>
+	public class HTMRequestBase : HTMMessageBase
+	{
+
+		#region 成员变量
+		/// <summary>
+		/// Private and written only by the CommandID setter, so derived requests cannot read it.
+		/// </summary>
+		private string _commandID;
+		private string _deviceID;
+		#endregion
+
+		#region Properties
+
+		/// <summary>
+		/// 请求的命令标识
+		/// </summary>
+		public string CommandID
+		{
+			set
+			{
+				_commandID = value;
+			}
+		}
+
+		/// <summary>
+		/// 设备身份标识
+		/// </summary>
+		public string DeviceID
+		{
+			set
+			{
+				_deviceID = value;
+			}
+		}
+		#endregion
+
+		#region Methods
+
+		protected override void SynchronizeFromProperties()
+		{
+		}
+
+		protected override void SynchronizeToProperties()
+		{
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,72 @@
+/*
+ * Common base for every response type. It holds the command identifier, an HTMErrorCode and an
+ * error description, all set through write-only properties. Both packet synchronization hooks are
+ * overridden with empty bodies.
+ */
+namespace  Bravilin.App.HTCC.Message
+{
+	using Bravilin.Net.XmlPacket;
+
+	/// <summary>
+	///		HTMResponseBase 的摘要说明。
+	/// </summary>
+	public class HTMResponseBase:HTMMessageBase
+	{
+		#region 成员变量
+		private string _commandID;
+		/// <summary>
+		/// Stays HTMErrorCode.Success (0) until ErrorCode is set, so an unassigned response reads
+		/// as error-free.
+		/// </summary>
+		private HTMErrorCode _errorCode;
+		private string _errorDesc;
+		#endregion
+
+		#region Properties
+
+		/// <summary>
+		/// 请求的命令标识
+		/// </summary>
+		public string CommandID
+		{
+			set
+			{
+				_commandID = value;
+			}
+		}
+
+		/// <summary>
+		/// 错误代码
+		/// </summary>
+		public HTMErrorCode ErrorCode
+		{
+			set
+			{
+				_errorCode = value;
+			}
+		}
+
+		/// <summary>
+		/// 错误描述
+		/// </summary>
+		public string ErrorDesc
+		{
+			set
+			{
+				_errorDesc = value;
+			}
+		}
+		#endregion
+
+		#region Methods
+
+		protected override void SynchronizeFromProperties()
+		{
+		}
+
+		protected override void SynchronizeToProperties()
+		{
+		}
+		#endregion
+	}
+}

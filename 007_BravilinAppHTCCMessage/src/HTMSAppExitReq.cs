@@ -1,0 +1,38 @@
+/*
+ * Request for the exit command. It adds no fields to the command and device identifiers it
+ * inherits, and overrides both hooks with empty bodies.
+ */
+namespace  Bravilin.App.HTCC.Message
+{
+	using Bravilin.Net.XmlPacket;
+	using Bravilin.ITV.Common.Logger;
+
+	/// <summary>
+	///		HTMSAppExitReq 的摘要说明。
+	/// </summary>
+	public class HTMSAppExitReq:HTMRequestBase
+	{
+
+		#region 成员变量
+		#endregion
+
+		#region Constructors
+
+		public HTMSAppExitReq()
+		{
+		}
+
+		#endregion
+
+		#region Methods
+
+		protected override void SynchronizeFromProperties()
+		{
+		}
+
+		protected override void SynchronizeToProperties()
+		{
+		}
+		#endregion
+	}
+}

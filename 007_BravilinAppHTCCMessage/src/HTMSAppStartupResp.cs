@@ -1,0 +1,45 @@
+/*
+ * Startup reply holding an update flag and the current version string.
+ */
+namespace  Bravilin.App.HTCC.Message
+{
+
+	using Bravilin.Net.Xml;
+	using Bravilin.Net.XmlPacket;
+
+	/// <summary>
+	///		HTMSAppStartupResp 的摘要说明。
+	/// </summary>
+	public class HTMSAppStartupResp : HTMResponseBase
+	{
+		/// <summary>
+		/// Stays false until HasUpdate is set. No check ties the flag to CurrentVersion.
+		/// </summary>
+		private bool _hasUpdate;
+		private string _currentVersion;
+
+		// 属性
+		public bool HasUpdate
+		{
+			set 
+			{
+				_hasUpdate = value;
+			}
+		}
+		public string CurrentVersion
+		{
+			set 
+			{
+				_currentVersion = value;
+			}
+		}
+
+		protected override void SynchronizeFromProperties()
+		{
+		}
+
+		protected override void SynchronizeToProperties()
+		{
+		}
+	}
+}

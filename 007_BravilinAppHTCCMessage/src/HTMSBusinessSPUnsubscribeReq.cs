@@ -1,0 +1,63 @@
+/*
+ * Request that cancels a subscription, naming the subscriber number plus a business code, a
+ * business type code and a corporation code. HTMSUserBusinessSPItem carries fields with these same
+ * three code names.
+ */
+namespace Bravilin.App.HTCC.Message
+{
+	using Bravilin.Net.XmlPacket;
+
+	/// <summary>
+	///		HTMSBusinessSPUnsubscribeReq 的摘要说明。
+	/// </summary>
+	public class HTMSBusinessSPUnsubscribeReq : HTMRequestBase
+	{
+		/// <summary>
+		/// Subscriber number, kept as an unchecked string.
+		/// </summary>
+		private string _msisdn;
+		private string _businessCode;
+		private string _businessTypeCode;
+		private string _corporationCode;
+
+		public string Msisdn
+		{
+			set
+			{
+				_msisdn = value;
+			}
+		}
+
+		public string BusinessCode
+		{
+			set
+			{
+				_businessCode = value;
+			}
+		}
+
+		public string BusinessTypeCode
+		{
+			set
+			{
+				_businessTypeCode = value;
+			}
+		}
+
+		public string CorporationCode
+		{
+			set
+			{
+				_corporationCode = value;
+			}
+		}
+
+		protected override void SynchronizeFromProperties()
+		{
+		}
+
+		protected override void SynchronizeToProperties()
+		{
+		}
+	}
+}

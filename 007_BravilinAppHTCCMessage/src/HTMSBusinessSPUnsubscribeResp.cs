@@ -1,0 +1,49 @@
+/*
+ * Reply to an unsubscribe request, holding a boolean outcome and a description. Unlike the
+ * subscribe reply, it uses bool and not HTMBusinessSubsResult.
+ */
+namespace Bravilin.App.HTCC.Message
+{
+	using Bravilin.Net.XmlPacket;
+
+	/// <summary>
+	///		HTMSBusinessSPUnsubscribeResp 的摘要说明。
+	/// </summary>
+	public class HTMSBusinessSPUnsubscribeResp : HTMResponseBase
+	{
+		/// <summary>
+		/// Stays false until ProcessResult is set.
+		/// </summary>
+		private bool _processResult;
+		private string _processErrorDesc;
+
+		public HTMSBusinessSPUnsubscribeResp()
+		{
+		}
+
+		public bool ProcessResult
+		{
+			set
+			{
+				_processResult = value;
+			}
+
+		}
+
+		public string ProcessErrorDesc
+		{
+			set
+			{
+				_processErrorDesc = value;
+			}
+		}
+
+		protected override void SynchronizeFromProperties()
+		{
+		}
+
+		protected override void SynchronizeToProperties()
+		{
+		}
+	}
+}

@@ -1,0 +1,41 @@
+/*
+ * Subscribe request carrying only the subscriber number and a business code, both as unchecked
+ * strings.
+ */
+namespace Bravilin.App.HTCC.Message
+{
+	using Bravilin.Net.XmlPacket;
+
+	/// <summary>
+	///		HTMSBusinessSubscribeReq 的摘要说明。
+	/// </summary>
+	public class HTMSBusinessSubscribeReq : HTMRequestBase
+	{
+		private string _msisdn;
+		private string _businessCode;
+
+		public string Msisdn
+		{
+			set
+			{
+				_msisdn = value;
+			}
+		}
+
+		public string BusinessCode
+		{
+			set
+			{
+				_businessCode = value;
+			}
+		}
+
+		protected override void SynchronizeFromProperties()
+		{
+		}
+
+		protected override void SynchronizeToProperties()
+		{
+		}
+	}
+}

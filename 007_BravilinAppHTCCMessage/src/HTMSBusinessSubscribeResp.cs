@@ -1,0 +1,47 @@
+/*
+ * Subscribe reply. ProcessResult uses HTMBusinessSubsResult, which separates success, already
+ * subscribed and failure, and ProcessErrorDesc holds a text description alongside it.
+ */
+namespace  Bravilin.App.HTCC.Message
+{
+	using Bravilin.Net.Xml;
+	using Bravilin.Net.XmlPacket;
+	using Bravilin.ITV.Common.Logger;
+	
+	/// <summary>
+	///		HTMSBusinessSubscribeResp 的摘要说明。
+	/// </summary>
+	public class HTMSBusinessSubscribeResp : HTMResponseBase
+	{
+		/// <summary>
+		/// Stays HTMBusinessSubsResult.Success (0) until ProcessResult is set.
+		/// </summary>
+		private HTMBusinessSubsResult _processResult;
+		private string _processErrorDesc;
+
+
+		public HTMBusinessSubsResult ProcessResult
+		{
+			set
+			{
+				_processResult = value;
+			}
+		}
+
+		public string ProcessErrorDesc
+		{
+			set
+			{
+				_processErrorDesc = value;
+			}
+		}
+
+		protected override void SynchronizeFromProperties()
+		{
+		}
+
+		protected override void SynchronizeToProperties()
+		{
+		}
+	}
+}

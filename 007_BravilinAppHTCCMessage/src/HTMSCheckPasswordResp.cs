@@ -1,0 +1,65 @@
+/*
+ * Reply to a password check. CheckResult reuses HTMLoginResult, so the same codes that report a
+ * login outcome also report this check, with CheckResultDesc as the text.
+ */
+namespace  Bravilin.App.HTCC.Message
+{
+	using Bravilin.Net.Xml;
+	using Bravilin.Net.XmlPacket;
+	using Bravilin.ITV.Common.Logger;
+
+	/// <summary>
+	///		HTMSCheckPasswordResp 的摘要说明。
+	/// </summary>
+	public class HTMSCheckPasswordResp:HTMResponseBase
+	{
+
+		#region 成员变量
+		/// <summary>
+		/// Stays HTMLoginResult.Success (0) until CheckResult is set, so an unassigned reply reads
+		/// as a passed check.
+		/// </summary>
+		private HTMLoginResult			_checkResult;
+		private string				_checkResultDesc;
+		#endregion
+
+		#region Constructors
+
+		public HTMSCheckPasswordResp()
+		{
+		}
+		#endregion
+
+		#region Properties
+
+
+		public HTMLoginResult CheckResult
+		{
+			set
+			{
+				_checkResult = value;
+			}
+		}
+
+		public string CheckResultDesc
+		{
+			set
+			{
+				_checkResultDesc = value;
+			}
+		}
+		#endregion
+
+		#region Methods
+
+		protected override void SynchronizeFromProperties()
+		{
+		}
+
+		protected override void SynchronizeToProperties()
+		{
+		}
+		#endregion
+
+	}
+}

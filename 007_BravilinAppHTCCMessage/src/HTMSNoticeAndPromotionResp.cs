@@ -1,0 +1,151 @@
+/*
+ * Reply holding two separate lists, notices and promotions, of HTMSNoticeAndPromotionRespItem
+ * entries. Each entry carries an id, title, description, icon and action. Neither list is created
+ * here: NoticeList and PromotionList must each be assigned before its count or add method is
+ * called. The detail requests take an id, which matches the Id field of these items.
+ */
+namespace  Bravilin.App.HTCC.Message
+{
+	using System;
+	using System.Collections;
+	using Bravilin.Net.Xml;
+	using Bravilin.ITV.Common.Logger;
+	using Bravilin.Net.XmlPacket;
+
+	/// <summary>
+	///		HTMSNoticeAndPromotionRespItem 的摘要说明。
+	/// </summary>
+	public class HTMSNoticeAndPromotionRespItem
+	{
+		private string			_id;
+		private string			_title;
+		private string			_desc;
+		private string			_icon;
+		private string			_action;
+
+		#region Properties
+
+		public string Id
+		{
+			set
+			{
+				_id = value;
+			}
+		}
+
+		public string Title
+		{
+			set
+			{
+				_title = value;
+			}
+		}
+
+		public string Desc
+		{
+			set
+			{
+				_desc = value;
+			}
+		}
+
+		public string Icon
+		{
+			set
+			{
+				_icon = value;
+			}
+		}
+
+		public string Action
+		{
+			set
+			{
+				_action = value;
+			}
+		}
+		#endregion
+
+	}
+
+	/// <summary>
+	///		HTMSNoticeAndPromotionResp 的摘要说明。
+	/// </summary>
+	public class HTMSNoticeAndPromotionResp : HTMResponseBase
+	{
+		/// <summary>
+		/// Null until NoticeList is set; NoticeCount and AddNoticeItem throw NullReferenceException
+		/// before that.
+		/// </summary>
+		private ArrayList _noticeList;
+		/// <summary>
+		/// Null until PromotionList is set; the two lists are independent, so setting one does not
+		/// make the other usable.
+		/// </summary>
+		private ArrayList _promotionList;
+
+		#region Properties
+
+		public ArrayList NoticeList
+		{
+			set 
+			{
+				_noticeList = value;
+			}
+		}
+
+		public ArrayList PromotionList
+		{
+			set 
+			{
+				_promotionList = value;
+			}
+		}
+
+		public int NoticeCount
+		{
+			get 
+			{
+				return _noticeList.Count;
+			}
+		}
+
+		public int PromotionCount
+		{
+			get 
+			{
+				return _promotionList.Count;
+			}
+		}
+		#endregion
+
+		/// <summary>
+		/// Appends in call order; nothing prevents adding the same Id twice.
+		/// </summary>
+		public void AddNoticeItem(HTMSNoticeAndPromotionRespItem item)
+		{
+			_noticeList.Add(item);
+		}
+
+		public void AddPromotionItem(HTMSNoticeAndPromotionRespItem item)
+		{
+			_promotionList.Add(item);
+		}
+
+		protected override void SynchronizeFromProperties()
+		{
+		}
+
+		protected override void SynchronizeToProperties()
+		{
+		}
+
+		public void SaveNoticeListToTVMenu(string sTVMenuFileName)
+		{
+		}
+
+		public void SavePromotionListToTVMenu (string sTVMenuFileName)
+		{
+		}
+	}
+}

@@ -1,0 +1,93 @@
+/*
+ * Holds the request and reply for one notice's details. The request carries a notice id, and the
+ * reply carries a title and content.
+ */
+namespace  Bravilin.App.HTCC.Message
+{
+
+
+	using Bravilin.Net.Xml;
+	using Bravilin.ITV.Common.Logger;
+	using Bravilin.Net.XmlPacket;
+	/// <summary>
+	///		HTMSNoticeDetail 的摘要说明。
+	/// </summary>
+	public class HTMSNoticeDetailReq : HTMRequestBase
+	{
+
+		#region 成员变量
+		/// <summary>
+		/// Id of the notice to fetch, as a string, with no check against any list.
+		/// </summary>
+		private string _noticeId;
+		#endregion
+
+		#region Properties
+
+
+		public string NoticeId
+		{
+			set
+			{
+				_noticeId = value;
+			}
+		}
+		#endregion
+
+		#region Methods
+
+		protected override void SynchronizeFromProperties()
+		{
+		}
+
+		protected override void SynchronizeToProperties()
+		{
+		}
+		#endregion
+
+	}
+
+	/// <summary>
+	///		HTMSNoticeDetailResp 的摘要说明。
+	/// </summary>
+	public class HTMSNoticeDetailResp : HTMResponseBase
+	{
+		/// <summary>
+		/// Title and content are plain strings, stored as given.
+		/// </summary>
+		private string _title;
+		private string _content;
+
+		#region Properties
+
+		public string Title
+		{
+			set 
+			{
+				_title = value;
+			}
+			
+		}
+
+		public string Content
+		{
+			set 
+			{
+				_content = value;
+			}
+		}
+		#endregion
+
+		#region Methods
+
+		protected override void SynchronizeFromProperties()
+		{
+		}
+
+		protected override void SynchronizeToProperties()
+		{
+		}
+		#endregion
+
+	}
+}

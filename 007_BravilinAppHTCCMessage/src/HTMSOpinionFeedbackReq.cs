@@ -1,0 +1,41 @@
+/*
+ * Feedback request carrying the feedback text and a contact method, both as unchecked strings.
+ */
+namespace Bravilin.App.HTCC.Message
+{
+	using Bravilin.Net.XmlPacket;
+
+
+	/// <summary>
+	///		HTMSOpinionFeedbackReq 的摘要说明。
+	/// </summary>
+	public class HTMSOpinionFeedbackReq : HTMRequestBase
+	{
+		private string _content;
+		private string _contactMethod;
+
+		public string Content
+		{
+			set
+			{
+				_content = value;
+			}
+		}
+
+		public string ContactMethod
+		{
+			set
+			{
+				_contactMethod = value;
+			}
+		}
+
+		protected override void SynchronizeFromProperties()
+		{
+		}
+
+		protected override void SynchronizeToProperties()
+		{
+		}
+	}
+}

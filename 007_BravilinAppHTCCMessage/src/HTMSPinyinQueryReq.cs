@@ -1,0 +1,32 @@
+/*
+ * Request carrying one Chinese string for the PinYinQuery command.
+ */
+namespace Bravilin.App.HTCC.Message
+{
+	using Bravilin.Net.XmlPacket;
+
+
+	/// <summary>
+	///		HTMSPinyinQueryReq 的摘要说明。
+	/// </summary>
+	public class HTMSPinyinQueryReq : HTMRequestBase
+	{
+		private string _chineseString;
+
+		public string ChineseString
+		{
+			set
+			{
+				_chineseString = value;
+			}
+		}
+
+		protected override void SynchronizeFromProperties()
+		{
+		}
+
+		protected override void SynchronizeToProperties()
+		{
+		}
+	}
+}

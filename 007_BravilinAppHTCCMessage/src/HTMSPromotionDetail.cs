@@ -1,0 +1,92 @@
+/*
+ * Holds the request and reply for one promotion's details. The request carries a promotion id, and
+ * the reply carries a title and content; the pair mirrors the notice detail types.
+ */
+namespace  Bravilin.App.HTCC.Message
+{
+
+	using Bravilin.Net.Xml;
+	using Bravilin.ITV.Common.Logger;
+	using Bravilin.Net.XmlPacket;
+	/// <summary>
+	///		HTMSPromotionDetail 的摘要说明。
+	/// </summary>
+	public class HTMSPromotionDetailReq : HTMRequestBase
+	{
+
+		#region 成员变量
+		/// <summary>
+		/// Id of the promotion to fetch, as an unchecked string.
+		/// </summary>
+		private string _promotionId;
+		#endregion
+
+		#region Properties
+
+
+		public string PromotionId
+		{
+			set
+			{
+				_promotionId = value;
+			}
+		}
+		#endregion
+
+		#region Methods
+
+		protected override void SynchronizeFromProperties()
+		{
+		}
+
+		protected override void SynchronizeToProperties()
+		{
+		}
+		#endregion
+
+	}
+
+	/// <summary>
+	///		HTMSPromotionDetailResp 的摘要说明。
+	/// </summary>
+	public class HTMSPromotionDetailResp : HTMResponseBase
+	{
+		/// <summary>
+		/// Title and content are stored as given, with no length or format rule.
+		/// </summary>
+		private string _title;
+		private string _content;
+
+		#region Properties
+
+		public string Title
+		{
+			set 
+			{
+				_title = value;
+			}
+			
+		}
+
+		public string Content
+		{
+			set 
+			{
+				_content = value;
+			}
+		}
+		#endregion
+
+		#region Methods
+
+		protected override void SynchronizeFromProperties()
+		{
+		}
+
+		protected override void SynchronizeToProperties()
+		{
+		}
+		#endregion
+
+	}
+}

@@ -1,0 +1,58 @@
+/*
+ * Request carrying only a subscriber number, for the SMS password command.
+ */
+namespace Bravilin.App.HTCC.Message
+{
+	using Bravilin.Net.Xml;
+	using Bravilin.Net.XmlPacket;
+	using Bravilin.ITV.Common.Logger;
+
+
+	/// <summary>
+	///		HTMSSendSmsPassReq 的摘要说明。
+	/// </summary>
+	public class HTMSSendSmsPassReq:HTMRequestBase
+	{
+
+		#region 成员变量
+		/// <summary>
+		/// Subscriber number, set through Msisdn and never validated here.
+		/// </summary>
+		private string _msisdn;
+		#endregion
+
+		#region Constructors
+
+		public HTMSSendSmsPassReq()
+		{
+		}
+		#endregion
+
+		#region Properties
+
+
+		/// <summary>
+		/// 用户号码
+		/// </summary>
+		public string Msisdn
+		{
+			set
+			{
+				_msisdn = value;
+			}
+		}
+		#endregion
+
+		#region Methods
+
+		protected override void SynchronizeFromProperties()
+		{
+		}
+
+		protected override void SynchronizeToProperties()
+		{
+		}
+		#endregion
+
+	}
+}

@@ -1,0 +1,64 @@
+/*
+ * Reply to the SMS password request. SendResult reuses HTMLoginResult codes, and SendResultDesc
+ * holds the text.
+ */
+namespace  Bravilin.App.HTCC.Message
+{
+	using Bravilin.Net.Xml;
+	using Bravilin.Net.XmlPacket;
+	using Bravilin.ITV.Common.Logger;
+
+	/// <summary>
+	///		HTMSSendSmsPassResp 的摘要说明。
+	/// </summary>
+	public class HTMSSendSmsPassResp : HTMResponseBase
+	{
+		#region 成员变量
+		/// <summary>
+		/// Stays HTMLoginResult.Success (0) until SendResult is set, so an unassigned reply reads
+		/// as sent.
+		/// </summary>
+		private HTMLoginResult	_sendResult;
+		private string			_sendResultDesc;
+		#endregion
+
+		#region Constructors
+
+		public HTMSSendSmsPassResp()
+		{
+		}
+		#endregion
+
+		#region Properties
+
+
+		public HTMLoginResult SendResult
+		{
+			set
+			{
+				_sendResult = value;
+			}
+		}
+
+		public string SendResultDesc
+		{
+			set
+			{
+				_sendResultDesc = value;
+			}
+		}
+		#endregion
+
+		#region Methods
+
+		protected override void SynchronizeFromProperties()
+		{
+		}
+
+		protected override void SynchronizeToProperties()
+		{
+		}
+		#endregion
+
+	}
+}

@@ -1,0 +1,40 @@
+/*
+ * Queue-status request naming the subscriber number and the service hall ID, both plain strings.
+ */
+namespace  Bravilin.App.HTCC.Message
+{
+	using Bravilin.Net.XmlPacket;
+
+	/// <summary>
+	///		HTMSServiceHallQueueInfoReq 的摘要说明。
+	/// </summary>
+	public class HTMSServiceHallQueueInfoReq : HTMRequestBase
+	{
+		private string _msisdn;
+		private string _serviceHallId;
+
+		// 属性
+		public string Msisdn
+		{
+			set 
+			{
+				_msisdn = value;
+			}
+		}
+		public string ServiceHallId
+		{
+			set 
+			{
+				_serviceHallId = value;
+			}
+		}
+
+		protected override void SynchronizeFromProperties()
+		{
+		}
+
+		protected override void SynchronizeToProperties()
+		{
+		}
+	}
+}

@@ -1,0 +1,107 @@
+/*
+ * Queue-status reply for one service hall. It holds a queue status plus strings for hall, service
+ * type, queue number, queue time, FrontPeople, call window, call time and data update time. Every
+ * value except the status is a string, so no numeric or time parsing or range checking happens
+ * here.
+ */
+namespace  Bravilin.App.HTCC.Message
+{
+	using Bravilin.Net.Xml;
+	using Bravilin.ITV.Common.Logger;
+	using Bravilin.Net.XmlPacket;
+
+	/// <summary>
+	///		HTMSServiceHallQueueInfoResp 的摘要说明。
+	/// </summary>
+	public class HTMSServiceHallQueueInfoResp : HTMResponseBase
+	{
+		/// <summary>
+		/// Stays Queueing (0) until QueueStatus is set.
+		/// </summary>
+		private HTMServiceHallQueueStatus _queueStatus;
+		private string _serviceHallId;
+		private string _serviceType;
+		private string _queueNumber;
+		private string _queueTime;
+		private string _frontPeople;
+		/// <summary>
+		/// CallWindow and CallTime exist in this reply but not in HTMSServiceHallQueueResp.
+		/// </summary>
+		private string _callWindow;
+		private string _callTime;
+		private string _dataUpdateTime;
+
+		// 属性
+		public HTMServiceHallQueueStatus QueueStatus
+		{
+			set 
+			{
+				_queueStatus = value;
+			}
+		}
+		public string ServiceHallId
+		{
+			set 
+			{
+				_serviceHallId = value;
+			}
+		}
+		public string ServiceType
+		{
+			set 
+			{
+				_serviceType = value;
+			}
+		}
+		public string QueueNumber
+		{
+			set 
+			{
+				_queueNumber = value;
+			}
+		}
+        public string QueueTime
+		{
+			set 
+			{
+				_queueTime = value;
+			}
+		}
+		public string FrontPeople
+		{
+			set 
+			{
+				_frontPeople = value;
+			}
+		}
+		public string CallWindow
+		{
+			set 
+			{
+				_callWindow = value;
+			}
+		}
+		public string CallTime
+		{
+			set 
+			{
+				_callTime = value;
+			}
+		}
+		public string DataUpdateTime
+		{
+			set 
+			{
+				_dataUpdateTime = value;
+			}
+		}
+
+		protected override void SynchronizeFromProperties()
+		{
+		}
+
+		protected override void SynchronizeToProperties()
+		{
+		}
+	}
+}

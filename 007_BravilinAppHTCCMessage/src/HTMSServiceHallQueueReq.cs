@@ -1,0 +1,52 @@
+/*
+ * Request to join a service-hall queue. It names the subscriber number, the hall ID and the
+ * service type to book.
+ */
+namespace  Bravilin.App.HTCC.Message
+{
+	using Bravilin.Net.XmlPacket;
+
+	/// <summary>
+	///		HTMSServiceHallQueueReq 的摘要说明。
+	/// </summary>
+	public class HTMSServiceHallQueueReq : HTMRequestBase
+	{
+		private string _msisdn;
+		private string _serviceHallId;
+		/// <summary>
+		/// Booked service type, kept as a free string with no enum or check.
+		/// </summary>
+		private string _bookServiceType;
+
+		// 属性
+		public string Msisdn
+		{
+			set 
+			{
+				_msisdn = value;
+			}
+		}
+		public string ServiceHallId
+		{
+			set 
+			{
+				_serviceHallId = value;
+			}
+		}
+		public string BookServiceType
+		{
+			set 
+			{
+				_bookServiceType = value;
+			}
+		}
+
+		protected override void SynchronizeFromProperties()
+		{
+		}
+
+		protected override void SynchronizeToProperties()
+		{
+		}
+	}
+}

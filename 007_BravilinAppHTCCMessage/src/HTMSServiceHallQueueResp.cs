@@ -1,0 +1,109 @@
+/*
+ * Reply to a queue-join request. It combines an HTMServiceHallQueueResult outcome and its
+ * description with the same queue fields as the status reply, without the call window and call
+ * time. All values except the two enums are strings.
+ */
+namespace  Bravilin.App.HTCC.Message
+{
+
+	using Bravilin.Net.Xml;
+	using Bravilin.ITV.Common.Logger;
+	using Bravilin.Net.XmlPacket;
+
+
+	/// <summary>
+	///		HTMSServiceHallQueueResp 的摘要说明。
+	/// </summary>
+	public class HTMSServiceHallQueueResp : HTMResponseBase
+	{
+		/// <summary>
+		/// Stays HTMServiceHallQueueResult.Success (0) until QueueResult is set, so an unassigned
+		/// reply reads as queued.
+		/// </summary>
+		private HTMServiceHallQueueResult	_queueResult;
+		private string						_queueResultDesc;
+		/// <summary>
+		/// Stays Queueing (0) until QueueStatus is set.
+		/// </summary>
+		private HTMServiceHallQueueStatus	_queueStatus;
+		private string						_serviceHallId;
+		private string						_serviceType;
+		private string						_queueNumber;
+		private string						_queueTime;
+		private string						_frontPeople;
+		private string						_dataUpdateTime;
+
+		// 属性
+		public HTMServiceHallQueueResult QueueResult
+		{
+			set 
+			{
+				_queueResult = value;
+			}
+		}
+		public string QueueResultDesc
+		{
+			set 
+			{
+				_queueResultDesc = value;
+			}
+		}
+		public HTMServiceHallQueueStatus QueueStatus
+		{
+			set 
+			{
+				_queueStatus = value;
+			}
+		}
+		public string ServiceHallId
+		{
+			set 
+			{
+				_serviceHallId = value;
+			}
+		}
+		public string ServiceType
+		{
+			set 
+			{
+				_serviceType = value;
+			}
+		}
+		public string QueueNumber
+		{
+			set 
+			{
+				_queueNumber = value;
+			}
+		}
+		public string QueueTime
+		{
+			set 
+			{
+				_queueTime = value;
+			}
+		}
+		public string FrontPeople
+		{
+			set 
+			{
+				_frontPeople = value;
+			}
+		}
+		public string DataUpdateTime
+		{
+			set 
+			{
+				_dataUpdateTime = value;
+			}
+		}
+
+		protected override void SynchronizeFromProperties()
+		{
+		}
+
+		protected override void SynchronizeToProperties()
+		{
+		}
+	}
+}

@@ -1,0 +1,46 @@
+/*
+ * Update-list request carrying the time of the last update.
+ */
+namespace  Bravilin.App.HTCC.Message
+{
+	using Bravilin.Net.Xml;
+	using Bravilin.ITV.Common.Logger;
+	using Bravilin.Net.XmlPacket;
+
+	/// <summary>
+	///		HTMSUpdateFileListReq 的摘要说明。
+	/// </summary>
+	public class HTMSUpdateFileListReq : HTMRequestBase
+	{
+
+		#region 成员变量
+		/// <summary>
+		/// Kept as a string, with no date format checked here.
+		/// </summary>
+		private string _lastUpdateTime;
+		#endregion
+
+		#region Properties
+
+
+		public string LastUpdateTime
+		{
+			set
+			{
+				_lastUpdateTime = value;
+			}
+		}
+		#endregion
+
+		#region Methods
+
+		protected override void SynchronizeFromProperties()
+		{
+		}
+
+		protected override void SynchronizeToProperties()
+		{
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,64 @@
+/*
+ * Belong-to request carrying a province and a city. Unlike the other user requests, it has no
+ * subscriber number of its own.
+ */
+namespace  Bravilin.App.HTCC.Message
+{
+	using Bravilin.Net.Xml;
+	using Bravilin.Net.XmlPacket;
+
+
+	/// <summary>
+	///		HTMSUserBelongToReq 的摘要说明。
+	/// </summary>
+	public class HTMSUserBelongToReq : HTMRequestBase
+	{
+
+		#region 成员变量
+		/// <summary>
+		/// Both location values are free strings with no validation.
+		/// </summary>
+		private string _province;
+		private string _city;
+		#endregion
+
+		#region Constructors
+
+		public HTMSUserBelongToReq()
+		{
+		}
+		#endregion
+
+		#region Properties
+
+
+		public string Province
+		{
+			set
+			{
+				_province = value;
+			}
+		}
+
+
+		public string City
+		{
+			set
+			{
+				_city = value;
+			}
+		}
+		#endregion
+
+		#region Methods
+
+		protected override void SynchronizeFromProperties()
+		{
+		}
+
+		protected override void SynchronizeToProperties()
+		{
+		}
+		#endregion
+	}
+}

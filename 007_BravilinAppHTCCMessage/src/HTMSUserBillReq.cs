@@ -1,0 +1,66 @@
+/*
+ * Bill request naming the subscriber number and the month, both as unchecked strings.
+ */
+namespace  Bravilin.App.HTCC.Message
+{
+
+	using Bravilin.Net.Xml;
+	using Bravilin.ITV.Common.Logger;
+	using Bravilin.Net.XmlPacket;
+
+
+	/// <summary>
+	///		HTMSUserBillReq 的摘要说明。
+	/// </summary>
+	public class HTMSUserBillReq : HTMRequestBase
+	{
+
+		#region 成员变量
+		private string _msisdn;
+		/// <summary>
+		/// Month is a free string; no format or range is enforced here.
+		/// </summary>
+		private string _month;
+		#endregion
+
+		#region Constructors
+
+		public HTMSUserBillReq()
+		{
+		}
+		#endregion
+
+		#region Properties
+
+
+		public string Msisdn
+		{
+			set
+			{
+				_msisdn = value;
+			}
+		}
+
+
+		public string Month
+		{
+			set
+			{
+				_month = value;
+			}
+		}
+		#endregion
+
+		#region Methods
+
+		protected override void SynchronizeFromProperties()
+		{
+		}
+
+		protected override void SynchronizeToProperties()
+		{
+		}
+		#endregion
+
+	}
+}

@@ -1,0 +1,123 @@
+/*
+ * Holds one list of subscribed businesses as HTMSUserBusinessSELMELINItem entries, appended with
+ * AddBusinessItem. Each entry keeps a code, name, intro, subscription date, fee string and an
+ * unsubscribe flag. The response also keeps a data update time.
+ */
+namespace  Bravilin.App.HTCC.Message
+{
+	using System.Collections;
+	using Bravilin.Net.Xml;
+	using Bravilin.Net.XmlPacket;
+
+	/// <summary>
+	///		HTMSUserBusinessSELMELINItem 的摘要说明。
+	/// </summary>
+	public class HTMSUserBusinessSELMELINItem
+	{
+		private string _businessCode;
+		private string _businessName;
+		private string _businessIntro;
+		private string _subsDate;
+		/// <summary>
+		/// The fee is a string, so no numeric parsing happens here.
+		/// </summary>
+		private string _businessFee;
+		/// <summary>
+		/// Stays false until CanUnsubs is set.
+		/// </summary>
+		private bool canUnsubs;
+
+		// 属性
+		public string BusinessCode
+		{
+			set 
+			{
+				_businessCode = value;
+			}
+		}
+		public string BusinessName
+		{
+			set 
+			{
+				_businessName = value;
+			}
+		}
+		public string BusinessIntro
+		{
+			set 
+			{
+				_businessIntro = value;
+			}
+		}
+		public string SubsDate
+		{
+			set 
+			{
+				_subsDate = value;
+			}
+		}
+		public string BusinessFee
+		{
+			set 
+			{
+				_businessFee = value;
+			}
+		}
+		public bool CanUnsubs
+		{
+			set 
+			{
+				canUnsubs = value;
+			}
+		}
+	}
+
+	/// <summary>
+	///		HTMSUserBusinessSELMELINResp 的摘要说明。
+	/// </summary>
+	public class HTMSUserBusinessSELMELINResp : HTMResponseBase
+	{
+		/// <summary>
+		/// Created in the constructor, so ItemCount starts at 0 and AddBusinessItem works at once.
+		/// </summary>
+		private ArrayList _busiItemList;
+		private string _dataUpdateTime;
+
+		public HTMSUserBusinessSELMELINResp()
+		{
+			_busiItemList = new ArrayList();
+		}
+
+		// 属性
+		public string DataUpdateTime
+		{
+			set 
+			{
+				_dataUpdateTime = value;
+			}
+			
+		}
+		/// <summary>
+		/// Counts the entries added so far; one AddBusinessItem call raises it by one.
+		/// </summary>
+		public int ItemCount
+		{
+			get 
+			{
+				return _busiItemList.Count;
+			}
+		}
+		public void AddBusinessItem(HTMSUserBusinessSELMELINItem item)
+		{
+			_busiItemList.Add(item);
+		}
+
+		protected override void SynchronizeFromProperties()
+		{
+		}
+
+		protected override void SynchronizeToProperties()
+		{
+		}
+	}
+}

@@ -1,0 +1,164 @@
+/*
+ * Holds a subscriber's SP business list as HTMSUserBusinessSPItem entries appended through
+ * AddBusinessItem, plus a data update time. Each entry adds an ID, a type code and corporation
+ * code and name to the fields of the SELMELIN item. BusinessCode, BusinessTypeCode and
+ * CorporationCode carry the same names as the fields of HTMSBusinessSPUnsubscribeReq.
+ */
+namespace  Bravilin.App.HTCC.Message
+{
+	using System.Collections;
+	using Bravilin.Net.Xml;
+	using Bravilin.Net.XmlPacket;
+
+	/// <summary>
+	///		HTMSUserBusinessSPItem 的摘要说明。
+	/// </summary>
+	public class HTMSUserBusinessSPItem
+	{
+		/// <summary>
+		/// BusinessID is separate from BusinessCode; both are stored as given.
+		/// </summary>
+		private string _businessID;
+		private string _businessCode;
+		private string _businessTypeCode;
+		private string _corporationCode;
+		private string _corporationName;
+		private string _businessName;
+		private string _businessIntro;
+		private string _subsDate;
+		/// <summary>
+		/// The fee is a string, with no numeric parsing here.
+		/// </summary>
+		private string _businessFee;
+		/// <summary>
+		/// Stays false until CanUnsubs is set.
+		/// </summary>
+		private bool canUnsubs;
+
+		// 属性
+		public string BusinessID
+		{
+			set 
+			{
+				_businessID = value;
+			}
+		}
+		public string BusinessCode
+		{
+			set 
+			{
+				_businessCode = value;
+			}
+		}
+
+		public string BusinessTypeCode
+		{
+			set 
+			{
+				_businessTypeCode = value;
+			}
+		}
+
+		public string CorporationCode
+		{
+			set 
+			{
+				_corporationCode = value;
+			}
+		}
+
+		public string CorporationName
+		{
+			set 
+			{
+				_corporationName = value;
+			}
+		}
+
+		public string BusinessName
+		{
+			set 
+			{
+				_businessName = value;
+			}
+		}
+		public string BusinessIntro
+		{
+			set 
+			{
+				_businessIntro = value;
+			}
+		}
+		public string SubsDate
+		{
+			set 
+			{
+				_subsDate = value;
+			}
+		}
+		public string BusinessFee
+		{
+			set 
+			{
+				_businessFee = value;
+			}
+		}
+		public bool CanUnsubs
+		{
+			set 
+			{
+				canUnsubs = value;
+			}
+		}
+	}
+
+	/// <summary>
+	///		HTMSUserBusinessSPResp 的摘要说明。
+	/// </summary>
+	public class HTMSUserBusinessSPResp : HTMResponseBase
+	{
+		/// <summary>
+		/// Created in the constructor, so ItemCount starts at 0 and each AddBusinessItem call
+		/// raises it by one.
+		/// </summary>
+		private ArrayList _busiItemList;
+		/// <summary>
+		/// Set independently of the items; nothing here checks it against them.
+		/// </summary>
+		private string _dataUpdateTime;
+
+		public HTMSUserBusinessSPResp()
+		{
+			_busiItemList = new ArrayList();
+		}
+
+		// 属性
+		public string DataUpdateTime
+		{
+			set 
+			{
+				_dataUpdateTime = value;
+			}
+			
+		}
+		public int ItemCount
+		{
+			get 
+			{
+				return _busiItemList.Count;
+			}
+		}
+		public void AddBusinessItem(HTMSUserBusinessSPItem item)
+		{
+			_busiItemList.Add(item);
+		}
+
+		protected override void SynchronizeFromProperties()
+		{
+		}
+
+		protected override void SynchronizeToProperties()
+		{
+		}
+	}
+}

@@ -1,0 +1,102 @@
+/*
+ * Account-information reply holding brand, current fee, remaining fee, a count date and a data
+ * update time.
+ */
+using Bravilin.Net.Xml;
+using Bravilin.ITV.Common.Logger;
+using Bravilin.Net.XmlPacket;
+
+namespace Bravilin.App.HTCC.Message
+{
+	/// <summary>
+	///		HTMSUserInfoResp 的摘要说明。
+	/// </summary>
+	public class HTMSUserInfoResp:HTMResponseBase
+	{
+
+		#region 成员变量
+		/// <summary>
+		/// Stays HTMBrand.UnDefine (0) until Brand is set.
+		/// </summary>
+		private HTMBrand	_brand;
+		/// <summary>
+		/// Fees are strings, so no parsing occurs here and nothing checks the remaining fee against
+		/// the current fee.
+		/// </summary>
+		private string			_currentFee;
+		private string			_leftFee;
+		/// <summary>
+		/// Dates are plain strings with no format checked.
+		/// </summary>
+		private string			_countDate;
+		private string			_dataUpdateTime;
+		#endregion
+
+		#region Constructors
+
+		public HTMSUserInfoResp()
+		{
+		}
+		#endregion
+
+		#region Properties
+
+
+		public HTMBrand Brand
+		{
+			set
+			{
+				_brand = value;
+			}
+		}
+
+
+		public string CurrentFee
+		{
+			set
+			{
+				_currentFee = value;
+			}
+		}
+
+
+		public string LeftFee
+		{
+			set
+			{
+				_leftFee = value;
+			}
+		}
+
+
+		public string CountDate
+		{
+			set
+			{
+				_countDate = value;
+			}
+		}
+
+
+		public string DataUpdateTime
+		{
+			set
+			{
+				_dataUpdateTime = value;
+			}
+		}
+		#endregion
+
+		#region Methods
+
+		protected override void SynchronizeFromProperties()
+		{
+		}
+
+		protected override void SynchronizeToProperties()
+		{
+		}
+		#endregion
+
+	}
+}

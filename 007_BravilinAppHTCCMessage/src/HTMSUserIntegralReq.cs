@@ -1,0 +1,53 @@
+/*
+ * Request for a subscriber's points, carrying only the number.
+ */
+using Bravilin.Net.Xml;
+using Bravilin.ITV.Common.Logger;
+using Bravilin.Net.XmlPacket;
+
+namespace Bravilin.App.HTCC.Message
+{
+	/// <summary>
+	///		HTMSUserIntegralReq 的摘要说明。
+	/// </summary>
+	public class HTMSUserIntegralReq:HTMRequestBase
+	{
+
+		#region 成员变量
+		/// <summary>
+		/// Subscriber number, passed through as given.
+		/// </summary>
+		private string _msisdn;
+		#endregion
+
+		#region Constructors
+
+		public HTMSUserIntegralReq()
+		{
+		}
+		#endregion
+
+		#region Properties
+
+
+		public string Msisdn
+		{
+			set
+			{
+				_msisdn = value;
+			}
+		}
+		#endregion
+
+		#region Methods
+
+		protected override void SynchronizeFromProperties()
+		{
+		}
+
+		protected override void SynchronizeToProperties()
+		{
+		}
+		#endregion
+	}
+}

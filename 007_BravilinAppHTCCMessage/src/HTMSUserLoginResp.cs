@@ -1,0 +1,64 @@
+/*
+ * Login reply holding an HTMLoginResult code and its text description.
+ */
+namespace  Bravilin.App.HTCC.Message
+{
+	using Bravilin.Net.Xml;
+	using Bravilin.Net.XmlPacket;
+	using Bravilin.ITV.Common.Logger;
+
+	/// <summary>
+	///		HTMSUserLoginResp 的摘要说明。
+	/// </summary>
+	public class HTMSUserLoginResp:HTMResponseBase
+	{
+
+		#region 成员变量
+		/// <summary>
+		/// Stays HTMLoginResult.Success (0) until LoginResult is set, so an unassigned reply reads
+		/// as logged in.
+		/// </summary>
+		private HTMLoginResult			_loginResult;
+		private string				_loginResultDesc;
+		#endregion
+
+		#region Constructors
+
+		public HTMSUserLoginResp()
+		{
+		}
+		#endregion
+
+		#region Properties
+
+
+		public HTMLoginResult LoginResult
+		{
+			set
+			{
+				_loginResult = value;
+			}
+		}
+
+		public string LoginResultDesc
+		{
+			set
+			{
+				_loginResultDesc = value;
+			}
+		}
+		#endregion
+
+		#region Methods
+
+		protected override void SynchronizeFromProperties()
+		{
+		}
+
+		protected override void SynchronizeToProperties()
+		{
+		}
+		#endregion
+
+	}
+}

@@ -1,0 +1,54 @@
+/*
+ * Package request naming only the subscriber number.
+ */
+namespace Bravilin.App.HTCC.Message
+{
+	using Bravilin.Net.Xml;
+	using Bravilin.Net.XmlPacket;
+
+
+	/// <summary>
+	///		HTMSUserPackageReq 的摘要说明。
+	/// </summary>
+	public class HTMSUserPackageReq:HTMRequestBase
+	{
+
+		#region 成员变量
+		/// <summary>
+		/// Subscriber number, stored as given.
+		/// </summary>
+		private string _msisdn;
+		#endregion
+
+		#region Constructors
+
+		public HTMSUserPackageReq()
+		{
+		}
+		#endregion
+
+		#region Properties
+
+
+		public string Msisdn
+		{
+			set
+			{
+				_msisdn = value;
+			}
+		}
+		#endregion
+
+		#region Methods
+
+		protected override void SynchronizeFromProperties()
+		{
+		}
+
+		protected override void SynchronizeToProperties()
+		{
+		}
+		#endregion
+
+	}
+}

@@ -1,0 +1,106 @@
+/*
+ * Package-usage reply with a type, a total and a remaining amount for each of voice, SMS and GPRS.
+ * Voice and SMS amounts are int, while GPRS amounts are double and so can hold fractions.
+ */
+namespace  Bravilin.App.HTCC.Message
+{
+	using Bravilin.Net.Xml;
+	using Bravilin.Net.XmlPacket;
+
+	/// <summary>
+	///		HTMSUserPackageResp 的摘要说明。
+	/// </summary>
+	public class HTMSUserPackageResp : HTMResponseBase
+	{
+		/// <summary>
+		/// Nothing here checks that a remaining amount stays within its total or above zero.
+		/// </summary>
+		private string	_voicePackageType;
+		private int		_voicePackageTotal;
+		private int		_voicePackageLeft;
+
+		private string	_smsPackageType;
+		private int		_smsPackageTotal;
+		private int		_smsPackageLeft;
+
+		private string	_gprsPackageType;
+		/// <summary>
+		/// Double for GPRS only; voice and SMS use int and cannot hold fractional amounts.
+		/// </summary>
+		private double	_gprsPackageTotal;
+		private double	_gprsPackageLeft;
+
+		// 属性
+		public string VoicePackageType
+		{
+			set 
+			{
+				_voicePackageType = value;
+			}
+		}
+		public int VoicePackageTotal
+		{
+			set 
+			{
+				_voicePackageTotal = value;
+			}
+		}
+		public int VoicePackageLeft
+		{
+			set 
+			{
+				_voicePackageLeft = value;
+			}
+		}
+		public string SmsPackageType
+		{
+			set 
+			{
+				_smsPackageType = value;
+			}
+		}
+		public int SmsPackageTotal
+		{
+			set 
+			{
+				_smsPackageTotal = value;
+			}
+		}
+		public int SmsPackageLeft
+		{
+			set 
+			{
+				_smsPackageLeft = value;
+			}
+		}
+		public string GprsPackageType
+		{
+			set 
+			{
+				_gprsPackageType = value;
+			}
+		}
+		public double GprsPackageTotal
+		{
+			set 
+			{
+				_gprsPackageTotal = value;
+			}
+		}
+		public double GprsPackageLeft
+		{
+			set 
+			{
+				_gprsPackageLeft = value;
+			}
+		}
+
+		protected override void SynchronizeFromProperties()
+		{
+		}
+
+		protected override void SynchronizeToProperties()
+		{
+		}
+	}
+}

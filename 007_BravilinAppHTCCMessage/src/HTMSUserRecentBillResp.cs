@@ -1,0 +1,90 @@
+/*
+ * Holds recent monthly bill totals as HTMSUserRecentBillItem entries, each a month string and a
+ * total, appended in call order through AddBillItem. The response also keeps a data update time.
+ */
+namespace  Bravilin.App.HTCC.Message
+{
+	using System.Collections;
+	using Bravilin.Net.Xml;
+	using Bravilin.ITV.Common.Logger;
+	using Bravilin.Net.XmlPacket;
+
+
+	/// <summary>
+	///		HTMSUserRecentBillItem 的摘要说明。
+	/// </summary>
+	public class HTMSUserRecentBillItem
+	{
+		private string			_month;
+		private double			_totalFee;
+
+		#region Properties
+
+		public string Month
+		{
+			set
+			{
+				_month = value;
+			}
+		}
+
+		public double TotalFee
+		{
+			set
+			{
+				_totalFee = value;
+			}
+		}
+		#endregion
+
+	}
+
+	/// <summary>
+	///		HTMSUserRecentBillResp 的摘要说明。
+	/// </summary>
+	public class HTMSUserRecentBillResp : HTMResponseBase
+	{
+		/// <summary>
+		/// Created in the constructor, so ItemCount starts at 0 and rises by one with each
+		/// AddBillItem call.
+		/// </summary>
+		private ArrayList _billItemList;
+		/// <summary>
+		/// Set on its own and never derived from the items.
+		/// </summary>
+		private string _dataUpdateTime;
+
+		public HTMSUserRecentBillResp()
+		{
+			_billItemList = new ArrayList();
+		}
+
+		public string DataUpdateTime
+		{
+			set 
+			{
+				_dataUpdateTime = value;
+			}
+			
+		}
+		public int ItemCount
+		{
+			get 
+			{
+				return _billItemList.Count;
+			}
+		}
+		public void AddBillItem(HTMSUserRecentBillItem item)
+		{
+			_billItemList.Add(item);
+		}
+
+		protected override void SynchronizeFromProperties()
+		{
+		}
+
+		protected override void SynchronizeToProperties()
+		{
+		}
+	}
+}
