@@ -7,10 +7,7 @@
 using MonoTouch.Foundation;
 using MonoTouch.UIKit;
 using Bravilin.App.HTCC.Message;
-using Bravilin.App.HTCC.Message.Element;
-using Bravilin.iApp.Bussiness.HTCCPhone;
 using Bravilin.iApp.Common;
-using Bravilin.Packet;
 using Bravilin.Net.FTP;
 
 namespace Bravilin.iApp.welmedor.DataUpdate

@@ -9,10 +9,8 @@
 using System.Threading;
 using MonoTouch.UIKit;
 using Bravilin.App.HTCC.Message;
-using Bravilin.iApp.Bussiness.HTCCPhone;
 using Bravilin.iApp.Common;
 using Bravilin.Net.FTP;
-using Bravilin.Packet;
 
 namespace Bravilin.iApp.welmedor.DataUpdate
 {

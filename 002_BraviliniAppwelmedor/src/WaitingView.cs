@@ -3,7 +3,6 @@
  * dark-gray shadow and a thin white border. The styling runs in ViewDidLoad after the base call,
  * so the view exists by then.
  */
-using MonoTouch;
 using MonoTouch.UIKit;
 using MonoTouch.Foundation;
 

@@ -16,6 +16,18 @@ namespace SeltaRio
     public static char[] UppwerLowerCharList = CreateUppwerLowerCharList();
     public static char[] UppwerLowerNumberCharList = CreateUppwerLowerNumberCharList();
     public static char[] NumberCharList = CreateNumberCharList();
+
+    private const string Upper = "ABCDEFGHIJKLMNOPQRSTUVWXYZ";
+    private const string Lower = "abcdefghijklmnopqrstuvwxyz";
+    private const string Number = "0123456789";
+
+    private static char[] CreateUpperCharList() { return Upper.ToCharArray(); }
+    private static char[] CreateUpperNumberCharList() { return (Upper + Number).ToCharArray(); }
+    private static char[] CreateLowerCharList() { return Lower.ToCharArray(); }
+    private static char[] CreateLowerNumberCharList() { return (Lower + Number).ToCharArray(); }
+    private static char[] CreateUppwerLowerCharList() { return (Upper + Lower).ToCharArray(); }
+    private static char[] CreateUppwerLowerNumberCharList() { return (Upper + Lower + Number).ToCharArray(); }
+    private static char[] CreateNumberCharList() { return Number.ToCharArray(); }
   }
 
   /// 常用随机数、随机字符串函数：源自Randomizer类

@@ -35,34 +35,42 @@ namespace Bravilin.iApp.welmedor.ViewDefine
 
 		public string Title
 		{
+			get{return this._title;}
 			set{this._title = value;}
 		}
 		public string Desc
 		{
+			get{return this._desc;}
 			set{this._desc = value;}
 		}
 		public string IconName
 		{
+			get{return this._iconName;}
 			set{this._iconName = value;}
 		}
 		public string ViewName
 		{
+			get{return this._viewName;}
 			set{this._viewName = value;}
 		}
 		public string ViewDefineFile
 		{
+			get{return this._viewDefineFile;}
 			set{this._viewDefineFile = value;}
 		}
 		public string[] ViewParam
 		{
+			get{return this._viewParam;}
 			set{this._viewParam = value;}
 		}
 		public BusinessSubViewDefineList SubViewDefineList
 		{
+			get{return this._subViewDefineList;}
 			set{this._subViewDefineList = value;}	
 		}
 		public XmlPacket SubViewDataPacket
 		{
+			get{return this._subViewDataPacket;}
 			set{this._subViewDataPacket = value;}
 		}
 	}

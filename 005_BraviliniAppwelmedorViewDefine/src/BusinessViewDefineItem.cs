@@ -9,7 +9,7 @@ namespace Bravilin.iApp.welmedor.ViewDefine
 	/// <summary>
 	/// Summary description for BusinessViewDefine.
 	/// </summary>
-	public class BusinessViewDefineItem
+	public class BusinessViewDefineItem : ViewDefineItem
 	{
 		private string _businessCode;
 		private string _businessName;
@@ -27,29 +27,40 @@ namespace Bravilin.iApp.welmedor.ViewDefine
 		{
 		}
 
+		public override string Name
+		{
+			get{return this._businessName;}
+		}
+
 
 		public string BusinessCode
 		{
+			get{return this._businessCode;}
 			set{this._businessCode = value;}
 		}
 		public string BusinessName
 		{
+			get{return this._businessName;}
 			set{this._businessName = value;}
 		}
 		public string ViewName
 		{
+			get{return this._viewName;}
 			set{this._viewName = value;}
 		}	
 		public string ViewDefineFile
 		{
+			get{return this._viewDefineFile;}
 			set{this._viewDefineFile = value;}
 		}
 		public string[] ViewParam
 		{
+			get{return this._viewParam;}
 			set{this._viewParam = value;}
 		}
 		public BusinessSubViewDefineList SubViewDefineList
 		{
+			get{return this._subViewDefineList;}
 			set{this._subViewDefineList = value;}	
 		}
 		

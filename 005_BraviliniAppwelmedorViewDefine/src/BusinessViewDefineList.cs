@@ -113,6 +113,28 @@ namespace Bravilin.iApp.welmedor.ViewDefine
 
 		}
 
+		/// <summary>
+		/// 按名称检索业务
+		/// </summary>
+		public System.Collections.Generic.List<BusinessViewDefineItem> SearchItem( string sText )
+		{
+			System.Collections.Generic.List<BusinessViewDefineItem> items = new System.Collections.Generic.List<BusinessViewDefineItem>();
+			foreach( BusinessViewDefineItem item in this._arrBusinessDefineItems )
+			{
+				if( !string.IsNullOrEmpty( sText ) && item.BusinessName.Contains( sText ) )
+					items.Add( item );
+			}
+			return items;
+		}
+
+		/// <summary>
+		/// 第index项
+		/// </summary>
+		public BusinessViewDefineItem this[ int index ]
+		{
+			get { return (BusinessViewDefineItem)this._arrBusinessDefineItems[index]; }
+		}
+
 		public void GotoView( UIViewController controller )
 		{
 			// The controller must sit inside a navigation controller, or NavigationController is

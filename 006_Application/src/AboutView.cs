@@ -3,12 +3,9 @@
  */
 using MonoTouch.UIKit;
 using MonoTouch.Foundation;
-using Bravilin.iApp.Common.TagParser.HTTPParser;
-using Bravilin.iApp.Common.TagParser;
 using MonoTouch.ObjCRuntime;
 using Bravilin.Net;
 using SeltaRio;
-using Bravilin.iApp.Common.TagParser.XMLParser;
 
 namespace Application
 {

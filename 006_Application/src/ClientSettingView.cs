@@ -5,15 +5,10 @@
  */
 using MonoTouch.UIKit;
 using MonoTouch.Foundation;
-using Bravilin.iApp.Common.TagParser.HTTPParser;
-using Bravilin.iApp.Common.TagParser;
 using Bravilin.iApp.welmedor.ViewDefine;
 using Bravilin.iApp.welmedor.Packet;
-using Bravilin.Tool;
 using Bravilin.iApp.welmedor.MobileBusiness;
 using Bravilin.Net;
-using Bravilin.iApp.Business.HTCC;
-using Bravilin.iApp.welmedor.MobileBusiness.Online;
 
 namespace Application
 {

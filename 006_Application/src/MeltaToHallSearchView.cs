@@ -7,16 +7,12 @@
 using System;
 using MonoTouch.Foundation;
 using MonoTouch.UIKit;
-using Bravilin.iApp.Common.TagParser;
-using Bravilin.iApp.Common.TagParser.HTTPParser;
 using Bravilin.iApp.welmedor.MobileBusiness;
 using Bravilin.iApp.welmedor.MobileBusiness.CustomerCare;
 using Bravilin.iApp.welmedor.MobileBusiness.CustomerCare.CCHall;
 using Bravilin.iApp.welmedor.Packet;
 using Bravilin.iApp.welmedor.ViewDefine;
 using Bravilin.Net;
-using Bravilin.Tool;
-using Bravilin.iApp.Business.HTCC;
 using PublicAnimation;
 using MonoTouch.CoreGraphics;
 

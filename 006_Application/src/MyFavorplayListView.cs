@@ -4,10 +4,7 @@
  */
 using MonoTouch.Foundation;
 using MonoTouch.UIKit;
-using Bravilin.iApp.Common.TagParser.HTTPParser;
-using Bravilin.Tool;
 using Bravilin.iApp.welmedor.ViewDefine;
-using Bravilin.iApp.welmedor.MobileBusiness.Online;
 
 namespace Application
 {

@@ -6,7 +6,6 @@
 using System;
 using MonoTouch.Foundation;
 using MonoTouch.UIKit;
-using Bravilin.Tool;
 using Bravilin.iApp.welmedor.ViewDefine;
 
 

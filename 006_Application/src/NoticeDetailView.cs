@@ -7,8 +7,6 @@
 using System;
 using MonoTouch.UIKit;
 using MonoTouch.Foundation;
-using Bravilin.iApp.Common.TagParser.HTTPParser;
-using Bravilin.iApp.Common.TagParser;
 using MonoTouch.ObjCRuntime;
 using SeltaRio;
 using Bravilin.iApp.welmedor.ViewDefine;

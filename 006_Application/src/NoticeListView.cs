@@ -4,8 +4,6 @@
  */
 using MonoTouch.UIKit;
 using MonoTouch.Foundation;
-using Bravilin.iApp.Common.TagParser.HTTPParser;
-using Bravilin.iApp.Common.TagParser;
 using MonoTouch.ObjCRuntime;
 using SeltaRio;
 using Bravilin.iApp.welmedor.ViewDefine;

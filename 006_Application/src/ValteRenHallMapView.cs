@@ -8,16 +8,12 @@
 using System;
 using MonoTouch.UIKit;
 using MonoTouch.Foundation;
-using Bravilin.iApp.Common.TagParser.HTTPParser;
-using Bravilin.iApp.Common.TagParser;
 using MonoTouch.ObjCRuntime;
 using SeltaRio;
 using Bravilin.iApp.welmedor.ViewDefine;
 using Bravilin.iApp.welmedor.Packet;
 using Bravilin.iApp.welmedor.MobileBusiness;
 using Bravilin.Net;
-using Bravilin.iApp.Business.HTCC;
-using Bravilin.Tool;
 using Bravilin.iApp.welmedor.MobileBusiness.CustomerCare.CCHall;
 using Bravilin.iApp.welmedor.MobileBusiness.CustomerCare;
 using MonoTouch.MapKit;

@@ -28,6 +28,10 @@ namespace  Bravilin.App.HTCC.Message
 		/// </summary>
 		public string CommandID
 		{
+			get
+			{
+				return _commandID;
+			}
 			set
 			{
 				_commandID = value;
@@ -48,12 +52,21 @@ namespace  Bravilin.App.HTCC.Message
 
 		#region Methods
 
+		public override string GetMessageDescription()
+		{
+			return GetType().Name + " " + _commandID;
+		}
+
 		protected override void SynchronizeFromProperties()
 		{
+			SetValue("CommandID", _commandID);
+			SetValue("DeviceID", _deviceID);
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			_commandID = GetValue("CommandID");
+			_deviceID = GetValue("DeviceID");
 		}
 		#endregion
 	}

@@ -29,6 +29,10 @@ namespace  Bravilin.App.HTCC.Message
 		/// </summary>
 		public string CommandID
 		{
+			get
+			{
+				return _commandID;
+			}
 			set
 			{
 				_commandID = value;
@@ -40,6 +44,10 @@ namespace  Bravilin.App.HTCC.Message
 		/// </summary>
 		public HTMErrorCode ErrorCode
 		{
+			get
+			{
+				return _errorCode;
+			}
 			set
 			{
 				_errorCode = value;
@@ -51,6 +59,10 @@ namespace  Bravilin.App.HTCC.Message
 		/// </summary>
 		public string ErrorDesc
 		{
+			get
+			{
+				return _errorDesc;
+			}
 			set
 			{
 				_errorDesc = value;
@@ -60,12 +72,33 @@ namespace  Bravilin.App.HTCC.Message
 
 		#region Methods
 
+		public override string GetMessageDescription()
+		{
+			return GetType().Name + " " + _commandID + " " + _errorCode + " " + _errorDesc;
+		}
+
+		/// <summary>
+		/// 解析应答报文
+		/// </summary>
+		public static HTMResponseBase CreateHTM_Response(System.Xml.XmlDocument doc)
+		{
+			HTMResponseBase response = new HTMResponseBase();
+			response.LoadFromXmlDocument(doc);
+			return response;
+		}
+
 		protected override void SynchronizeFromProperties()
 		{
+			SetValue("CommandID", _commandID);
+			SetValue("ErrorCode", _errorCode);
+			SetValue("ErrorDesc", _errorDesc);
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			_commandID = GetValue("CommandID");
+			_errorCode = (HTMErrorCode)HTMConvert.ToInt(GetValue("ErrorCode"));
+			_errorDesc = GetValue("ErrorDesc");
 		}
 		#endregion
 	}

@@ -5,7 +5,6 @@
 namespace  Bravilin.App.HTCC.Message
 {
 	using Bravilin.Net.XmlPacket;
-	using Bravilin.ITV.Common.Logger;
 
 	/// <summary>
 	///		HTMSAppExitReq 的摘要说明。

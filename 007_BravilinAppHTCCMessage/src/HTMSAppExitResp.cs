@@ -5,9 +5,7 @@
 namespace  Bravilin.App.HTCC.Message
 {
 
-	using Bravilin.Net.Xml;
 	using Bravilin.Net.XmlPacket;
-	using Bravilin.ITV.Common.Logger;
 
 	/// <summary>
 	///		HTMSAppExitResp 的摘要说明。

@@ -25,6 +25,10 @@ namespace  Bravilin.App.HTCC.Message
 		// 属性
 		public string AppVersion
 		{
+			get
+			{
+				return _appVersion;
+			}
 			set 
 			{
 				_appVersion = value;

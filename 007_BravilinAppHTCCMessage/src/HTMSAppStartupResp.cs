@@ -4,7 +4,6 @@
 namespace  Bravilin.App.HTCC.Message
 {
 
-	using Bravilin.Net.Xml;
 	using Bravilin.Net.XmlPacket;
 
 	/// <summary>
@@ -21,6 +20,10 @@ namespace  Bravilin.App.HTCC.Message
 		// 属性
 		public bool HasUpdate
 		{
+			get
+			{
+				return _hasUpdate;
+			}
 			set 
 			{
 				_hasUpdate = value;
@@ -28,6 +31,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public string CurrentVersion
 		{
+			get
+			{
+				return _currentVersion;
+			}
 			set 
 			{
 				_currentVersion = value;

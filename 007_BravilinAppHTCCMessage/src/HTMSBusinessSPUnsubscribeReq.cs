@@ -22,6 +22,10 @@ namespace Bravilin.App.HTCC.Message
 
 		public string Msisdn
 		{
+			get
+			{
+				return _msisdn;
+			}
 			set
 			{
 				_msisdn = value;
@@ -30,6 +34,10 @@ namespace Bravilin.App.HTCC.Message
 
 		public string BusinessCode
 		{
+			get
+			{
+				return _businessCode;
+			}
 			set
 			{
 				_businessCode = value;
@@ -38,6 +46,10 @@ namespace Bravilin.App.HTCC.Message
 
 		public string BusinessTypeCode
 		{
+			get
+			{
+				return _businessTypeCode;
+			}
 			set
 			{
 				_businessTypeCode = value;
@@ -46,6 +58,10 @@ namespace Bravilin.App.HTCC.Message
 
 		public string CorporationCode
 		{
+			get
+			{
+				return _corporationCode;
+			}
 			set
 			{
 				_corporationCode = value;

@@ -23,6 +23,10 @@ namespace Bravilin.App.HTCC.Message
 
 		public bool ProcessResult
 		{
+			get
+			{
+				return _processResult;
+			}
 			set
 			{
 				_processResult = value;
@@ -32,6 +36,10 @@ namespace Bravilin.App.HTCC.Message
 
 		public string ProcessErrorDesc
 		{
+			get
+			{
+				return _processErrorDesc;
+			}
 			set
 			{
 				_processErrorDesc = value;

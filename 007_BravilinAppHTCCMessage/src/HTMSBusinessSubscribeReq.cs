@@ -16,6 +16,10 @@ namespace Bravilin.App.HTCC.Message
 
 		public string Msisdn
 		{
+			get
+			{
+				return _msisdn;
+			}
 			set
 			{
 				_msisdn = value;
@@ -24,6 +28,10 @@ namespace Bravilin.App.HTCC.Message
 
 		public string BusinessCode
 		{
+			get
+			{
+				return _businessCode;
+			}
 			set
 			{
 				_businessCode = value;

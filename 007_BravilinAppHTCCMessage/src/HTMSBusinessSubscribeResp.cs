@@ -4,9 +4,7 @@
  */
 namespace  Bravilin.App.HTCC.Message
 {
-	using Bravilin.Net.Xml;
 	using Bravilin.Net.XmlPacket;
-	using Bravilin.ITV.Common.Logger;
 	
 	/// <summary>
 	///		HTMSBusinessSubscribeResp 的摘要说明。
@@ -22,6 +20,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public HTMBusinessSubsResult ProcessResult
 		{
+			get
+			{
+				return _processResult;
+			}
 			set
 			{
 				_processResult = value;
@@ -30,6 +32,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public string ProcessErrorDesc
 		{
+			get
+			{
+				return _processErrorDesc;
+			}
 			set
 			{
 				_processErrorDesc = value;

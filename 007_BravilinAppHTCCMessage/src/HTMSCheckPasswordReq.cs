@@ -5,9 +5,7 @@
  */
 namespace Bravilin.App.HTCC.Message
 {
-	using Bravilin.Net.Xml;
 	using Bravilin.Net.XmlPacket;
-	using Bravilin.ITV.Common.Logger;
 
 	/// <summary>
 	///		HTMSCheckPasswordReq 的摘要说明。
@@ -43,6 +41,10 @@ namespace Bravilin.App.HTCC.Message
 		/// </summary>
 		public string Msisdn
 		{
+			get
+			{
+				return _msisdn;
+			}
 			set
 			{
 				_msisdn = value;
@@ -55,6 +57,10 @@ namespace Bravilin.App.HTCC.Message
 		/// </summary>
 		public string Password
 		{
+			get
+			{
+				return _password;
+			}
 			set
 			{
 				_password = value;
@@ -66,6 +72,10 @@ namespace Bravilin.App.HTCC.Message
 		/// </summary>
 		public HTMPasswordType PasswordType
 		{
+			get
+			{
+				return _passwordType;
+			}
 			set
 			{
 				_passwordType = value;

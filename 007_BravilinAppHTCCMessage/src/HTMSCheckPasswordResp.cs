@@ -4,9 +4,7 @@
  */
 namespace  Bravilin.App.HTCC.Message
 {
-	using Bravilin.Net.Xml;
 	using Bravilin.Net.XmlPacket;
-	using Bravilin.ITV.Common.Logger;
 
 	/// <summary>
 	///		HTMSCheckPasswordResp 的摘要说明。
@@ -35,6 +33,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public HTMLoginResult CheckResult
 		{
+			get
+			{
+				return _checkResult;
+			}
 			set
 			{
 				_checkResult = value;
@@ -43,6 +45,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public string CheckResultDesc
 		{
+			get
+			{
+				return _checkResultDesc;
+			}
 			set
 			{
 				_checkResultDesc = value;

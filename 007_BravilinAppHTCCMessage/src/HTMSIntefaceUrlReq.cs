@@ -30,6 +30,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public string AppVersion
 		{
+			get
+			{
+				return _appVersion;
+			}
 			set 
 			{
 				_appVersion = value;

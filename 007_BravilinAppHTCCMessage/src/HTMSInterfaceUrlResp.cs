@@ -4,7 +4,6 @@
 namespace  Bravilin.App.HTCC.Message
 {
 
-	using Bravilin.Net.Xml;
 	using Bravilin.Net.XmlPacket;
 
 	/// <summary>
@@ -27,6 +26,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public string InterfaceUrlMain
 		{
+			get
+			{
+				return _interfaceUrlMain;
+			}
 			set
 			{
 				_interfaceUrlMain = value;
@@ -35,6 +38,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public string InterfaceUrlSpare
 		{
+			get
+			{
+				return _interfaceUrlSpare;
+			}
 			set
 			{
 				_interfaceUrlSpare = value;
@@ -43,6 +50,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public string UpdateFTPUrl
 		{
+			get
+			{
+				return _updateFTPUrl;
+			}
 			set
 			{
 				_updateFTPUrl = value;

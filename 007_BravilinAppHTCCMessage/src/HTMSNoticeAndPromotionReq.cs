@@ -5,8 +5,6 @@ namespace  Bravilin.App.HTCC.Message
 {
 
 
-	using Bravilin.Net.Xml;
-	using Bravilin.ITV.Common.Logger;
 	using Bravilin.Net.XmlPacket;
 
 	/// <summary>

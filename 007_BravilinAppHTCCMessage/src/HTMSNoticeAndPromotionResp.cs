@@ -8,8 +8,6 @@ namespace  Bravilin.App.HTCC.Message
 {
 	using System;
 	using System.Collections;
-	using Bravilin.Net.Xml;
-	using Bravilin.ITV.Common.Logger;
 	using Bravilin.Net.XmlPacket;
 
 	/// <summary>
@@ -27,6 +25,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public string Id
 		{
+			get
+			{
+				return _id;
+			}
 			set
 			{
 				_id = value;
@@ -35,6 +37,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public string Title
 		{
+			get
+			{
+				return _title;
+			}
 			set
 			{
 				_title = value;
@@ -43,6 +49,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public string Desc
 		{
+			get
+			{
+				return _desc;
+			}
 			set
 			{
 				_desc = value;
@@ -51,6 +61,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public string Icon
 		{
+			get
+			{
+				return _icon;
+			}
 			set
 			{
 				_icon = value;
@@ -59,6 +73,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public string Action
 		{
+			get
+			{
+				return _action;
+			}
 			set
 			{
 				_action = value;
@@ -88,6 +106,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public ArrayList NoticeList
 		{
+			get
+			{
+				return _noticeList;
+			}
 			set 
 			{
 				_noticeList = value;
@@ -96,6 +118,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public ArrayList PromotionList
 		{
+			get
+			{
+				return _promotionList;
+			}
 			set 
 			{
 				_promotionList = value;

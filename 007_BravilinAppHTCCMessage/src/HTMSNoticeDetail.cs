@@ -6,8 +6,6 @@ namespace  Bravilin.App.HTCC.Message
 {
 
 
-	using Bravilin.Net.Xml;
-	using Bravilin.ITV.Common.Logger;
 	using Bravilin.Net.XmlPacket;
 	/// <summary>
 	///		HTMSNoticeDetail 的摘要说明。
@@ -27,6 +25,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public string NoticeId
 		{
+			get
+			{
+				return _noticeId;
+			}
 			set
 			{
 				_noticeId = value;
@@ -62,6 +64,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public string Title
 		{
+			get
+			{
+				return _title;
+			}
 			set 
 			{
 				_title = value;
@@ -71,6 +77,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public string Content
 		{
+			get
+			{
+				return _content;
+			}
 			set 
 			{
 				_content = value;

@@ -16,6 +16,10 @@ namespace Bravilin.App.HTCC.Message
 
 		public string Content
 		{
+			get
+			{
+				return _content;
+			}
 			set
 			{
 				_content = value;
@@ -24,6 +28,10 @@ namespace Bravilin.App.HTCC.Message
 
 		public string ContactMethod
 		{
+			get
+			{
+				return _contactMethod;
+			}
 			set
 			{
 				_contactMethod = value;

@@ -15,6 +15,10 @@ namespace Bravilin.App.HTCC.Message
 
 		public string ChineseString
 		{
+			get
+			{
+				return _chineseString;
+			}
 			set
 			{
 				_chineseString = value;

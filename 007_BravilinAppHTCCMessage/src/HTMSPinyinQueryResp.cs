@@ -6,7 +6,6 @@
 namespace Bravilin.App.HTCC.Message
 {
 	using System.Collections;
-	using Bravilin.Net.Xml;
 	using Bravilin.Net.XmlPacket;
 
 	/// <summary>
@@ -35,6 +34,10 @@ namespace Bravilin.App.HTCC.Message
 
 		public string JianpinString
 		{
+			get
+			{
+				return _jianpinString;
+			}
 			set
 			{
 				_jianpinString = value;

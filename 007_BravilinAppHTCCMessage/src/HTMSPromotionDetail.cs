@@ -5,8 +5,6 @@
 namespace  Bravilin.App.HTCC.Message
 {
 
-	using Bravilin.Net.Xml;
-	using Bravilin.ITV.Common.Logger;
 	using Bravilin.Net.XmlPacket;
 	/// <summary>
 	///		HTMSPromotionDetail 的摘要说明。
@@ -26,6 +24,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public string PromotionId
 		{
+			get
+			{
+				return _promotionId;
+			}
 			set
 			{
 				_promotionId = value;
@@ -61,6 +63,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public string Title
 		{
+			get
+			{
+				return _title;
+			}
 			set 
 			{
 				_title = value;
@@ -70,6 +76,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public string Content
 		{
+			get
+			{
+				return _content;
+			}
 			set 
 			{
 				_content = value;

@@ -3,9 +3,7 @@
  */
 namespace Bravilin.App.HTCC.Message
 {
-	using Bravilin.Net.Xml;
 	using Bravilin.Net.XmlPacket;
-	using Bravilin.ITV.Common.Logger;
 
 
 	/// <summary>
@@ -36,6 +34,10 @@ namespace Bravilin.App.HTCC.Message
 		/// </summary>
 		public string Msisdn
 		{
+			get
+			{
+				return _msisdn;
+			}
 			set
 			{
 				_msisdn = value;

@@ -4,9 +4,7 @@
  */
 namespace  Bravilin.App.HTCC.Message
 {
-	using Bravilin.Net.Xml;
 	using Bravilin.Net.XmlPacket;
-	using Bravilin.ITV.Common.Logger;
 
 	/// <summary>
 	///		HTMSSendSmsPassResp 的摘要说明。
@@ -34,6 +32,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public HTMLoginResult SendResult
 		{
+			get
+			{
+				return _sendResult;
+			}
 			set
 			{
 				_sendResult = value;
@@ -42,6 +44,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public string SendResultDesc
 		{
+			get
+			{
+				return _sendResultDesc;
+			}
 			set
 			{
 				_sendResultDesc = value;

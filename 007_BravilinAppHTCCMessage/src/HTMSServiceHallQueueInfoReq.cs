@@ -16,6 +16,10 @@ namespace  Bravilin.App.HTCC.Message
 		// 属性
 		public string Msisdn
 		{
+			get
+			{
+				return _msisdn;
+			}
 			set 
 			{
 				_msisdn = value;
@@ -23,6 +27,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public string ServiceHallId
 		{
+			get
+			{
+				return _serviceHallId;
+			}
 			set 
 			{
 				_serviceHallId = value;

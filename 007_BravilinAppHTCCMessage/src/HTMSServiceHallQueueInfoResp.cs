@@ -6,8 +6,6 @@
  */
 namespace  Bravilin.App.HTCC.Message
 {
-	using Bravilin.Net.Xml;
-	using Bravilin.ITV.Common.Logger;
 	using Bravilin.Net.XmlPacket;
 
 	/// <summary>
@@ -34,6 +32,10 @@ namespace  Bravilin.App.HTCC.Message
 		// 属性
 		public HTMServiceHallQueueStatus QueueStatus
 		{
+			get
+			{
+				return _queueStatus;
+			}
 			set 
 			{
 				_queueStatus = value;
@@ -41,6 +43,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public string ServiceHallId
 		{
+			get
+			{
+				return _serviceHallId;
+			}
 			set 
 			{
 				_serviceHallId = value;
@@ -48,6 +54,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public string ServiceType
 		{
+			get
+			{
+				return _serviceType;
+			}
 			set 
 			{
 				_serviceType = value;
@@ -55,6 +65,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public string QueueNumber
 		{
+			get
+			{
+				return _queueNumber;
+			}
 			set 
 			{
 				_queueNumber = value;
@@ -62,6 +76,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
         public string QueueTime
 		{
+			get
+			{
+				return _queueTime;
+			}
 			set 
 			{
 				_queueTime = value;
@@ -69,6 +87,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public string FrontPeople
 		{
+			get
+			{
+				return _frontPeople;
+			}
 			set 
 			{
 				_frontPeople = value;
@@ -76,6 +98,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public string CallWindow
 		{
+			get
+			{
+				return _callWindow;
+			}
 			set 
 			{
 				_callWindow = value;
@@ -83,6 +109,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public string CallTime
 		{
+			get
+			{
+				return _callTime;
+			}
 			set 
 			{
 				_callTime = value;
@@ -90,6 +120,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public string DataUpdateTime
 		{
+			get
+			{
+				return _dataUpdateTime;
+			}
 			set 
 			{
 				_dataUpdateTime = value;

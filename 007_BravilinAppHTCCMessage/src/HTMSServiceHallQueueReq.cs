@@ -21,6 +21,10 @@ namespace  Bravilin.App.HTCC.Message
 		// 属性
 		public string Msisdn
 		{
+			get
+			{
+				return _msisdn;
+			}
 			set 
 			{
 				_msisdn = value;
@@ -28,6 +32,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public string ServiceHallId
 		{
+			get
+			{
+				return _serviceHallId;
+			}
 			set 
 			{
 				_serviceHallId = value;
@@ -35,6 +43,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public string BookServiceType
 		{
+			get
+			{
+				return _bookServiceType;
+			}
 			set 
 			{
 				_bookServiceType = value;

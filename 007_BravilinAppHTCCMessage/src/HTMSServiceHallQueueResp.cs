@@ -6,8 +6,6 @@
 namespace  Bravilin.App.HTCC.Message
 {
 
-	using Bravilin.Net.Xml;
-	using Bravilin.ITV.Common.Logger;
 	using Bravilin.Net.XmlPacket;
 
 
@@ -36,6 +34,10 @@ namespace  Bravilin.App.HTCC.Message
 		// 属性
 		public HTMServiceHallQueueResult QueueResult
 		{
+			get
+			{
+				return _queueResult;
+			}
 			set 
 			{
 				_queueResult = value;
@@ -43,6 +45,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public string QueueResultDesc
 		{
+			get
+			{
+				return _queueResultDesc;
+			}
 			set 
 			{
 				_queueResultDesc = value;
@@ -50,6 +56,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public HTMServiceHallQueueStatus QueueStatus
 		{
+			get
+			{
+				return _queueStatus;
+			}
 			set 
 			{
 				_queueStatus = value;
@@ -57,6 +67,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public string ServiceHallId
 		{
+			get
+			{
+				return _serviceHallId;
+			}
 			set 
 			{
 				_serviceHallId = value;
@@ -64,6 +78,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public string ServiceType
 		{
+			get
+			{
+				return _serviceType;
+			}
 			set 
 			{
 				_serviceType = value;
@@ -71,6 +89,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public string QueueNumber
 		{
+			get
+			{
+				return _queueNumber;
+			}
 			set 
 			{
 				_queueNumber = value;
@@ -78,6 +100,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public string QueueTime
 		{
+			get
+			{
+				return _queueTime;
+			}
 			set 
 			{
 				_queueTime = value;
@@ -85,6 +111,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public string FrontPeople
 		{
+			get
+			{
+				return _frontPeople;
+			}
 			set 
 			{
 				_frontPeople = value;
@@ -92,6 +122,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public string DataUpdateTime
 		{
+			get
+			{
+				return _dataUpdateTime;
+			}
 			set 
 			{
 				_dataUpdateTime = value;

@@ -3,8 +3,6 @@
  */
 namespace  Bravilin.App.HTCC.Message
 {
-	using Bravilin.Net.Xml;
-	using Bravilin.ITV.Common.Logger;
 	using Bravilin.Net.XmlPacket;
 
 	/// <summary>
@@ -25,6 +23,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public string LastUpdateTime
 		{
+			get
+			{
+				return _lastUpdateTime;
+			}
 			set
 			{
 				_lastUpdateTime = value;

@@ -10,8 +10,6 @@ namespace  Bravilin.App.HTCC.Message
 {
 	using System;
 	using System.Collections;
-	using Bravilin.Net.Xml;
-	using Bravilin.ITV.Common.Logger;
 	using Bravilin.Net.XmlPacket;
 
 	/// <summary>
@@ -31,6 +29,10 @@ namespace  Bravilin.App.HTCC.Message
 		// 属性
 		public string FtpFileName
 		{
+			get
+			{
+				return _ftpFileName;
+			}
 			set 
 			{
 				_ftpFileName = value;
@@ -38,6 +40,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public int FileSize
 		{
+			get
+			{
+				return _fileSize;
+			}
 			set 
 			{
 				_fileSize = value;
@@ -45,6 +51,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public string ModuleName
 		{
+			get
+			{
+				return _moduleName;
+			}
 			set 
 			{
 				_moduleName = value;
@@ -73,6 +83,10 @@ namespace  Bravilin.App.HTCC.Message
 		// 属性
 		public ArrayList UpdateFileList
 		{
+			get
+			{
+				return _updateFileList;
+			}
 			set 
 			{
 				_updateFileList = value;
@@ -123,11 +137,25 @@ namespace  Bravilin.App.HTCC.Message
 		/// and AddUpdateFile throw NullReferenceException.
 		/// </summary>
 		private ArrayList _updateModuleList;
+		private int _newVersionFlag;
+
+		/// <summary>
+		/// 新版本标志：1 为有新版本
+		/// </summary>
+		public int NewVersionFlag
+		{
+			get { return _newVersionFlag; }
+			set { _newVersionFlag = value; }
+		}
 
 
 		// 属性
 		public ArrayList UpdateModuleList
 		{
+			get
+			{
+				return _updateModuleList;
+			}
 			set 
 			{
 				_updateModuleList = value;

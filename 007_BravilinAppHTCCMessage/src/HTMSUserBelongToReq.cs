@@ -4,7 +4,6 @@
  */
 namespace  Bravilin.App.HTCC.Message
 {
-	using Bravilin.Net.Xml;
 	using Bravilin.Net.XmlPacket;
 
 
@@ -34,6 +33,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public string Province
 		{
+			get
+			{
+				return _province;
+			}
 			set
 			{
 				_province = value;
@@ -43,6 +46,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public string City
 		{
+			get
+			{
+				return _city;
+			}
 			set
 			{
 				_city = value;

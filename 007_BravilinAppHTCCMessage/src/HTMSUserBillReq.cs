@@ -4,8 +4,6 @@
 namespace  Bravilin.App.HTCC.Message
 {
 
-	using Bravilin.Net.Xml;
-	using Bravilin.ITV.Common.Logger;
 	using Bravilin.Net.XmlPacket;
 
 
@@ -35,6 +33,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public string Msisdn
 		{
+			get
+			{
+				return _msisdn;
+			}
 			set
 			{
 				_msisdn = value;
@@ -44,6 +46,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public string Month
 		{
+			get
+			{
+				return _month;
+			}
 			set
 			{
 				_month = value;

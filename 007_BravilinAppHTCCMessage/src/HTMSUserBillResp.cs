@@ -6,8 +6,6 @@
 namespace  Bravilin.App.HTCC.Message
 {
 	using System.Collections;
-	using Bravilin.Net.Xml;
-	using Bravilin.ITV.Common.Logger;
 	using Bravilin.Net.XmlPacket;
 
 	/// <summary>
@@ -29,6 +27,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public int ListLevel
 		{
+			get
+			{
+				return _listLevel;
+			}
 			set
 			{
 				_listLevel = value;
@@ -36,6 +38,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public string ParentFeeName
 		{
+			get
+			{
+				return _parentFeeName;
+			}
 			set
 			{
 				_parentFeeName = value;
@@ -44,6 +50,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public string AccountName
 		{
+			get
+			{
+				return _accountName;
+			}
 			set
 			{
 				_accountName = value;
@@ -52,6 +62,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public string FeeName
 		{
+			get
+			{
+				return _feeName;
+			}
 			set
 			{
 				_feeName = value;
@@ -60,6 +74,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public double Fee
 		{
+			get
+			{
+				return _fee;
+			}
 			set
 			{
 				_fee = value;
@@ -99,6 +117,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public double TotalFee
 		{
+			get
+			{
+				return _totalFee;
+			}
 			set
 			{
 				_totalFee = value;

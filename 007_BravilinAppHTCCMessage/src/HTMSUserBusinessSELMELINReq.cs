@@ -3,7 +3,6 @@
  */
 namespace  Bravilin.App.HTCC.Message
 {
-	using Bravilin.Net.Xml;
 	using Bravilin.Net.XmlPacket;
 
 	/// <summary>
@@ -31,6 +30,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public string Msisdn
 		{
+			get
+			{
+				return _msisdn;
+			}
 			set
 			{
 				_msisdn = value;

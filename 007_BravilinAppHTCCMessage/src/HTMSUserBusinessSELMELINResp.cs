@@ -6,7 +6,6 @@
 namespace  Bravilin.App.HTCC.Message
 {
 	using System.Collections;
-	using Bravilin.Net.Xml;
 	using Bravilin.Net.XmlPacket;
 
 	/// <summary>
@@ -30,6 +29,10 @@ namespace  Bravilin.App.HTCC.Message
 		// 属性
 		public string BusinessCode
 		{
+			get
+			{
+				return _businessCode;
+			}
 			set 
 			{
 				_businessCode = value;
@@ -37,6 +40,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public string BusinessName
 		{
+			get
+			{
+				return _businessName;
+			}
 			set 
 			{
 				_businessName = value;
@@ -44,6 +51,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public string BusinessIntro
 		{
+			get
+			{
+				return _businessIntro;
+			}
 			set 
 			{
 				_businessIntro = value;
@@ -51,6 +62,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public string SubsDate
 		{
+			get
+			{
+				return _subsDate;
+			}
 			set 
 			{
 				_subsDate = value;
@@ -58,6 +73,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public string BusinessFee
 		{
+			get
+			{
+				return _businessFee;
+			}
 			set 
 			{
 				_businessFee = value;
@@ -65,6 +84,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public bool CanUnsubs
 		{
+			get
+			{
+				return canUnsubs;
+			}
 			set 
 			{
 				canUnsubs = value;
@@ -91,6 +114,10 @@ namespace  Bravilin.App.HTCC.Message
 		// 属性
 		public string DataUpdateTime
 		{
+			get
+			{
+				return _dataUpdateTime;
+			}
 			set 
 			{
 				_dataUpdateTime = value;

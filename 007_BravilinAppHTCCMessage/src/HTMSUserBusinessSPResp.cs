@@ -7,7 +7,6 @@
 namespace  Bravilin.App.HTCC.Message
 {
 	using System.Collections;
-	using Bravilin.Net.Xml;
 	using Bravilin.Net.XmlPacket;
 
 	/// <summary>
@@ -38,6 +37,10 @@ namespace  Bravilin.App.HTCC.Message
 		// 属性
 		public string BusinessID
 		{
+			get
+			{
+				return _businessID;
+			}
 			set 
 			{
 				_businessID = value;
@@ -45,6 +48,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public string BusinessCode
 		{
+			get
+			{
+				return _businessCode;
+			}
 			set 
 			{
 				_businessCode = value;
@@ -53,6 +60,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public string BusinessTypeCode
 		{
+			get
+			{
+				return _businessTypeCode;
+			}
 			set 
 			{
 				_businessTypeCode = value;
@@ -61,6 +72,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public string CorporationCode
 		{
+			get
+			{
+				return _corporationCode;
+			}
 			set 
 			{
 				_corporationCode = value;
@@ -69,6 +84,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public string CorporationName
 		{
+			get
+			{
+				return _corporationName;
+			}
 			set 
 			{
 				_corporationName = value;
@@ -77,6 +96,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public string BusinessName
 		{
+			get
+			{
+				return _businessName;
+			}
 			set 
 			{
 				_businessName = value;
@@ -84,6 +107,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public string BusinessIntro
 		{
+			get
+			{
+				return _businessIntro;
+			}
 			set 
 			{
 				_businessIntro = value;
@@ -91,6 +118,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public string SubsDate
 		{
+			get
+			{
+				return _subsDate;
+			}
 			set 
 			{
 				_subsDate = value;
@@ -98,6 +129,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public string BusinessFee
 		{
+			get
+			{
+				return _businessFee;
+			}
 			set 
 			{
 				_businessFee = value;
@@ -105,6 +140,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public bool CanUnsubs
 		{
+			get
+			{
+				return canUnsubs;
+			}
 			set 
 			{
 				canUnsubs = value;
@@ -135,6 +174,10 @@ namespace  Bravilin.App.HTCC.Message
 		// 属性
 		public string DataUpdateTime
 		{
+			get
+			{
+				return _dataUpdateTime;
+			}
 			set 
 			{
 				_dataUpdateTime = value;

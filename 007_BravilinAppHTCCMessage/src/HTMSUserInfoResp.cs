@@ -2,8 +2,6 @@
  * Account-information reply holding brand, current fee, remaining fee, a count date and a data
  * update time.
  */
-using Bravilin.Net.Xml;
-using Bravilin.ITV.Common.Logger;
 using Bravilin.Net.XmlPacket;
 
 namespace Bravilin.App.HTCC.Message
@@ -44,6 +42,10 @@ namespace Bravilin.App.HTCC.Message
 
 		public HTMBrand Brand
 		{
+			get
+			{
+				return _brand;
+			}
 			set
 			{
 				_brand = value;
@@ -53,6 +55,10 @@ namespace Bravilin.App.HTCC.Message
 
 		public string CurrentFee
 		{
+			get
+			{
+				return _currentFee;
+			}
 			set
 			{
 				_currentFee = value;
@@ -62,6 +68,10 @@ namespace Bravilin.App.HTCC.Message
 
 		public string LeftFee
 		{
+			get
+			{
+				return _leftFee;
+			}
 			set
 			{
 				_leftFee = value;
@@ -71,6 +81,10 @@ namespace Bravilin.App.HTCC.Message
 
 		public string CountDate
 		{
+			get
+			{
+				return _countDate;
+			}
 			set
 			{
 				_countDate = value;
@@ -80,6 +94,10 @@ namespace Bravilin.App.HTCC.Message
 
 		public string DataUpdateTime
 		{
+			get
+			{
+				return _dataUpdateTime;
+			}
 			set
 			{
 				_dataUpdateTime = value;

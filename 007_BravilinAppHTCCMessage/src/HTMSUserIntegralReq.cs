@@ -1,8 +1,6 @@
 /*
  * Request for a subscriber's points, carrying only the number.
  */
-using Bravilin.Net.Xml;
-using Bravilin.ITV.Common.Logger;
 using Bravilin.Net.XmlPacket;
 
 namespace Bravilin.App.HTCC.Message
@@ -32,6 +30,10 @@ namespace Bravilin.App.HTCC.Message
 
 		public string Msisdn
 		{
+			get
+			{
+				return _msisdn;
+			}
 			set
 			{
 				_msisdn = value;

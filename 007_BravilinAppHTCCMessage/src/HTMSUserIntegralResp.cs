@@ -1,8 +1,6 @@
 /*
  * Points reply holding current, last-month and this-year values.
  */
-using Bravilin.Net.Xml;
-using Bravilin.ITV.Common.Logger;
 using Bravilin.Net.XmlPacket;
 
 namespace Bravilin.App.HTCC.Message
@@ -34,6 +32,10 @@ namespace Bravilin.App.HTCC.Message
 
 		public string CurrentIntegral
 		{
+			get
+			{
+				return _currentIntegral;
+			}
 			set
 			{
 				_currentIntegral = value;
@@ -43,6 +45,10 @@ namespace Bravilin.App.HTCC.Message
 
 		public string LastMonthIntegral
 		{
+			get
+			{
+				return _lastMonthIntegral;
+			}
 			set
 			{
 				_lastMonthIntegral = value;
@@ -52,6 +58,10 @@ namespace Bravilin.App.HTCC.Message
 
 		public string ThisYearIntegral
 		{
+			get
+			{
+				return _thisYearIntegral;
+			}
 			set
 			{
 				_thisYearIntegral = value;

@@ -4,9 +4,7 @@
  */
 namespace Bravilin.App.HTCC.Message
 {
-	using Bravilin.Net.Xml;
 	using Bravilin.Net.XmlPacket;
-	using Bravilin.ITV.Common.Logger;
 
 	/// <summary>
 	///		HTMSUserLoginReq 的摘要说明。
@@ -42,6 +40,10 @@ namespace Bravilin.App.HTCC.Message
 		/// </summary>
 		public string Msisdn
 		{
+			get
+			{
+				return _msisdn;
+			}
 			set
 			{
 				_msisdn = value;
@@ -54,6 +56,10 @@ namespace Bravilin.App.HTCC.Message
 		/// </summary>
 		public string Password
 		{
+			get
+			{
+				return _password;
+			}
 			set
 			{
 				_password = value;
@@ -65,6 +71,10 @@ namespace Bravilin.App.HTCC.Message
 		/// </summary>
 		public HTMPasswordType PasswordType
 		{
+			get
+			{
+				return _passwordType;
+			}
 			set
 			{
 				_passwordType = value;

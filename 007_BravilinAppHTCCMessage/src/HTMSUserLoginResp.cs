@@ -3,9 +3,7 @@
  */
 namespace  Bravilin.App.HTCC.Message
 {
-	using Bravilin.Net.Xml;
 	using Bravilin.Net.XmlPacket;
-	using Bravilin.ITV.Common.Logger;
 
 	/// <summary>
 	///		HTMSUserLoginResp 的摘要说明。
@@ -34,6 +32,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public HTMLoginResult LoginResult
 		{
+			get
+			{
+				return _loginResult;
+			}
 			set
 			{
 				_loginResult = value;
@@ -42,6 +44,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public string LoginResultDesc
 		{
+			get
+			{
+				return _loginResultDesc;
+			}
 			set
 			{
 				_loginResultDesc = value;

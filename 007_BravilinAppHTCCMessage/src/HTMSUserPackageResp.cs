@@ -4,7 +4,6 @@
  */
 namespace  Bravilin.App.HTCC.Message
 {
-	using Bravilin.Net.Xml;
 	using Bravilin.Net.XmlPacket;
 
 	/// <summary>
@@ -33,6 +32,10 @@ namespace  Bravilin.App.HTCC.Message
 		// 属性
 		public string VoicePackageType
 		{
+			get
+			{
+				return _voicePackageType;
+			}
 			set 
 			{
 				_voicePackageType = value;
@@ -40,6 +43,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public int VoicePackageTotal
 		{
+			get
+			{
+				return _voicePackageTotal;
+			}
 			set 
 			{
 				_voicePackageTotal = value;
@@ -47,6 +54,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public int VoicePackageLeft
 		{
+			get
+			{
+				return _voicePackageLeft;
+			}
 			set 
 			{
 				_voicePackageLeft = value;
@@ -54,6 +65,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public string SmsPackageType
 		{
+			get
+			{
+				return _smsPackageType;
+			}
 			set 
 			{
 				_smsPackageType = value;
@@ -61,6 +76,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public int SmsPackageTotal
 		{
+			get
+			{
+				return _smsPackageTotal;
+			}
 			set 
 			{
 				_smsPackageTotal = value;
@@ -68,6 +87,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public int SmsPackageLeft
 		{
+			get
+			{
+				return _smsPackageLeft;
+			}
 			set 
 			{
 				_smsPackageLeft = value;
@@ -75,6 +98,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public string GprsPackageType
 		{
+			get
+			{
+				return _gprsPackageType;
+			}
 			set 
 			{
 				_gprsPackageType = value;
@@ -82,6 +109,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public double GprsPackageTotal
 		{
+			get
+			{
+				return _gprsPackageTotal;
+			}
 			set 
 			{
 				_gprsPackageTotal = value;
@@ -89,6 +120,10 @@ namespace  Bravilin.App.HTCC.Message
 		}
 		public double GprsPackageLeft
 		{
+			get
+			{
+				return _gprsPackageLeft;
+			}
 			set 
 			{
 				_gprsPackageLeft = value;

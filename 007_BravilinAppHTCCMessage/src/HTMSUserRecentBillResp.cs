@@ -5,8 +5,6 @@
 namespace  Bravilin.App.HTCC.Message
 {
 	using System.Collections;
-	using Bravilin.Net.Xml;
-	using Bravilin.ITV.Common.Logger;
 	using Bravilin.Net.XmlPacket;
 
 
@@ -22,6 +20,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public string Month
 		{
+			get
+			{
+				return _month;
+			}
 			set
 			{
 				_month = value;
@@ -30,6 +32,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public double TotalFee
 		{
+			get
+			{
+				return _totalFee;
+			}
 			set
 			{
 				_totalFee = value;
@@ -61,6 +67,10 @@ namespace  Bravilin.App.HTCC.Message
 
 		public string DataUpdateTime
 		{
+			get
+			{
+				return _dataUpdateTime;
+			}
 			set 
 			{
 				_dataUpdateTime = value;

@@ -12,6 +12,14 @@ namespace Bravilin.iApp.welmedor.StatusTrack
     {
         Hashtable _billMonthList = new Hashtable();
 
+        /// <summary>
+        /// 释放账期账单列表
+        /// </summary>
+        public void ReleaseMemory()
+        {
+            _billMonthList.Clear();
+        }
+
         string _currentMonth;
 
         public UserBillMonthList()

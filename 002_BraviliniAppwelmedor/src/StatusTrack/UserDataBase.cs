@@ -5,6 +5,7 @@
  */
 using Bravilin.Net;
 using Bravilin.Net.XmlPacket;
+using Bravilin.iPhoneUtil;
 
 namespace Bravilin.iApp.welmedor.StatusTrack
 {
@@ -13,7 +14,13 @@ namespace Bravilin.iApp.welmedor.StatusTrack
         private string _settingFile;
         private string _msisdn;
 
-        public abstract void WriteToXmlPacket(XmlPacket packet);
+        /// <summary>
+        /// 输出用户信息
+        /// </summary>
+        public virtual void WriteToXmlPacket(XmlPacket packet)
+        {
+            packet.SetValue("MSISDN", _msisdn);
+        }
 
         public abstract XmlPacket LoadFormString(string xmlString);
 
@@ -49,6 +56,31 @@ namespace Bravilin.iApp.welmedor.StatusTrack
             // The packet LoadFormString returns is dropped here; UserBillMonthList calls
             // LoadFormString directly so it can test that result for null.
             this.LoadFormString(_settingFile);
+        }
+
+        /// <summary>
+        /// The packet in xmlString: XML text, or the name of a data file written by SaveToFile;
+        /// null when there is neither.
+        /// </summary>
+        protected static XmlPacket ReadPacket(string xmlString)
+        {
+            if (string.IsNullOrEmpty(xmlString))
+                return null;
+            if (xmlString.TrimStart().StartsWith("<"))
+                return XmlPacket.FromString(xmlString);
+            if (!System.IO.File.Exists(IPhoneUtility.DocumentPath(xmlString)))
+                return null;
+            return IPhoneUtility.LoadXmlPacketFromDictionaryFile(xmlString);
+        }
+
+        /// <summary>
+        /// This object's data as a packet.
+        /// </summary>
+        protected XmlPacket ToXmlPacket()
+        {
+            XmlPacket packet = new XmlPacket(XmlPacket.ROOT_NODE_NAME);
+            this.WriteToXmlPacket(packet);
+            return packet;
         }
     }
 }

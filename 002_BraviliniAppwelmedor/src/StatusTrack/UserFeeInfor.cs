@@ -66,5 +66,19 @@ namespace Bravilin.iApp.welmedor.StatusTrack
             // The update time is stored under the RECEIVE_DATE key.
             packet.SetValue("RECEIVE_DATE", _dataUpdateTime);
         }
+
+        public override XmlPacket LoadFormString(string xmlString)
+        {
+            XmlPacket packet = ReadPacket(xmlString);
+            if (packet != null)
+            {
+                _brand = (AcceptBusinessBrand)System.Enum.Parse(typeof(AcceptBusinessBrand), packet.GetValue("BRAND"));
+                _currentFee = packet.GetValue("CURRENT_FEE");
+                _leftFee = packet.GetValue("LEFT_FEE");
+                _countDate = packet.GetValue("COUNT_DATE");
+                _dataUpdateTime = packet.GetValue("RECEIVE_DATE");
+            }
+            return this.ToXmlPacket();
+        }
     }
 }

@@ -186,6 +186,27 @@ namespace Bravilin.iApp.welmedor.StatusTrack
 			// 输出数据更新时间
 			packet.WriteCDATASection(this._dataUpdateTime);
 		}
+
+		/// <summary>
+		/// 从Xml数据包读取：八个CDATA段，顺序同上
+		/// </summary>
+		public override XmlPacket LoadFormString(string xmlString)
+		{
+			XmlPacket packet = ReadPacket(xmlString);
+			if (packet != null)
+			{
+				string[] values = packet.ReadCDATASections();
+				this._serviceHallId = values[0];
+				this._serviceType = values[1];
+				this._queueTime = values[2];
+				this._queueNumber = values[3];
+				this._frontPeople = values[4];
+				this._callWindow = values[5];
+				this._callTime = values[6];
+				this._dataUpdateTime = values[7];
+			}
+			return this.ToXmlPacket();
+		}
 		#endregion
 
 		#region 清除数据

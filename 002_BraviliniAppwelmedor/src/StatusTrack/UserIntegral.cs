@@ -43,6 +43,18 @@ namespace Bravilin.iApp.welmedor.StatusTrack
             packet.SetValue("THIS_YEAR_INTEGRAL", _thisYearIntegral);
         }
 
+        public override XmlPacket LoadFormString(string xmlString)
+        {
+            XmlPacket packet = ReadPacket(xmlString);
+            if (packet != null)
+            {
+                _currentIntegral = packet.GetValue("CURRENT_INTEGRAL");
+                _lastMonthIntegral = packet.GetValue("LAST_MONTH_INTEGRAL");
+                _thisYearIntegral = packet.GetValue("THIS_YEAR_INTEGRAL");
+            }
+            return this.ToXmlPacket();
+        }
+
         /// <summary>
         /// Empty, so UserStatus.Clean and ReleaseMemory leave all three point values in place.
         /// </summary>

@@ -13,5 +13,17 @@ namespace Bravilin.iApp.welmedor.StatusTrack
 		/// 服务密码
 		/// </summary>
 		ServicePassword,
+		/// <summary>
+		/// 验证码登录
+		/// </summary>
+		CodeLogin,
+		/// <summary>
+		/// 免输入登录
+		/// </summary>
+		FreeLogin,
+		/// <summary>
+		/// 未登录
+		/// </summary>
+		NoLogin,
 	}
 }

@@ -28,5 +28,13 @@ namespace Bravilin.iApp.welmedor.StatusTrack
         public override void Clean()
         {
         }
+
+        /// <summary>
+        /// The list is not kept in the packet: this returns the packet of what WriteToXmlPacket writes.
+        /// </summary>
+        public override XmlPacket LoadFormString(string xmlString)
+        {
+            return this.ToXmlPacket();
+        }
     }
 }

@@ -31,6 +31,14 @@ namespace Bravilin.iApp.welmedor.StatusTrack
         {
         }
 
+        /// <summary>
+        /// The month's packet, or null when this month has no bill data yet.
+        /// </summary>
+        public override XmlPacket LoadFormString(string xmlString)
+        {
+            return ReadPacket(xmlString) == null ? null : this.ToXmlPacket();
+        }
+
         public override void WriteToXmlPacket(XmlPacket packet)
         {
          

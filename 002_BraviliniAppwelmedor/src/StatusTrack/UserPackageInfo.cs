@@ -103,6 +103,24 @@ namespace Bravilin.iApp.welmedor.StatusTrack
             packet.SetValue("GPRS_LEFT", this._gprsPackageLeft.ToString());
         }
 
+        public override XmlPacket LoadFormString(string xmlString)
+        {
+            XmlPacket packet = ReadPacket(xmlString);
+            if (packet != null)
+            {
+                _voicePackageType = packet.GetValue("VOICE_TYPE");
+                _voicePackageTotal = int.Parse(packet.GetValue("VOICE_TOTAL"));
+                _voicePackageLeft = int.Parse(packet.GetValue("VOICE_LEFT"));
+                _smsPackageType = packet.GetValue("SMS_TYPE");
+                _smsPackageTotal = int.Parse(packet.GetValue("SMS_TOTAL"));
+                _smsPackageLeft = int.Parse(packet.GetValue("SMS_LEFT"));
+                _gprsPackageType = packet.GetValue("GPRS_TYPE");
+                _gprsPackageTotal = double.Parse(packet.GetValue("GPRS_TOTAL"));
+                _gprsPackageLeft = double.Parse(packet.GetValue("GPRS_LEFT"));
+            }
+            return this.ToXmlPacket();
+        }
+
         /// <summary>
         /// Empty, so UserStatus.Clean and ReleaseMemory leave the package figures unchanged.
         /// </summary>

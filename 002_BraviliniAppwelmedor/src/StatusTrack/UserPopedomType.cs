@@ -23,5 +23,33 @@ namespace Bravilin.iApp.welmedor.StatusTrack
 		/// 都可以办理业务
 		/// </summary>
 		Double,
+		/// <summary>
+		/// 无权限
+		/// </summary>
+		None = 0,
+		/// <summary>
+		/// 正常浏览
+		/// </summary>
+		Nomal = 4,
+		/// <summary>
+		/// 会员（需要验证码）
+		/// </summary>
+		MemberNeedCode = 8,
+		/// <summary>
+		/// 免输入登录
+		/// </summary>
+		FreeLogin = 16,
+		/// <summary>
+		/// 未登录
+		/// </summary>
+		NoLogin = 32,
+		/// <summary>
+		/// 未绑定号码
+		/// </summary>
+		HasNoBindMsisdn = 64,
+		/// <summary>
+		/// 绑定超期
+		/// </summary>
+		BindExpired = 128,
 	}
 }

@@ -29,6 +29,14 @@ namespace Bravilin.iApp.welmedor.StatusTrack
         {
         }
 
+        /// <summary>
+        /// The list is not kept in the packet: this returns the packet of what WriteToXmlPacket writes.
+        /// </summary>
+        public override XmlPacket LoadFormString(string xmlString)
+        {
+            return this.ToXmlPacket();
+        }
+
         public void AddItem(UserRecentBillTotalItem item)
         {
             // Appends in call order; nothing in AddItem sorts the list.

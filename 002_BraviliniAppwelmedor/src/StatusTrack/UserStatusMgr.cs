@@ -19,6 +19,7 @@ using Bravilin.iApp.welmedor.MobileBusiness.CustomerCare.CCHall;
 using Bravilin.iApp.welmedor.MobileBusiness.CustomerCare.WLanHot;
 using Bravilin.iApp.welmedor.MobileBusiness.Notice;
 using Bravilin.iApp.welmedor.MobileBusiness.CustomerCare.AskBar;
+using Bravilin.iPhoneUtil;
 
 namespace Bravilin.iApp.welmedor.StatusTrack
 {
@@ -422,6 +423,14 @@ namespace Bravilin.iApp.welmedor.StatusTrack
         /// right every state keeps, and the login-type rights come last because they read
         /// _userLoginType and _isBindMsisdn as currently set, so set those first.
         /// </summary>
+        /// <summary>
+        /// 图片缓存目录
+        /// </summary>
+        public string GetTempImageDir()
+        {
+            return IPhoneUtility.HomeDirectory + "/Library/Caches/ImageCache";
+        }
+
         public void ResetPopedom()
         {
             // 首先把权限置为空

@@ -44,14 +44,22 @@ namespace Bravilin.iApp.welmedor.ViewDefine.DataRoleCheck
     /// </summary>
     public class DataDefineRoleSelmelinMsisdn : DataDefineRoleBase
 	{
-	
+		// 11位数字，以1开头
+		public override bool IsValid( string sValue )
+		{
+			return sValue != null && System.Text.RegularExpressions.Regex.IsMatch( sValue, "^1[0-9]{10}$" );
+		}
 	}
 
 
 	//身份证验证
 	public class DataDefineRoleIDCard : DataDefineRoleBase
 	{
-	
+		// 15位数字，或17位数字加数字/X
+		public override bool IsValid( string sValue )
+		{
+			return sValue != null && System.Text.RegularExpressions.Regex.IsMatch( sValue, "^([0-9]{15}|[0-9]{17}[0-9Xx])$" );
+		}
 	}
 
 
@@ -64,6 +72,12 @@ namespace Bravilin.iApp.welmedor.ViewDefine.DataRoleCheck
 		public DataDefineRoleStringLength()
 		{
 		
+		}
+
+		public override bool IsValid( string sValue )
+		{
+			int length = sValue == null ? 0 : sValue.Length;
+			return length >= _minLength && length <= _maxLength;
 		}
 	}
 

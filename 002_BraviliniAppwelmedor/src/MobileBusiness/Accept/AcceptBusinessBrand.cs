@@ -21,5 +21,9 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.Accept
 		/// 神州行特有
 		/// </summary>
 		SZXing = 3,
+		/// <summary>
+		/// 全部品牌
+		/// </summary>
+		ANP = 4,
 	}
 }

@@ -5,6 +5,7 @@
  */
 using System.IO;
 using System.Xml;
+using Bravilin.iPhoneUtil;
 
 namespace Bravilin.iApp.welmedor.MobileBusiness.Accept
 {

@@ -16,6 +16,7 @@ using Bravilin.Data;
 using Bravilin.iApp.welmedor.MobileBusiness.Search;
 using Bravilin.iApp.welmedor.StatusTrack;
 using Bravilin.iApp.welmedor.Common;
+using Bravilin.iPhoneUtil;
 
 namespace Bravilin.iApp.welmedor.MobileBusiness.Accept
 {
@@ -74,7 +75,7 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.Accept
 
                     // 读取首先尝试Cache中相应的列表文件，如果不存在再读取配置文件
                     bool isExist = IPhoneUtility.IsFileExist("config/accept/busi_list" + "." + _thisANPProvinceCode + ".xml");
-                    if (_thisANPProvinceCode.Length > 4 && isExist)
+                    if (_thisANPProvinceCode.Length > 0 && isExist)
                     {
                         LoadFromFile("config/accept/busi_list" + "." + _thisANPProvinceCode + ".xml");
                     }

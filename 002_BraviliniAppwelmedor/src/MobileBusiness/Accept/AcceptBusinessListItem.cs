@@ -116,5 +116,33 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.Accept
         {
             get { return ""; }
         }
+
+        /// <summary>
+        /// 业务类型：BusinessTypeCode为类型的名称或数值
+        /// </summary>
+        public static AcceptBusinessType getBusinessType(string sTypeCode)
+        {
+            return (AcceptBusinessType)System.Enum.Parse(typeof(AcceptBusinessType), sTypeCode, true);
+        }
+
+        /// <summary>
+        /// 品牌：Brand为品牌的名称或数值
+        /// </summary>
+        public static AcceptBusinessBrand getBusinessBrand(string sBrand)
+        {
+            return (AcceptBusinessBrand)System.Enum.Parse(typeof(AcceptBusinessBrand), sBrand, true);
+        }
+
+        public MBSearchResultItem ToMBSearchResultItem()
+        {
+            MBSearchResultItem item = new MBSearchResultItem();
+            item.IconFileName = _iconFilePathName;
+            item.TitleText = _businessName;
+            item.SubTitleText = _subTitleText;
+            item.AttachedObject = this;
+            item.ResultType = MBSearchResultType.AcceptBusiness;
+            item.ResultKey = _businessCode;
+            return item;
+        }
     }
 }

@@ -50,5 +50,16 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.Accept
         {
             set { _smsDestDN = value; }
         }
+
+        public MBSearchResultItem ToMBSearchResultItem()
+        {
+            MBSearchResultItem item = new MBSearchResultItem();
+            item.TitleText = _businessName;
+            item.SubTitleText = _smsCommand;
+            item.AttachedObject = this;
+            item.ResultType = MBSearchResultType.PureSMSBusiness;
+            item.ResultKey = _businessCode;
+            return item;
+        }
     }
 }

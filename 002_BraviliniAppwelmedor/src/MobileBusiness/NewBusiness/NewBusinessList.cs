@@ -12,7 +12,6 @@ using System.Collections;
 using Bravilin.Data;
 
 using Bravilin.iApp.welmedor.StatusTrack;
-using Bravilin.iApp.welmedor.Common.BusinessData;
 using Bravilin.iApp.welmedor.MobileBusiness.Search;
 using Bravilin.iApp.welmedor.NationProv.City;
 
@@ -130,6 +129,29 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.NewBusiness
 		/// 支持在线受理标记
 		/// </summary>
 		public bool SupportOnlineAccept { set { _supportOnlineAccept = value; } }
+
+		/// <summary>
+		/// 转换为检索结果对象
+		/// </summary>
+		public MBSearchResultItem ToMBSearchResultItem()
+		{
+			MBSearchResultItem item = new MBSearchResultItem();
+			item.TitleText = _businessName;
+			item.SubTitleText = _smsCommand;
+			item.AttachedObject = this;
+			item.ResultType = MBSearchResultType.NewBusiness;
+			item.ResultKey = _businessCode;
+			return item;
+		}
+
+		/// <summary>
+		/// 排序数
+		/// </summary>
+		public int GetTopPoint(NewBusinessTopType topType)
+		{
+			return topType == NewBusinessTopType.Charge ? _topChargePoint
+				: topType == NewBusinessTopType.Free ? _topFreePoint : _topSuggestPoint;
+		}
 	}
 
 	/// <summary>
@@ -196,6 +218,14 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.NewBusiness
 		}
 
 		/// <summary>
+		/// 检查业务是否可用
+		/// </summary>
+		private bool IsMatch(NewBusinessListItem item)
+		{
+			return item != null;
+		}
+
+		/// <summary>
 		/// 获取项目数量
 		/// </summary>
 		public int ItemCount
@@ -247,6 +277,14 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.NewBusiness
 			{
 				// 保存参数
 				this._topType = topType;
+			}
+
+			/// <summary>
+			/// 排序数小的在前
+			/// </summary>
+			public int Compare(object x, object y)
+			{
+				return ((NewBusinessListItem)x).GetTopPoint(_topType).CompareTo(((NewBusinessListItem)y).GetTopPoint(_topType));
 			}
 		}
 	}

@@ -8,9 +8,7 @@
  */
 using System;
 using System.Collections;
-using Bravilin.BinaryXml;
 using Bravilin.Data;
-using Bravilin.Tools;
 using Bravilin.iApp.welmedor.StatusTrack;
 
 using Bravilin.iApp.welmedor.MobileBusiness.Search;
@@ -19,7 +17,6 @@ using Bravilin.iApp.welmedor.NationProv.TopBusiness;
 using Bravilin.iApp.welmedor.MobileBusiness.NewBusiness;
 using Bravilin.iApp.welmedor.MobileBusiness.Accept;
 using Bravilin.iApp.welmedor.NationProv.City;
-using Bravilin.iApp.welmedor.Utility;
 
 namespace Bravilin.iApp.welmedor.MobileBusiness.TopBusiness
 {
@@ -56,7 +53,7 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.TopBusiness
 		/// 
 		/// 可同时支持最多5个版本的套餐
 		/// </summary>
-		public int[] TopStars { set { _topStars = value; } }
+		public int[] TopStars { get { return _topStars; } set { _topStars = value; } }
 
 		/// <summary>
 		/// 获取最大的排序星级
@@ -223,6 +220,14 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.TopBusiness
 			{
 				// 保存参数
 				this._topSeq = nTopSeq;
+			}
+
+			/// <summary>
+			/// 星星多的在前
+			/// </summary>
+			public int Compare(object x, object y)
+			{
+				return ((TopBusinessListItem)y).TopStars[_topSeq].CompareTo(((TopBusinessListItem)x).TopStars[_topSeq]);
 			}
 		}
 	}

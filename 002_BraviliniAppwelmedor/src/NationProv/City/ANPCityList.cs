@@ -3,10 +3,7 @@
  * the province lists, it has no shared instance: each caller builds and fills its own.
  */
 using System.Collections;
-using Bravilin.BinaryXml;
 using Bravilin.Data;
-using Bravilin.iApp.welmedor.Utility;
-using Bravilin.Tools;
 using Bravilin.iApp.welmedor.StatusTrack;
 
 using Bravilin.iApp.welmedor.MobileBusiness.Search;

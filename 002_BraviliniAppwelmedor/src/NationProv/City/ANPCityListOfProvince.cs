@@ -7,7 +7,6 @@ using System.Collections;
 
 using Bravilin.Data;
 
-using Bravilin.iApp.welmedor.Utility;
 
 namespace Bravilin.iApp.welmedor.NationProv.City
 {
