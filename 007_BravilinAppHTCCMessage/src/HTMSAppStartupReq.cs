@@ -65,10 +65,22 @@ namespace  Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			SetValue("AppVersion", _appVersion);
+			SetValue("DevicePlatform", _devicePlatform);
+			SetValue("DevicePlatformVersion", _devicePlatformVersion);
+			SetValue("DeviceBrand", _deviceBrand);
+			SetValue("DeviceModel", _deviceModel);
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_appVersion = GetValue("AppVersion");
+			_devicePlatform = GetValue("DevicePlatform");
+			_devicePlatformVersion = GetValue("DevicePlatformVersion");
+			_deviceBrand = GetValue("DeviceBrand");
+			_deviceModel = GetValue("DeviceModel");
 		}
 	}
 }

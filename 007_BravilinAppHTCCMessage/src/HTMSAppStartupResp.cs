@@ -43,10 +43,16 @@ namespace  Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			SetValue("HasUpdate", _hasUpdate);
+			SetValue("CurrentVersion", _currentVersion);
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_hasUpdate = HTMConvert.ToBool(GetValue("HasUpdate"));
+			_currentVersion = GetValue("CurrentVersion");
 		}
 	}
 }

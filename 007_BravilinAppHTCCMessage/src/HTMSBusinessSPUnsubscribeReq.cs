@@ -70,10 +70,20 @@ namespace Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			SetValue("Msisdn", _msisdn);
+			SetValue("BusinessCode", _businessCode);
+			SetValue("BusinessTypeCode", _businessTypeCode);
+			SetValue("CorporationCode", _corporationCode);
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_msisdn = GetValue("Msisdn");
+			_businessCode = GetValue("BusinessCode");
+			_businessTypeCode = GetValue("BusinessTypeCode");
+			_corporationCode = GetValue("CorporationCode");
 		}
 	}
 }

@@ -48,10 +48,16 @@ namespace Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			SetValue("ProcessResult", _processResult);
+			SetValue("ProcessErrorDesc", _processErrorDesc);
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_processResult = HTMConvert.ToBool(GetValue("ProcessResult"));
+			_processErrorDesc = GetValue("ProcessErrorDesc");
 		}
 	}
 }

@@ -40,10 +40,16 @@ namespace Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			SetValue("Msisdn", _msisdn);
+			SetValue("BusinessCode", _businessCode);
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_msisdn = GetValue("Msisdn");
+			_businessCode = GetValue("BusinessCode");
 		}
 	}
 }

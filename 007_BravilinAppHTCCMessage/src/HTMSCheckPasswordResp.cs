@@ -60,10 +60,16 @@ namespace  Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			SetValue("CheckResult", _checkResult);
+			SetValue("CheckResultDesc", _checkResultDesc);
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_checkResult = (HTMLoginResult)HTMConvert.ToInt(GetValue("CheckResult"));
+			_checkResultDesc = GetValue("CheckResultDesc");
 		}
 		#endregion
 

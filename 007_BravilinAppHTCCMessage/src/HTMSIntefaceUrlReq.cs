@@ -56,10 +56,20 @@ namespace  Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			SetValue("AppName", _appName);
+			SetValue("AppVersion", _appVersion);
+			SetValue("DevicePlatform", _devicePlatform);
+			SetValue("DevicePlatformVersion", _devicePlatformVersion);
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_appName = GetValue("AppName");
+			_appVersion = GetValue("AppVersion");
+			_devicePlatform = GetValue("DevicePlatform");
+			_devicePlatformVersion = GetValue("DevicePlatformVersion");
 		}
 	}
 }

@@ -65,10 +65,18 @@ namespace  Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			SetValue("InterfaceUrlMain", _interfaceUrlMain);
+			SetValue("InterfaceUrlSpare", _interfaceUrlSpare);
+			SetValue("UpdateFTPUrl", _updateFTPUrl);
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_interfaceUrlMain = GetValue("InterfaceUrlMain");
+			_interfaceUrlSpare = GetValue("InterfaceUrlSpare");
+			_updateFTPUrl = GetValue("UpdateFTPUrl");
 		}
 		#endregion
 

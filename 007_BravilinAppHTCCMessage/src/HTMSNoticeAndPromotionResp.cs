@@ -160,10 +160,48 @@ namespace  Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			if (_noticeList != null)
+			{
+				foreach (HTMSNoticeAndPromotionRespItem item in _noticeList)
+				{
+					AddListItem("NoticeList", "Id", item.Id, "Title", item.Title, "Desc", item.Desc, "Icon", item.Icon, "Action", item.Action);
+				}
+			}
+			if (_promotionList != null)
+			{
+				foreach (HTMSNoticeAndPromotionRespItem item in _promotionList)
+				{
+					AddListItem("PromotionList", "Id", item.Id, "Title", item.Title, "Desc", item.Desc, "Icon", item.Icon, "Action", item.Action);
+				}
+			}
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_noticeList = new ArrayList();
+			foreach (Hashtable values in GetListItems("NoticeList"))
+			{
+				HTMSNoticeAndPromotionRespItem item = new HTMSNoticeAndPromotionRespItem();
+				item.Id = (string)values["Id"];
+				item.Title = (string)values["Title"];
+				item.Desc = (string)values["Desc"];
+				item.Icon = (string)values["Icon"];
+				item.Action = (string)values["Action"];
+				AddNoticeItem(item);
+			}
+			_promotionList = new ArrayList();
+			foreach (Hashtable values in GetListItems("PromotionList"))
+			{
+				HTMSNoticeAndPromotionRespItem item = new HTMSNoticeAndPromotionRespItem();
+				item.Id = (string)values["Id"];
+				item.Title = (string)values["Title"];
+				item.Desc = (string)values["Desc"];
+				item.Icon = (string)values["Icon"];
+				item.Action = (string)values["Action"];
+				AddPromotionItem(item);
+			}
 		}
 
 		public void SaveNoticeListToTVMenu(string sTVMenuFileName)

@@ -40,10 +40,14 @@ namespace  Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			SetValue("NoticeId", _noticeId);
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_noticeId = GetValue("NoticeId");
 		}
 		#endregion
 
@@ -92,10 +96,16 @@ namespace  Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			SetValue("Title", _title);
+			SetValue("Content", _content);
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_title = GetValue("Title");
+			_content = GetValue("Content");
 		}
 		#endregion
 

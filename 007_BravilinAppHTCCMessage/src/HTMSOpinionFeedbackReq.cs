@@ -40,10 +40,16 @@ namespace Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			SetValue("Content", _content);
+			SetValue("ContactMethod", _contactMethod);
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_content = GetValue("Content");
+			_contactMethod = GetValue("ContactMethod");
 		}
 	}
 }

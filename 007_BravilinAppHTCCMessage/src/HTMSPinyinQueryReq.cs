@@ -27,10 +27,14 @@ namespace Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			SetValue("ChineseString", _chineseString);
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_chineseString = GetValue("ChineseString");
 		}
 	}
 }

@@ -55,10 +55,14 @@ namespace Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			SetValue("JianpinString", _jianpinString);
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_jianpinString = GetValue("JianpinString");
 		}
 
 		private void GenJianPinString()

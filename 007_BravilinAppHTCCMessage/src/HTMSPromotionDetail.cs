@@ -39,10 +39,14 @@ namespace  Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			SetValue("PromotionId", _promotionId);
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_promotionId = GetValue("PromotionId");
 		}
 		#endregion
 
@@ -91,10 +95,16 @@ namespace  Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			SetValue("Title", _title);
+			SetValue("Content", _content);
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_title = GetValue("Title");
+			_content = GetValue("Content");
 		}
 		#endregion
 

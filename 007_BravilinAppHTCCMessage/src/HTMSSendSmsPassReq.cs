@@ -49,10 +49,14 @@ namespace Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			SetValue("Msisdn", _msisdn);
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_msisdn = GetValue("Msisdn");
 		}
 		#endregion
 

@@ -59,10 +59,16 @@ namespace  Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			SetValue("SendResult", _sendResult);
+			SetValue("SendResultDesc", _sendResultDesc);
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_sendResult = (HTMLoginResult)HTMConvert.ToInt(GetValue("SendResult"));
+			_sendResultDesc = GetValue("SendResultDesc");
 		}
 		#endregion
 

@@ -39,10 +39,16 @@ namespace  Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			SetValue("Msisdn", _msisdn);
+			SetValue("ServiceHallId", _serviceHallId);
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_msisdn = GetValue("Msisdn");
+			_serviceHallId = GetValue("ServiceHallId");
 		}
 	}
 }

@@ -132,10 +132,30 @@ namespace  Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			SetValue("QueueStatus", _queueStatus);
+			SetValue("ServiceHallId", _serviceHallId);
+			SetValue("ServiceType", _serviceType);
+			SetValue("QueueNumber", _queueNumber);
+			SetValue("QueueTime", _queueTime);
+			SetValue("FrontPeople", _frontPeople);
+			SetValue("CallWindow", _callWindow);
+			SetValue("CallTime", _callTime);
+			SetValue("DataUpdateTime", _dataUpdateTime);
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_queueStatus = (HTMServiceHallQueueStatus)HTMConvert.ToInt(GetValue("QueueStatus"));
+			_serviceHallId = GetValue("ServiceHallId");
+			_serviceType = GetValue("ServiceType");
+			_queueNumber = GetValue("QueueNumber");
+			_queueTime = GetValue("QueueTime");
+			_frontPeople = GetValue("FrontPeople");
+			_callWindow = GetValue("CallWindow");
+			_callTime = GetValue("CallTime");
+			_dataUpdateTime = GetValue("DataUpdateTime");
 		}
 	}
 }

@@ -55,10 +55,18 @@ namespace  Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			SetValue("Msisdn", _msisdn);
+			SetValue("ServiceHallId", _serviceHallId);
+			SetValue("BookServiceType", _bookServiceType);
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_msisdn = GetValue("Msisdn");
+			_serviceHallId = GetValue("ServiceHallId");
+			_bookServiceType = GetValue("BookServiceType");
 		}
 	}
 }

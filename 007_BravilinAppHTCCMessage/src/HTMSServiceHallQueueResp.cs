@@ -134,10 +134,30 @@ namespace  Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			SetValue("QueueResult", _queueResult);
+			SetValue("QueueResultDesc", _queueResultDesc);
+			SetValue("QueueStatus", _queueStatus);
+			SetValue("ServiceHallId", _serviceHallId);
+			SetValue("ServiceType", _serviceType);
+			SetValue("QueueNumber", _queueNumber);
+			SetValue("QueueTime", _queueTime);
+			SetValue("FrontPeople", _frontPeople);
+			SetValue("DataUpdateTime", _dataUpdateTime);
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_queueResult = (HTMServiceHallQueueResult)HTMConvert.ToInt(GetValue("QueueResult"));
+			_queueResultDesc = GetValue("QueueResultDesc");
+			_queueStatus = (HTMServiceHallQueueStatus)HTMConvert.ToInt(GetValue("QueueStatus"));
+			_serviceHallId = GetValue("ServiceHallId");
+			_serviceType = GetValue("ServiceType");
+			_queueNumber = GetValue("QueueNumber");
+			_queueTime = GetValue("QueueTime");
+			_frontPeople = GetValue("FrontPeople");
+			_dataUpdateTime = GetValue("DataUpdateTime");
 		}
 	}
 }

@@ -38,10 +38,14 @@ namespace  Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			SetValue("LastUpdateTime", _lastUpdateTime);
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_lastUpdateTime = GetValue("LastUpdateTime");
 		}
 		#endregion
 	}

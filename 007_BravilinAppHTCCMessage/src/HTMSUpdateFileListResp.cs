@@ -212,10 +212,30 @@ namespace  Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			SetValue("NewVersionFlag", _newVersionFlag);
+			if (_updateModuleList != null)
+			{
+				foreach (HTMSUpdateModule module in _updateModuleList)
+				{
+					foreach (HTMSUpdateFileItem item in module.UpdateFileList)
+					{
+						AddListItem("UpdateFileList", "FtpFileName", item.FtpFileName, "FileSize", item.FileSize, "ModuleName", item.ModuleName);
+					}
+				}
+			}
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_newVersionFlag = HTMConvert.ToInt(GetValue("NewVersionFlag"));
+			_updateModuleList = new ArrayList();
+			// 按文件逐个加入，模块及其大小由 AddUpdateFile 重建
+			foreach (Hashtable values in GetListItems("UpdateFileList"))
+			{
+				AddUpdateFile((string)values["FtpFileName"], HTMConvert.ToInt(values["FileSize"]), (string)values["ModuleName"]);
+			}
 		}
 	}
 }

@@ -61,10 +61,16 @@ namespace  Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			SetValue("Province", _province);
+			SetValue("City", _city);
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_province = GetValue("Province");
+			_city = GetValue("City");
 		}
 		#endregion
 	}

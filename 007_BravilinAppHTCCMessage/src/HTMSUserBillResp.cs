@@ -134,10 +134,28 @@ namespace  Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			SetValue("TotalFee", _totalFee);
+			foreach (HTMSUserBillItem item in _userBillList)
+			{
+				AddListItem("UserBillList", "ListLevel", item.ListLevel, "ParentFeeName", item.ParentFeeName, "AccountName", item.AccountName, "FeeName", item.FeeName, "Fee", item.Fee);
+			}
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_totalFee = HTMConvert.ToDouble(GetValue("TotalFee"));
+			foreach (Hashtable values in GetListItems("UserBillList"))
+			{
+				HTMSUserBillItem item = new HTMSUserBillItem();
+				item.ListLevel = HTMConvert.ToInt(values["ListLevel"]);
+				item.ParentFeeName = (string)values["ParentFeeName"];
+				item.AccountName = (string)values["AccountName"];
+				item.FeeName = (string)values["FeeName"];
+				item.Fee = HTMConvert.ToDouble(values["Fee"]);
+				AddUserBillItem(item);
+			}
 		}
 	}
 }

@@ -141,10 +141,29 @@ namespace  Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			SetValue("DataUpdateTime", _dataUpdateTime);
+			foreach (HTMSUserBusinessSELMELINItem item in _busiItemList)
+			{
+				AddListItem("BusiItemList", "BusinessCode", item.BusinessCode, "BusinessName", item.BusinessName, "BusinessIntro", item.BusinessIntro, "SubsDate", item.SubsDate, "BusinessFee", item.BusinessFee, "CanUnsubs", item.CanUnsubs);
+			}
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_dataUpdateTime = GetValue("DataUpdateTime");
+			foreach (Hashtable values in GetListItems("BusiItemList"))
+			{
+				HTMSUserBusinessSELMELINItem item = new HTMSUserBusinessSELMELINItem();
+				item.BusinessCode = (string)values["BusinessCode"];
+				item.BusinessName = (string)values["BusinessName"];
+				item.BusinessIntro = (string)values["BusinessIntro"];
+				item.SubsDate = (string)values["SubsDate"];
+				item.BusinessFee = (string)values["BusinessFee"];
+				item.CanUnsubs = HTMConvert.ToBool(values["CanUnsubs"]);
+				AddBusinessItem(item);
+			}
 		}
 	}
 }

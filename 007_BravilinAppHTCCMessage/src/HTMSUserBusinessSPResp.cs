@@ -198,10 +198,33 @@ namespace  Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			SetValue("DataUpdateTime", _dataUpdateTime);
+			foreach (HTMSUserBusinessSPItem item in _busiItemList)
+			{
+				AddListItem("BusiItemList", "BusinessID", item.BusinessID, "BusinessCode", item.BusinessCode, "BusinessTypeCode", item.BusinessTypeCode, "CorporationCode", item.CorporationCode, "CorporationName", item.CorporationName, "BusinessName", item.BusinessName, "BusinessIntro", item.BusinessIntro, "SubsDate", item.SubsDate, "BusinessFee", item.BusinessFee, "CanUnsubs", item.CanUnsubs);
+			}
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_dataUpdateTime = GetValue("DataUpdateTime");
+			foreach (Hashtable values in GetListItems("BusiItemList"))
+			{
+				HTMSUserBusinessSPItem item = new HTMSUserBusinessSPItem();
+				item.BusinessID = (string)values["BusinessID"];
+				item.BusinessCode = (string)values["BusinessCode"];
+				item.BusinessTypeCode = (string)values["BusinessTypeCode"];
+				item.CorporationCode = (string)values["CorporationCode"];
+				item.CorporationName = (string)values["CorporationName"];
+				item.BusinessName = (string)values["BusinessName"];
+				item.BusinessIntro = (string)values["BusinessIntro"];
+				item.SubsDate = (string)values["SubsDate"];
+				item.BusinessFee = (string)values["BusinessFee"];
+				item.CanUnsubs = HTMConvert.ToBool(values["CanUnsubs"]);
+				AddBusinessItem(item);
+			}
 		}
 	}
 }

@@ -109,10 +109,22 @@ namespace Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			SetValue("Brand", _brand);
+			SetValue("CurrentFee", _currentFee);
+			SetValue("LeftFee", _leftFee);
+			SetValue("CountDate", _countDate);
+			SetValue("DataUpdateTime", _dataUpdateTime);
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_brand = (HTMBrand)HTMConvert.ToInt(GetValue("Brand"));
+			_currentFee = GetValue("CurrentFee");
+			_leftFee = GetValue("LeftFee");
+			_countDate = GetValue("CountDate");
+			_dataUpdateTime = GetValue("DataUpdateTime");
 		}
 		#endregion
 

@@ -73,10 +73,18 @@ namespace Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			SetValue("CurrentIntegral", _currentIntegral);
+			SetValue("LastMonthIntegral", _lastMonthIntegral);
+			SetValue("ThisYearIntegral", _thisYearIntegral);
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_currentIntegral = GetValue("CurrentIntegral");
+			_lastMonthIntegral = GetValue("LastMonthIntegral");
+			_thisYearIntegral = GetValue("ThisYearIntegral");
 		}
 		#endregion
 	}

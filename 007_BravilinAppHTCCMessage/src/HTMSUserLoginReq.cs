@@ -98,10 +98,20 @@ namespace Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			SetValue("Msisdn", _msisdn);
+			SetValue("Password", _password);
+			SetValue("PasswordType", _passwordType);
+			SetValue("Bind", _bind);
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_msisdn = GetValue("Msisdn");
+			_password = GetValue("Password");
+			_passwordType = (HTMPasswordType)HTMConvert.ToInt(GetValue("PasswordType"));
+			_bind = HTMConvert.ToBool(GetValue("Bind"));
 		}
 		#endregion
 

@@ -59,10 +59,16 @@ namespace  Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			SetValue("LoginResult", _loginResult);
+			SetValue("LoginResultDesc", _loginResultDesc);
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_loginResult = (HTMLoginResult)HTMConvert.ToInt(GetValue("LoginResult"));
+			_loginResultDesc = GetValue("LoginResultDesc");
 		}
 		#endregion
 

@@ -132,10 +132,30 @@ namespace  Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			SetValue("VoicePackageType", _voicePackageType);
+			SetValue("VoicePackageTotal", _voicePackageTotal);
+			SetValue("VoicePackageLeft", _voicePackageLeft);
+			SetValue("SmsPackageType", _smsPackageType);
+			SetValue("SmsPackageTotal", _smsPackageTotal);
+			SetValue("SmsPackageLeft", _smsPackageLeft);
+			SetValue("GprsPackageType", _gprsPackageType);
+			SetValue("GprsPackageTotal", _gprsPackageTotal);
+			SetValue("GprsPackageLeft", _gprsPackageLeft);
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_voicePackageType = GetValue("VoicePackageType");
+			_voicePackageTotal = HTMConvert.ToInt(GetValue("VoicePackageTotal"));
+			_voicePackageLeft = HTMConvert.ToInt(GetValue("VoicePackageLeft"));
+			_smsPackageType = GetValue("SmsPackageType");
+			_smsPackageTotal = HTMConvert.ToInt(GetValue("SmsPackageTotal"));
+			_smsPackageLeft = HTMConvert.ToInt(GetValue("SmsPackageLeft"));
+			_gprsPackageType = GetValue("GprsPackageType");
+			_gprsPackageTotal = HTMConvert.ToDouble(GetValue("GprsPackageTotal"));
+			_gprsPackageLeft = HTMConvert.ToDouble(GetValue("GprsPackageLeft"));
 		}
 	}
 }

@@ -91,10 +91,25 @@ namespace  Bravilin.App.HTCC.Message
 
 		protected override void SynchronizeFromProperties()
 		{
+			base.SynchronizeFromProperties();
+			SetValue("DataUpdateTime", _dataUpdateTime);
+			foreach (HTMSUserRecentBillItem item in _billItemList)
+			{
+				AddListItem("BillItemList", "Month", item.Month, "TotalFee", item.TotalFee);
+			}
 		}
 
 		protected override void SynchronizeToProperties()
 		{
+			base.SynchronizeToProperties();
+			_dataUpdateTime = GetValue("DataUpdateTime");
+			foreach (Hashtable values in GetListItems("BillItemList"))
+			{
+				HTMSUserRecentBillItem item = new HTMSUserRecentBillItem();
+				item.Month = (string)values["Month"];
+				item.TotalFee = HTMConvert.ToDouble(values["TotalFee"]);
+				AddBillItem(item);
+			}
 		}
 	}
 }
