@@ -48,6 +48,31 @@ namespace Bravilin.iApp.welmedor.Packet
         {
         }
 
+        /// <summary>
+        /// 发送请求报文并等待应答；超时或网络错误时返回 null
+        /// </summary>
+        public HTMResponseBase SendRequest(HTMRequestBase request)
+        {
+            _bRequestIsResult = false;
+            _bIsTimeout = false;
+            _response = null;
+
+            _webClient = new WebClient();
+            _webClient.UploadDataCompleted += HandleWebClientUploadDataCompleted;
+
+            _threadWatch = new Thread(ThreadWatchWebClient);
+            _threadWatch.Start();
+
+            _webClient.UploadDataAsync(new Uri(ServiceConfig.ServerUrl), request.ToBytes());
+
+            _threadWatch.Join();
+            // 等待应答处理结束
+            lock (this)
+            {
+                return _response;
+            }
+        }
+
         private void ThreadWatchWebClient()
         {
             DateTime _dtime = DateTime.Now;
@@ -91,7 +116,7 @@ namespace Bravilin.iApp.welmedor.Packet
                 {
                     if (e.Error != null)
                     {
-                        throw e.Error;
+                        return;
                     }
 
                     XmlDocument _xmlDocRecv = new XmlDocument();
