@@ -66,6 +66,32 @@ namespace Tests
 		}
 
 		[Test]
+		public void BusyViewShowsWhileARequestRuns()
+		{
+			if (MonoTouch.UIKit.UIApplication.SharedApplication.KeyWindow == null)
+				MonoTouch.UIKit.UIApplication.Launch("AppDelegate");
+			System.Net.Sockets.TcpListener slow = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 18098);
+			slow.Start();
+			string url = Environment.GetEnvironmentVariable("HTCC_SERVER_URL");
+			Environment.SetEnvironmentVariable("HTCC_SERVER_URL", "http://127.0.0.1:18098/");
+			try
+			{
+				System.Threading.Tasks.Task<HTMSAppExitResp> sent = System.Threading.Tasks.Task.Run(() => Send<HTMSAppExitResp>(new HTMSAppExitReq(), SERVICE_REQUEST_COMMAND_ID.AppExit));
+				using (System.Net.Sockets.TcpClient client = slow.AcceptTcpClient())
+				{
+					Assert.That(Array.Exists(MonoTouch.UIKit.UIApplication.SharedApplication.KeyWindow.Subviews, v => v is global::Application.BusyView), Is.True);
+				}
+				sent.Wait();
+				Assert.That(Array.Exists(MonoTouch.UIKit.UIApplication.SharedApplication.KeyWindow.Subviews, v => v is global::Application.BusyView), Is.False);
+			}
+			finally
+			{
+				slow.Stop();
+				Environment.SetEnvironmentVariable("HTCC_SERVER_URL", url);
+			}
+		}
+
+		[Test]
 		public void ServerDownGivesNoResponse()
 		{
 			string url = Environment.GetEnvironmentVariable("HTCC_SERVER_URL");

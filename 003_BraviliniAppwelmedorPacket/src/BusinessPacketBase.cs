@@ -57,6 +57,9 @@ namespace Bravilin.iApp.welmedor.Packet
             _bIsTimeout = false;
             _response = null;
 
+            global::Application.BusyView busyView = new global::Application.BusyView();
+            busyView.Show("正在处理，请稍候...");
+
             _webClient = new WebClient();
             _webClient.UploadDataCompleted += HandleWebClientUploadDataCompleted;
 
@@ -66,6 +69,7 @@ namespace Bravilin.iApp.welmedor.Packet
             _webClient.UploadDataAsync(new Uri(ServiceConfig.ServerUrl), request.ToBytes());
 
             _threadWatch.Join();
+            busyView.Hide();
             // 等待应答处理结束
             lock (this)
             {

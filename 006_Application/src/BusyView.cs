@@ -41,20 +41,44 @@ namespace Application
 		}
 		#endregion
 		#region Method
+		public BusyView()
+		{
+			activityIndicator = new UIActivityIndicatorView(UIActivityIndicatorViewStyle.WhiteLarge);
+			lblMsg = new UILabel();
+			AddSubview(activityIndicator);
+			AddSubview(lblMsg);
+		}
 		public void Start()
 		{
+			activityIndicator.StartAnimating();
 		}
 		public void Stop()
 		{
+			activityIndicator.StopAnimating();
 		}
 		public void Show(string message)
 		{
+			lblMsg.Text = message;
+			UIWindow window = UIApplication.SharedApplication.KeyWindow;
+			if (window != null)
+			{
+				Frame = window.Bounds;
+				window.AddSubview(this);
+			}
+			UpdateLayout();
+			Hidden = false;
+			Start();
 		}
 		public void Hide()
 		{
+			Stop();
+			Hidden = true;
+			RemoveFromSuperview();
 		}
 		private void UpdateLayout()
 		{
+			activityIndicator.Frame = new System.Drawing.RectangleF(Frame.Width / 2 - 20, Frame.Height / 2 - 40, 40, 40);
+			lblMsg.Frame = new System.Drawing.RectangleF(0, Frame.Height / 2 + 10, Frame.Width, 30);
 		}
 		#endregion
 	}
