@@ -162,6 +162,7 @@ namespace Bravilin.iApp.welmedor.StatusTrack
 
         public string Msisdn
         {
+            get { return _msisdn; }
             set { _msisdn = value; }
         }
 
@@ -178,6 +179,7 @@ namespace Bravilin.iApp.welmedor.StatusTrack
 
         public bool IsLogin
         {
+            get { return _isLogin; }
             set { _isLogin = value; }
         }
 
