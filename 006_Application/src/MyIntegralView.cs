@@ -16,6 +16,8 @@ using Bravilin.iApp.welmedor.MobileBusiness;
 using Bravilin.Net;
 using PublicAnimation;
 using MonoTouch.CoreGraphics;
+using Bravilin.iApp.welmedor.StatusTrack;
+using Bravilin.App.HTCC.Message;
 
 namespace Application
 {
@@ -27,14 +29,44 @@ namespace Application
     public class MyIntegralView : UIViewController
     {
 		#region Define
+		/// <summary>
+		/// 积分信息，取自 UserStatus 的 UserIntegral（只显示当前用户的）
+		/// </summary>
+		private class MyIntegralViewDataSource : UITableViewSource
+		{
+			private static readonly string[] TITLES = { "当前积分", "上月积分", "本年积分" };
 
+			public MyIntegralViewDataSource()
+			{
+			}
+
+			public override int RowsInSection(UITableView tableView, int section)
+			{
+				return UserStatus.Instance.UserIntegral.Msisdn == UserStatus.Instance.Msisdn ? TITLES.Length : 0;
+			}
+
+			public override UITableViewCell GetCell(UITableView tableView, NSIndexPath indexPath)
+			{
+				UserIntegral integral = UserStatus.Instance.UserIntegral;
+				string[] values = { integral.CurrentIntegral, integral.LastMonthIntegral, integral.ThisYearIntegral };
+				UITableViewCell cell = tableView.DequeueReusableCell("IntegralCell") ?? new UITableViewCell(UITableViewCellStyle.Value1, "IntegralCell");
+				cell.TextLabel.Text = TITLES[indexPath.Row];
+				cell.DetailTextLabel.Text = values[indexPath.Row] + "分";
+				return cell;
+			}
+		}
 		#endregion
 		#region Method
 		/// <summary>
 		/// Initialize this instance.
 		/// </summary>
+		public MyIntegralView()
+		{
+			Initialize();
+		}
 		private void Initialize()
 		{
+			tableView = new UITableView(UIScreen.MainScreen.Bounds, UITableViewStyle.Grouped);
 		}
 		/// <summary>
 		/// Views the did appear.
@@ -44,12 +76,22 @@ namespace Application
 		/// </param>
 		public override void ViewDidAppear(bool animated)
 		{
+			// 没有当前用户的积分时才向服务器查询
+			if (UserStatus.Instance.UserIntegral.Msisdn != UserStatus.Instance.Msisdn)
+			{
+				UpdateIntegral();
+			}
+			RefreshIntegralView();
 		}
 		/// <summary>
 		/// Views the did load.
 		/// </summary>
 		public override void ViewDidLoad()
 		{
+			base.ViewDidLoad();
+			View.AddSubview(tableView);
+			tableView.Source = new MyIntegralViewDataSource();
+			NavigationItem.RightBarButtonItem = new UIBarButtonItem("刷新", UIBarButtonItemStyle.Bordered, HandleNavigationItemRightBarButtonItemhandleClicked);
 		}
 		#endregion
 
@@ -65,12 +107,27 @@ namespace Application
 		/// </param>
 		private void HandleNavigationItemRightBarButtonItemhandleClicked(object sender, EventArgs e)
 		{
+			UpdateIntegral();
+			RefreshIntegralView();
 		}
 		/// <summary>
 		/// Updates the integral.
 		/// </summary>
 		private void UpdateIntegral()
 		{
+			HTMSUserIntegralReq request = new HTMSUserIntegralReq();
+			request.CommandID = SERVICE_REQUEST_COMMAND_ID.UserIntegral;
+			request.Msisdn = UserStatus.Instance.Msisdn;
+			HTMResponseBase response = new BusinessPacketBase().SendRequest(request);
+			if (!ViewHelper.CheckResponse(response))
+				return;
+
+			HTMSUserIntegralResp integralResp = (HTMSUserIntegralResp)response;
+			UserIntegral integral = UserStatus.Instance.UserIntegral;
+			integral.Msisdn = request.Msisdn;
+			integral.CurrentIntegral = integralResp.CurrentIntegral;
+			integral.LastMonthIntegral = integralResp.LastMonthIntegral;
+			integral.ThisYearIntegral = integralResp.ThisYearIntegral;
 		}
 		#endregion
 		#region Outlet
@@ -105,6 +162,7 @@ namespace Application
 		/// </summary>
 		private void RefreshIntegralView()
 		{
+			tableView.ReloadData();
 		}
 	}
 }

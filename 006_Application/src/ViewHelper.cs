@@ -3,6 +3,7 @@
  */
 using MonoTouch.UIKit;
 using Bravilin.iApp.View;
+using Bravilin.App.HTCC.Message;
 using Bravilin.iApp.welmedor.StatusTrack;
 
 namespace Application
@@ -30,6 +31,29 @@ namespace Application
 			controller.Title = name;
 			navigationController.PushViewController(controller, true);
 			return controller;
+		}
+
+		/// <summary>
+		/// True when the server answered without error; otherwise an alert tells why.
+		/// </summary>
+		public static bool CheckResponse(HTMResponseBase response)
+		{
+			if (response == null)
+			{
+				ShowMessage("网络连接失败，请稍后再试");
+				return false;
+			}
+			if (response.ErrorCode != HTMErrorCode.Success)
+			{
+				ShowMessage(response.ErrorDesc);
+				return false;
+			}
+			return true;
+		}
+
+		public static void ShowMessage(string message)
+		{
+			new UIAlertView("提示", message, null, "确定").Show();
 		}
 	}
 }

@@ -127,6 +127,14 @@ namespace  Bravilin.App.HTCC.Message
 			}
 		}
 
+		public ArrayList UserBillList
+		{
+			get
+			{
+				return _userBillList;
+			}
+		}
+
 		public void AddUserBillItem(HTMSUserBillItem item)
 		{
 			_userBillList.Add(item);

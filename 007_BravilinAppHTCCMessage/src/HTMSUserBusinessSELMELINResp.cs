@@ -134,6 +134,14 @@ namespace  Bravilin.App.HTCC.Message
 				return _busiItemList.Count;
 			}
 		}
+		public ArrayList BusiItemList
+		{
+			get 
+			{
+				return _busiItemList;
+			}
+		}
+
 		public void AddBusinessItem(HTMSUserBusinessSELMELINItem item)
 		{
 			_busiItemList.Add(item);

@@ -191,6 +191,14 @@ namespace  Bravilin.App.HTCC.Message
 				return _busiItemList.Count;
 			}
 		}
+		public ArrayList BusiItemList
+		{
+			get 
+			{
+				return _busiItemList;
+			}
+		}
+
 		public void AddBusinessItem(HTMSUserBusinessSPItem item)
 		{
 			_busiItemList.Add(item);

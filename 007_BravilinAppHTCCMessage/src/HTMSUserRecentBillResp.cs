@@ -84,6 +84,13 @@ namespace  Bravilin.App.HTCC.Message
 				return _billItemList.Count;
 			}
 		}
+		public ArrayList BillItemList
+		{
+			get
+			{
+				return _billItemList;
+			}
+		}
 		public void AddBillItem(HTMSUserRecentBillItem item)
 		{
 			_billItemList.Add(item);

@@ -36,11 +36,13 @@ namespace Bravilin.iApp.welmedor.StatusTrack
 
         public string FeeName
         {
+            get { return _feeName; }
             set { _feeName = value; }
         }
 
         public double Fee
         {
+            get { return _fee; }
             set { _fee = value; }
         }
     }

@@ -21,6 +21,7 @@ namespace Bravilin.iApp.welmedor.StatusTrack
 
         public string Msisdn
         {
+            get { return _msisdn; }
             set { _msisdn = value; }
         }
 
@@ -39,6 +40,7 @@ namespace Bravilin.iApp.welmedor.StatusTrack
         /// </summary>
         public double TotalFee
         {
+            get { return _totalFee; }
             set { _totalFee = value; }
         }
 

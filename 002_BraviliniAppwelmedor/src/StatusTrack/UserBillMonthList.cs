@@ -36,6 +36,14 @@ namespace Bravilin.iApp.welmedor.StatusTrack
         }
 
         /// <summary>
+        /// 取得账期账单，没有时为 null
+        /// </summary>
+        public UserMonthBill GetBill(string sBillMonth)
+        {
+            return (UserMonthBill)_billMonthList[sBillMonth];
+        }
+
+        /// <summary>
         /// Clears the table, then tries the current month and the five before it, six in all. A
         /// month whose LoadFormString returns null is skipped, so only months with stored data
         /// remain. Example: with data for only the current and previous month, two entries remain.

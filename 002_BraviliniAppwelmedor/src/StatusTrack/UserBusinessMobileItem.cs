@@ -31,6 +31,7 @@ namespace Bravilin.iApp.welmedor.StatusTrack
 
         public string BusinessName
         {
+            get { return _businessName; }
             set { _businessName = value; }
         }
 
@@ -41,11 +42,13 @@ namespace Bravilin.iApp.welmedor.StatusTrack
 
         public string SubsDate
         {
+            get { return _subsDate; }
             set { _subsDate = value; }
         }
 
         public string BusinessFee
         {
+            get { return _businessFee; }
             set { _businessFee = value; }
         }
 

@@ -31,21 +31,25 @@ namespace Bravilin.iApp.welmedor.StatusTrack
 
         public string BusinessCode
         {
+            get { return _businessCode; }
             set { _businessCode = value; }
         }
 
         public string BusinessTypeCode
         {
+            get { return _businessTypeCode; }
             set { _businessTypeCode = value; }
         }
 
         public string CorpCode
         {
+            get { return _corpCode; }
             set { _corpCode = value; }
         }
 
         public string BusinessName
         {
+            get { return _businessName; }
             set { _businessName = value; }
         }
 
@@ -56,16 +60,19 @@ namespace Bravilin.iApp.welmedor.StatusTrack
 
         public string SubsDate
         {
+            get { return _subsDate; }
             set { _subsDate = value; }
         }
 
         public string BusinessFee
         {
+            get { return _businessFee; }
             set { _businessFee = value; }
         }
 
         public bool CanUnsubs
         {
+            get { return _canUnsubs; }
             set { _canUnsubs = value; }
         }
     }

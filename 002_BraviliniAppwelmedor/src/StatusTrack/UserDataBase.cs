@@ -38,6 +38,7 @@ namespace Bravilin.iApp.welmedor.StatusTrack
 
         public string Msisdn
         {
+            get { return _msisdn; }
             set { _msisdn = value; }
         }
 

@@ -23,26 +23,31 @@ namespace Bravilin.iApp.welmedor.StatusTrack
 
         public AcceptBusinessBrand Brand
         {
+            get { return _brand; }
             set { _brand = value; }
         }
 
         public string CurrentFee
         {
+            get { return _currentFee; }
             set { _currentFee = value; }
         }
 
         public string LeftFee
         {
+            get { return _leftFee; }
             set { _leftFee = value; }
         }
 
         public string CountDate
         {
+            get { return _countDate; }
             set { _countDate = value; }
         }
 
         public string DateUpdateTime
         {
+            get { return _dataUpdateTime; }
             set { _dataUpdateTime = value; }
         }
 

@@ -22,17 +22,20 @@ namespace Bravilin.iApp.welmedor.StatusTrack
 
         public string CurrentIntegral
         {
+            get { return _currentIntegral; }
             set { _currentIntegral = value; }
         }
 
 
         public string LastMonthIntegral
         {
+            get { return _lastMonthIntegral; }
             set { _lastMonthIntegral = value; }
         }
 
         public string ThisYearIntegral
         {
+            get { return _thisYearIntegral; }
             set { _thisYearIntegral = value; }
         }
 

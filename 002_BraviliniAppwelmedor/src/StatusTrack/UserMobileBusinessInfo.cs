@@ -18,6 +18,7 @@ namespace Bravilin.iApp.welmedor.StatusTrack
 
         public UserBusinessMobile UserBusinessMobileList
         {
+            get { return _userBusinessMobileList; }
             set { _userBusinessMobileList = value; }
         }
 

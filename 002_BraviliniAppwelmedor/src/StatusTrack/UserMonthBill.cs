@@ -19,6 +19,7 @@ namespace Bravilin.iApp.welmedor.StatusTrack
 
         public UserBillList UserBillList
         {
+            get { return _userBillList; }
             set { _userBillList = value; }
         }
 

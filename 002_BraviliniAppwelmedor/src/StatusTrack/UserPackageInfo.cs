@@ -40,46 +40,55 @@ namespace Bravilin.iApp.welmedor.StatusTrack
 
         public string VoicePackageType
         {
+            get { return _voicePackageType; }
             set { _voicePackageType = value; }
         }
 
         public int VoicePackageTotal
         {
+            get { return _voicePackageTotal; }
             set { _voicePackageTotal = value; }
         }
 
         public int VoicePackageLeft
         {
+            get { return _voicePackageLeft; }
             set { _voicePackageLeft = value; }
         }
 
         public string SmsPackageType
         {
+            get { return _smsPackageType; }
             set { _smsPackageType = value; }
         }
 
         public int SmsPackageTotal
         {
+            get { return _smsPackageTotal; }
             set { _smsPackageTotal = value; }
         }
 
         public int SmsPackageLeft
         {
+            get { return _smsPackageLeft; }
             set { _smsPackageLeft = value; }
         }
 
         public string GprsPackageType
         {
+            get { return _gprsPackageType; }
             set { _gprsPackageType = value; }
         }
 
         public double GprsPackageTotal
         {
+            get { return _gprsPackageTotal; }
             set { _gprsPackageTotal = value; }
         }
 
         public double GprsPackageLeft
         {
+            get { return _gprsPackageLeft; }
             set { _gprsPackageLeft = value; }
         }
 

@@ -22,6 +22,7 @@ namespace Bravilin.iApp.welmedor.StatusTrack
 
         public UserRecentBillTotal UserRecentBillTotalList
         {
+            get { return _userRecentBillTotalList; }
             set { _userRecentBillTotalList = value; }
         }
 

@@ -20,6 +20,7 @@ namespace Bravilin.iApp.welmedor.StatusTrack
 
         public double TotalFee
         {
+            get { return _totalFee; }
             set { _totalFee = value; }
         }
     }

@@ -17,6 +17,7 @@ namespace Bravilin.iApp.welmedor.StatusTrack
 
         public UserBusinessSMS UserBusinessSmsList
         {
+            get { return _userBusinessSmsList; }
             set { _userBusinessSmsList = value; }
         }
 

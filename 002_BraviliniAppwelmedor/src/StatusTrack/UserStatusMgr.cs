@@ -117,6 +117,7 @@ namespace Bravilin.iApp.welmedor.StatusTrack
 
         public UserIntegral UserIntegral
         {
+            get { return _userIntegral; }
             set { _userIntegral = value; }
         }
 
@@ -127,11 +128,13 @@ namespace Bravilin.iApp.welmedor.StatusTrack
 
         public UserFeeInfor UserFeeInfo
         {
+            get { return _userFeeInfo; }
             set { _userFeeInfo = value; }
         }
 
         public UserPackageInfo UserPackageInfo
         {
+            get { return _userPackageInfo; }
             set { _userPackageInfo = value; }
         }
 
@@ -142,16 +145,19 @@ namespace Bravilin.iApp.welmedor.StatusTrack
 
         public UserRecentBillTotalInfo UserRecentBillTotalInfo
         {
+            get { return _userRecentBillTotalInfo; }
             set { _userRecentBillTotalInfo = value; }
         }
 
         public UserMobileBusinessInfo UserMobileBusinessInfo
         {
+            get { return _userMobileBusinessInfo; }
             set { _userMobileBusinessInfo = value; }
         }
 
         public UserSmsBusinessInfo UserSmsBusinessInfo
         {
+            get { return _userSmsBusinessInfo; }
             set { _userSmsBusinessInfo = value; }
         }
 
