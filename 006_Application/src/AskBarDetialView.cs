@@ -22,29 +22,42 @@ namespace Application
 	[Register("AskBarDetialView")]
     public class AskBarDetialView : UIViewController
     {
+		private AskBarQADetail _qaDetail;
+		private UITextView _memDetail;
+		private SizeF _detailSize = new SizeF(300, 200);
+
+		public AskBarDetialView()
+		{
+			Initialize();
+		}
+
 		#region Method
 		private void Initialize()
 		{
+			tableView = new UITableView(UIScreen.MainScreen.Bounds, UITableViewStyle.Grouped);
 		}
 
 		/// <summary>
-		/// Write-only question ID string; this property has no getter.
+		/// Write-only question ID string; this property has no getter. The question and its
+		/// answer are loaded from the bundled detail file.
 		/// </summary>
 		public string QuestionID
 		{
 			set
 			{
+				_qaDetail = new AskBarQADetail(value);
 			}
 		}
 		
 		/// <summary>
 		/// A public, write-only UITextView property with no Connect attribute, so it is not bound
-		/// from the interface file.
+		/// from the interface file. It shows the answer.
 		/// </summary>
 		public UITextView memDetail
 		{
 			set
 			{
+				_memDetail = value;
 			}
 		}
 		
@@ -55,20 +68,30 @@ namespace Application
 		{
 			set
 			{
+				_qaDetail = value;
 			}
 		}
 		
 		public override void ViewDidLoad()
 		{
+			base.ViewDidLoad();
+			View.AddSubview(tableView);
+			if (_memDetail == null)
+			{
+				_memDetail = new UITextView(new RectangleF(new PointF(10, 0), _detailSize));
+				_memDetail.Editable = false;
+			}
+			tableView.Source = new AskBarDetailSource(this);
 		}
 		
 		/// <summary>
-		/// Write-only SizeF, holding a width and a height as floats.
+		/// Write-only SizeF, holding a width and a height as floats: the answer's size.
 		/// </summary>
 		public SizeF DetailSize
 		{
 			set
 			{
+				_detailSize = value;
 			}
 		}
 		
@@ -77,6 +100,54 @@ namespace Application
 		/// </summary>
 		public override void ViewWillAppear(bool animated)
 		{
+			base.ViewWillAppear(animated);
+			_memDetail.Text = _qaDetail == null ? null : _qaDetail.QAAnswer;
+			_memDetail.Frame = new RectangleF(_memDetail.Frame.Location, _detailSize);
+			tableView.ReloadData();
+		}
+		#endregion
+		#region Define
+		/// <summary>
+		/// 第 0 组为问题，第 1 组为解答
+		/// </summary>
+		private class AskBarDetailSource : UITableViewSource
+		{
+			private AskBarDetialView _controller;
+
+			public AskBarDetailSource(AskBarDetialView controller)
+			{
+				_controller = controller;
+			}
+
+			public override int NumberOfSections(UITableView tableView)
+			{
+				return 2;
+			}
+
+			public override string TitleForHeader(UITableView tableView, int section)
+			{
+				return section == 0 ? "问题" : "解答";
+			}
+
+			public override int RowsInSection(UITableView tableView, int section)
+			{
+				return _controller._qaDetail == null ? 0 : 1;
+			}
+
+			public override float GetHeightForRow(UITableView tableView, NSIndexPath indexPath)
+			{
+				return indexPath.Section == 0 ? 44 : _controller._detailSize.Height;
+			}
+
+			public override UITableViewCell GetCell(UITableView tableView, NSIndexPath indexPath)
+			{
+				UITableViewCell cell = new UITableViewCell(UITableViewCellStyle.Default, "askbar");
+				if (indexPath.Section == 0)
+					cell.TextLabel.Text = _controller._qaDetail.QAQuestion;
+				else
+					cell.TextLabel.Text = _controller._memDetail.Text;
+				return cell;
+			}
 		}
 		#endregion
 		#region Outlet

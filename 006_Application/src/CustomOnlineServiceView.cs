@@ -14,6 +14,7 @@ using Bravilin.iApp.welmedor.MobileBusiness;
 using Bravilin.Net;
 using PublicAnimation;
 using MonoTouch.CoreGraphics;
+using Bravilin.App.HTCC.Message;
 
 namespace Application
 {
@@ -23,33 +24,79 @@ namespace Application
 	[Register("CustomOnlineServiceView")]
     public class CustomOnlineServiceView : UIViewController
     {
+		private const string QUESTION_HINT = "请输入您要咨询的问题";
+
+		public CustomOnlineServiceView()
+		{
+			Initialize();
+		}
+
 		#region Method
 		private void Initialize()
 		{
+			memQuestion = new UITextView(new System.Drawing.RectangleF(10, 10, 300, 200));
 		}
 		public override void ViewDidLoad()
 		{
+			base.ViewDidLoad();
+			View.AddSubview(memQuestion);
+			memQuestion.Text = QUESTION_HINT;
+			NavigationItem.RightBarButtonItem = new UIBarButtonItem("提交", UIBarButtonItemStyle.Done, HandleNavigationItemRightBarButtonItemhandleClicked);
+		}
+
+		private static void ShowMessage(string message)
+		{
+			new UIAlertView("提示", message, null, "确定").Show();
 		}
 		#endregion
 
 		#region Event Handler
 		/// <summary>
-		/// The signature fits EventHandler, matching UIBarButtonItem's Clicked event.
+		/// The signature fits EventHandler, matching UIBarButtonItem's Clicked event. The question
+		/// goes to the service staff as a feedback message marked as online service.
 		/// </summary>
 		private void HandleNavigationItemRightBarButtonItemhandleClicked(object sender, EventArgs e)
 		{
+			memQuestion.ResignFirstResponder();
+			string question = memQuestion.Text == null ? "" : memQuestion.Text.Trim();
+			if (question.Length == 0 || question == QUESTION_HINT)
+			{
+				ShowMessage(QUESTION_HINT);
+				return;
+			}
+			HTMSOpinionFeedbackReq request = new HTMSOpinionFeedbackReq();
+			request.CommandID = SERVICE_REQUEST_COMMAND_ID.OpinionFeedback;
+			request.Content = question;
+			request.ContactMethod = "在线客服";
+			HTMResponseBase response = new BusinessPacketBase().SendRequest(request);
+			if (response == null)
+			{
+				ShowMessage("网络连接失败，请稍后再试");
+				return;
+			}
+			if (response.ErrorCode != HTMErrorCode.Success)
+			{
+				ShowMessage(response.ErrorDesc);
+				return;
+			}
+			memQuestion.Text = QUESTION_HINT;
+			ShowMessage("您的问题已提交，客服人员会尽快答复您");
 		}
 		/// <summary>
 		/// The signature fits UITextView's Started event, raised when editing begins.
 		/// </summary>
 		private void HandleMemQuestionStarted(object sender, EventArgs e)
 		{
+			if (memQuestion.Text == QUESTION_HINT)
+				memQuestion.Text = "";
 		}
 		/// <summary>
 		/// The signature fits UITextView's Ended event, raised when editing ends.
 		/// </summary>
 		private void HandleMemQuestionEnded(object sender, EventArgs e)
 		{
+			if (string.IsNullOrEmpty(memQuestion.Text))
+				memQuestion.Text = QUESTION_HINT;
 		}
 		#endregion
 		#region Outlet

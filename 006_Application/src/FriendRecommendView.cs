@@ -9,6 +9,8 @@ using MonoTouch.Foundation;
 using MonoTouch.ObjCRuntime;
 using Bravilin.Net;
 using SeltaRio;
+using Bravilin.iApp.welmedor.Common;
+using Bravilin.iApp.welmedor.ViewDefine.DataRoleCheck;
 
 namespace Application
 {
@@ -18,26 +20,102 @@ namespace Application
 	[Register("FriendRecommendView")]
     public class FriendRecommendView : UIViewController
     {
+		private const string RECOMMEND_TEXT = "我在用手机客户服务软件，查话费、办业务都很方便，推荐你也试试：";
+
+		// 好友号码
+		private string _friendMsisdn = "";
+
+		public FriendRecommendView()
+		{
+			Initialize();
+		}
+
 		#region Method
 		private void Initialize()
 		{
+			searchBar = new UISearchBar(new System.Drawing.RectangleF(0, 0, 320, 44));
+			searchBar.Placeholder = "好友手机号码";
+			tableView = new UITableView(new System.Drawing.RectangleF(0, 44, 320, 436));
+			searchDisplayController = new UISearchDisplayController(searchBar, this);
 		}
 		public override void ViewDidLoad()
 		{
+			base.ViewDidLoad();
+			View.AddSubview(searchBar);
+			View.AddSubview(tableView);
+			searchBar.TextChanged += HandleSearchBarhandleTextChanged;
+			tableView.Source = new FriendRecommendSource(this);
+			NavigationItem.RightBarButtonItem = new UIBarButtonItem("发送", UIBarButtonItemStyle.Done, HandleNavigationItemRightBarButtonItemhandleClicked);
+		}
+
+		private static void ShowMessage(string message)
+		{
+			new UIAlertView("提示", message, null, "确定").Show();
 		}
 		#endregion
 		#region Event Handler
 		/// <summary>
-		/// UISearchBarTextChangedEventArgs carries the new text in SearchText.
+		/// UISearchBarTextChangedEventArgs carries the new text in SearchText: the friend's
+		/// number.
 		/// </summary>
 		private void HandleSearchBarhandleTextChanged(object sender, UISearchBarTextChangedEventArgs e)
 		{
+			_friendMsisdn = e.SearchText == null ? "" : e.SearchText.Trim();
+			tableView.ReloadData();
 		}
 		/// <summary>
-		/// The signature fits EventHandler, matching UIBarButtonItem's Clicked event.
+		/// The signature fits EventHandler, matching UIBarButtonItem's Clicked event. Opens the
+		/// SMS composer for the friend's number with the recommendation.
 		/// </summary>
 		private void HandleNavigationItemRightBarButtonItemhandleClicked(object sender, EventArgs e)
 		{
+			searchBar.ResignFirstResponder();
+			if (_friendMsisdn.Length == 0)
+			{
+				ShowMessage("请输入好友的手机号码");
+				return;
+			}
+			if (!new DataDefineRoleSelmelinMsisdn().IsValid(_friendMsisdn))
+			{
+				ShowMessage("请输入正确的手机号码");
+				return;
+			}
+			UIApplication.SharedApplication.OpenUrl(new NSUrl("sms:" + _friendMsisdn + "?body=" + Uri.EscapeDataString(RECOMMEND_TEXT + ClientSetting.ClientAppStoreUrl)));
+		}
+		#endregion
+		#region Define
+		/// <summary>
+		/// 第 0 行为推荐内容，第 1 行为好友号码
+		/// </summary>
+		private class FriendRecommendSource : UITableViewSource
+		{
+			private FriendRecommendView _controller;
+
+			public FriendRecommendSource(FriendRecommendView controller)
+			{
+				_controller = controller;
+			}
+
+			public override int RowsInSection(UITableView tableView, int section)
+			{
+				return 2;
+			}
+
+			public override UITableViewCell GetCell(UITableView tableView, NSIndexPath indexPath)
+			{
+				UITableViewCell cell = new UITableViewCell(UITableViewCellStyle.Value1, "recommend");
+				if (indexPath.Row == 0)
+				{
+					cell.TextLabel.Text = "推荐内容";
+					cell.DetailTextLabel.Text = RECOMMEND_TEXT + ClientSetting.ClientAppStoreUrl;
+				}
+				else
+				{
+					cell.TextLabel.Text = "好友号码";
+					cell.DetailTextLabel.Text = _controller._friendMsisdn;
+				}
+				return cell;
+			}
 		}
 		#endregion
 		#region Outlet

@@ -30,6 +30,9 @@ namespace Application
 			navigationController = new UINavigationController(new MainMenuView());
 			window.RootViewController = navigationController;
 			ClientSetting.Instance.MainAppDelegate = this;
+			// 客户端设置文件在首次保存设置后才有
+			if (System.IO.File.Exists(Bravilin.iPhoneUtil.IPhoneUtility.DocumentPath("setting.xml")))
+				ClientSetting.Instance.LoadFromFile();
 			// 首次启动时还没有用户状态文件
 			if (System.IO.File.Exists(Bravilin.iPhoneUtil.IPhoneUtility.DocumentPath("userstatus.xml")))
 				UserStatus.Instance.LoadFromFile();

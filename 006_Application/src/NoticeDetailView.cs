@@ -12,6 +12,8 @@ using SeltaRio;
 using Bravilin.iApp.welmedor.ViewDefine;
 using Bravilin.iApp.welmedor.Packet;
 using Bravilin.iApp.welmedor.MobileBusiness.Notice;
+using Bravilin.App.HTCC.Message;
+using Bravilin.iPhoneUtil;
 
 namespace Application
 {
@@ -21,9 +23,24 @@ namespace Application
 	[Register("NoticeDetailView")]
 	public class NoticeDetailView : UIViewController
 	{
+		private string _noticeId;
+		private bool _isPromotion;
+		private bool _detailShown;
+
+		public NoticeDetailView()
+		{
+			Initialize();
+		}
+
 		#region Method
 		private void Initialize()
 		{
+			scrollView = new UIScrollView(UIScreen.MainScreen.Bounds);
+			lblTitle = new UILabel(new System.Drawing.RectangleF(10, 10, 300, 30));
+			memDetail = new UITextView(new System.Drawing.RectangleF(10, 50, 300, 360));
+			memDetail.Editable = false;
+			scrollView.AddSubview(lblTitle);
+			scrollView.AddSubview(memDetail);
 		}
 		
 		/// <summary>
@@ -31,23 +48,83 @@ namespace Application
 		/// </summary>
 		public string NoticeId {
 			set {
+				_noticeId = value;
+			}
+		}
+		
+		/// <summary>
+		/// 为真时 NoticeId 是优惠活动的 Id
+		/// </summary>
+		public bool IsPromotion {
+			set {
+				_isPromotion = value;
 			}
 		}
 		
 		public override void ViewDidLoad()
 		{
+			base.ViewDidLoad();
+			View.AddSubview(scrollView);
+			scrollView.ContentSize = scrollView.Frame.Size;
 		}
 			
+		/// <summary>
+		/// 从服务器取公告（或优惠活动）详情；服务器没有应答时用随应用发布的详情文件
+		/// </summary>
 		private void ShowNoticeDetail()
 		{
+			HTMResponseBase response;
+			if (_isPromotion)
+			{
+				HTMSPromotionDetailReq request = new HTMSPromotionDetailReq();
+				request.CommandID = SERVICE_REQUEST_COMMAND_ID.PromotionDetail;
+				request.PromotionId = _noticeId;
+				response = new BusinessPacketBase().SendRequest(request);
+				if (response is HTMSPromotionDetailResp && response.ErrorCode == HTMErrorCode.Success)
+				{
+					lblTitle.Text = ((HTMSPromotionDetailResp)response).Title;
+					memDetail.Text = ((HTMSPromotionDetailResp)response).Content;
+					return;
+				}
+			}
+			else
+			{
+				HTMSNoticeDetailReq request = new HTMSNoticeDetailReq();
+				request.CommandID = SERVICE_REQUEST_COMMAND_ID.NoticeDetail;
+				request.NoticeId = _noticeId;
+				response = new BusinessPacketBase().SendRequest(request);
+				if (response is HTMSNoticeDetailResp && response.ErrorCode == HTMErrorCode.Success)
+				{
+					lblTitle.Text = ((HTMSNoticeDetailResp)response).Title;
+					memDetail.Text = ((HTMSNoticeDetailResp)response).Content;
+					return;
+				}
+			}
+
+			if (IPhoneUtility.IsFileExist("config/newestnotice/detail/" + _noticeId + ".xml"))
+			{
+				NewestNoticeDetail detail = new NewestNoticeDetail(_noticeId);
+				lblTitle.Text = detail.NoticeTitle;
+				memDetail.Text = detail.NoticeDetail;
+			}
+			else
+			{
+				new UIAlertView("提示", response == null ? "网络连接失败，请稍后再试" : response.ErrorDesc, null, "确定").Show();
+			}
 		}
 		
 		/// <summary>
 		/// Runs after each appearance, which is later than ViewDidLoad and may happen more than
-		/// once.
+		/// once; the detail is fetched on the first.
 		/// </summary>
 		public override void ViewDidAppear(bool animated)
 		{
+			base.ViewDidAppear(animated);
+			if (!_detailShown)
+			{
+				_detailShown = true;
+				ShowNoticeDetail();
+			}
 		}
 		#endregion
 		#region Event Handler

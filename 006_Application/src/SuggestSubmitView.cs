@@ -15,6 +15,7 @@ using Bravilin.iApp.welmedor.MobileBusiness;
 using Bravilin.Net;
 using PublicAnimation;
 using MonoTouch.CoreGraphics;
+using Bravilin.App.HTCC.Message;
 
 namespace Application
 {
@@ -24,12 +25,41 @@ namespace Application
 	[Register("SuggestSubmitView")]
     public class SuggestSubmitView : UIViewController
     {
+		// 意见最多可输入的字数
+		private const int MAX_INPUT_COUNT = 200;
+
+		public SuggestSubmitView()
+		{
+			Initialize();
+		}
+
 		#region Method
 		private void Initialize()
 		{
+			memSuggest = new UITextView(new System.Drawing.RectangleF(10, 10, 300, 150));
+			lblInputCount = new UILabel(new System.Drawing.RectangleF(10, 165, 300, 20));
+			edtContact = new UITextField(new System.Drawing.RectangleF(10, 190, 300, 31));
+			edtContact.Placeholder = "联系方式（可不填）";
 		}
 		public override void ViewDidLoad()
 		{
+			base.ViewDidLoad();
+			View.AddSubview(memSuggest);
+			View.AddSubview(lblInputCount);
+			View.AddSubview(edtContact);
+			UpdateInputCount();
+			NavigationItem.RightBarButtonItem = new UIBarButtonItem("提交", UIBarButtonItemStyle.Done, HandleNavigationItemRightBarButtonItemhandleClicked);
+		}
+
+		private void UpdateInputCount()
+		{
+			int count = memSuggest.Text == null ? 0 : memSuggest.Text.Length;
+			lblInputCount.Text = "已输入" + count + "字，最多" + MAX_INPUT_COUNT + "字";
+		}
+
+		private static void ShowMessage(string message)
+		{
+			new UIAlertView("提示", message, null, "确定").Show();
 		}
 		#endregion
 		#region Event Handler
@@ -38,21 +68,41 @@ namespace Application
 		/// </summary>
 		private void HandleMemSuggestEnded(object sender, EventArgs e)
 		{
+			UpdateInputCount();
 		}
 		/// <summary>
 		/// The counterpart of the Ended handler, shaped for UITextView's Started event.
 		/// </summary>
 		private void HandleMemSuggestStarted(object sender, EventArgs e)
 		{
+			UpdateInputCount();
 		}
 		private void HandleNavigationItemRightBarButtonItemhandleClicked(object sender, EventArgs e)
 		{
+			memSuggest.ResignFirstResponder();
+			edtContact.ResignFirstResponder();
+			UpdateInputCount();
+			string suggest = memSuggest.Text == null ? "" : memSuggest.Text.Trim();
+			if (suggest.Length == 0)
+			{
+				ShowMessage("请输入您的意见或建议");
+				return;
+			}
+			if (suggest.Length > MAX_INPUT_COUNT)
+			{
+				ShowMessage("意见或建议不能超过" + MAX_INPUT_COUNT + "字");
+				return;
+			}
+			new PendingSubmit(this, suggest, edtContact.Text).Execute();
 		}
 		/// <summary>
-		/// UIButtonEventArgs carries the index of the tapped alert button in ButtonIndex.
+		/// UIButtonEventArgs carries the index of the tapped alert button in ButtonIndex. Answers
+		/// the alert that tells the feedback was sent: the screen closes.
 		/// </summary>
 		private void HandleAlertClicked(object sender, UIButtonEventArgs e)
 		{
+			if (NavigationController != null && NavigationController.TopViewController == this)
+				NavigationController.PopViewControllerAnimated(true);
 		}
 		private void HandleEdtContactStarted(object sender, EventArgs e)
 		{
@@ -62,6 +112,7 @@ namespace Application
 		}
 		private void HandleEdtContactReturn(object sender, EventArgs e)
 		{
+			edtContact.ResignFirstResponder();
 		}
 		/// <summary>
 		/// Being static, this handler cannot reach the outlets or any other instance state.
@@ -124,14 +175,40 @@ namespace Application
 		/// </summary>
 		private sealed class PendingSubmit
 		{
-			public PendingSubmit()
+			private SuggestSubmitView _view;
+			private string _content;
+			private string _contactMethod;
+
+			public PendingSubmit(SuggestSubmitView view, string content, string contactMethod)
 			{
+				_view = view;
+				_content = content;
+				_contactMethod = contactMethod;
 			}
 			/// <summary>
-			/// Internal, so only code in the same assembly can call it.
+			/// Internal, so only code in the same assembly can call it. Sends the feedback
+			/// (OPINION_FEEDBACK) and tells the result.
 			/// </summary>
 			internal void Execute()
 			{
+				HTMSOpinionFeedbackReq request = new HTMSOpinionFeedbackReq();
+				request.CommandID = SERVICE_REQUEST_COMMAND_ID.OpinionFeedback;
+				request.Content = _content;
+				request.ContactMethod = _contactMethod;
+				HTMResponseBase response = new BusinessPacketBase().SendRequest(request);
+				if (response == null)
+				{
+					ShowMessage("网络连接失败，请稍后再试");
+					return;
+				}
+				if (response.ErrorCode != HTMErrorCode.Success)
+				{
+					ShowMessage(response.ErrorDesc);
+					return;
+				}
+				UIAlertView alert = new UIAlertView("提示", "提交成功，感谢您的宝贵意见", null, "确定");
+				alert.Clicked += _view.HandleAlertClicked;
+				alert.Show();
 			}
 		}
 		#endregion

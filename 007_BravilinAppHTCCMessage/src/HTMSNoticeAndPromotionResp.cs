@@ -206,10 +206,31 @@ namespace  Bravilin.App.HTCC.Message
 
 		public void SaveNoticeListToTVMenu(string sTVMenuFileName)
 		{
+			SaveListToTVMenu(_noticeList, sTVMenuFileName);
 		}
 
 		public void SavePromotionListToTVMenu (string sTVMenuFileName)
 		{
+			SaveListToTVMenu(_promotionList, sTVMenuFileName);
+		}
+
+		/// <summary>
+		/// 每项存为一个菜单项，ActionParameter 为其 Id（详情请求用）
+		/// </summary>
+		private static void SaveListToTVMenu(ArrayList list, string sTVMenuFileName)
+		{
+			Bravilin.iApp.welmedor.GUI.TVMenu.TVMenuDefine menu = new Bravilin.iApp.welmedor.GUI.TVMenu.TVMenuDefine();
+			foreach (HTMSNoticeAndPromotionRespItem item in list)
+			{
+				Bravilin.iApp.welmedor.GUI.TVMenu.TVMenuItem menuItem = new Bravilin.iApp.welmedor.GUI.TVMenu.TVMenuItem();
+				menuItem.Title = item.Title;
+				menuItem.Desc = item.Desc;
+				menuItem.Icon = item.Icon;
+				menuItem.Action = item.Action;
+				menuItem.ActionParameter = item.Id;
+				menu.AddItem(menuItem);
+			}
+			menu.SaveToConfigFile(sTVMenuFileName);
 		}
 	}
 }

@@ -1,6 +1,6 @@
 /*
  * Describes one menu entry: a title, a short description, an icon location, and an action together
- * with its parameter. All fields start null and have write-only properties here; TVMenuDefine
+ * with its parameter. All fields start null; TVMenuDefine
  * collects the entries.
  */
 using System;
@@ -22,26 +22,31 @@ namespace Bravilin.iApp.welmedor.GUI.TVMenu
 
         public string Title
         {
+            get { return _title; }
             set { _title = value; }
         }
 
         public string Desc
         {
+            get { return _desc; }
             set { _desc = value; }
         }
 
         public string Icon
         {
+            get { return _icon; }
             set { _icon = value; }
         }
 
         public string Action
         {
+            get { return _action; }
             set { _action = value; }
         }
 
         public string ActionParameter
         {
+            get { return _actionParameter; }
             set { _actionParameter = value; }
         }
 

@@ -23,11 +23,13 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.Favor
 
         public string FavorName
         {
+            get { return _favorName; }
             set { _favorName = value; }
         }
 
         public string FavorDetail
         {
+            get { return _favorDetail; }
             set { _favorDetail = value; }
         }
 
@@ -38,7 +40,8 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.Favor
         /// </summary>
         private void LoadFromFile(string sXMLFileName)
         {
-            using (StreamReader sr = new StreamReader(sXMLFileName))
+            // 随应用发布的数据文件，在应用目录的 Resources 下
+            using (StreamReader sr = new StreamReader(Bravilin.iApp.Common.FileHelper.GetFullPath(sXMLFileName)))
             {
                 string xmlString = sr.ReadToEnd();
                 XmlDocument xmlDoc = new XmlDocument();

@@ -23,11 +23,13 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.CustomerCare.AskBar
 
         public string QAQuestion
         {
+            get { return _QAQuestion; }
             set { _QAQuestion = value; }
         }
 
         public string QAAnswer
         {
+            get { return _QAAnswer; }
             set { _QAAnswer = value; }
         }
 
@@ -38,7 +40,8 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.CustomerCare.AskBar
         /// </summary>
         private void LoadFromFile(string sXMLFileName)
         {
-            using (StreamReader sr = new StreamReader(sXMLFileName))
+            // 随应用发布的数据文件，在应用目录的 Resources 下
+            using (StreamReader sr = new StreamReader(Bravilin.iApp.Common.FileHelper.GetFullPath(sXMLFileName)))
             {
                 string xmlString = sr.ReadToEnd();
                 XmlDocument xmlDoc = new XmlDocument();
