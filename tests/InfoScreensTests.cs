@@ -1,0 +1,114 @@
+using System.IO;
+using MonoTouch.UIKit;
+using NUnit.Framework;
+using Bravilin.iApp.welmedor.Common;
+
+namespace Tests
+{
+	/// <summary>Notices, ask bar, online service, feedback, favorplay, recommend, settings, about.</summary>
+	[TestFixture, NonParallelizable]
+	public class InfoScreensTests
+	{
+		[OneTimeSetUp]
+		public void Start()
+		{
+			System.Environment.SetEnvironmentVariable("HTCC_HOME", Path.Combine(Path.GetTempPath(), "htcc_test_home"));
+			if (UIApplication.SharedApplication.KeyWindow == null)
+				UIApplication.Launch("AppDelegate");
+		}
+
+		/// <summary>Answers open alerts and goes back to the main menu.</summary>
+		[SetUp, TearDown]
+		public void ToMainMenu()
+		{
+			while (HostConsole.Screen().Contains("  ! "))
+				HostConsole.Execute("press 确定");
+			while (!(HostConsole.TopController is global::Application.MainMenuView))
+				HostConsole.Execute("back");
+		}
+
+		private static string Open(string menuName)
+		{
+			Bravilin.iApp.welmedor.ViewDefine.BusinessViewDefineList define = global::Application.MyDefine.Instance.BusinessDefine;
+			for (int i = 0; i < define.ItemCount; i++)
+				if (define[i].BusinessName == menuName)
+					HostConsole.Execute("tap " + i);
+			return HostConsole.Screen();
+		}
+
+		[Test]
+		public void NoticeListShowsNoticesAndPromotionsAndOneDetail()
+		{
+			string screen = Open("最新公告");
+			StringAssert.Contains("系统维护通知", screen);
+			StringAssert.Contains("流量半价", screen);
+			HostConsole.Execute("tap 0 1");
+			Assert.That(HostConsole.TopController, Is.InstanceOf<global::Application.NoticeDetailView>());
+			StringAssert.Contains("暂停查询", HostConsole.Screen());
+		}
+
+		[Test]
+		public void AskBarShowsQuestionsAnswerAndOnlineServiceRefusesEmptyQuestion()
+		{
+			StringAssert.Contains("忘记服务密码怎么办？", Open("问吧"));
+			HostConsole.Execute("tap 1");
+			StringAssert.Contains("短信随机密码", HostConsole.Screen());
+			HostConsole.Execute("back");
+			HostConsole.Execute("press 在线客服");
+			HostConsole.Execute("press 提交");
+			StringAssert.Contains("! 提示: 请输入您要咨询的问题", HostConsole.Screen());
+		}
+
+		[Test]
+		public void FeedbackRefusesEmptyText()
+		{
+			Open("意见反馈");
+			HostConsole.Execute("press 提交");
+			StringAssert.Contains("! 提示: 请输入您的意见或建议", HostConsole.Screen());
+		}
+
+		[Test]
+		public void FavorplayListsEntries()
+		{
+			string screen = Open("随心玩");
+			StringAssert.Contains("彩铃点歌", screen);
+			StringAssert.Contains("手机阅读", screen);
+		}
+
+		[Test]
+		public void FriendRecommendRefusesEmptyNumberAndSendsSms()
+		{
+			Open("推荐给好友");
+			HostConsole.Execute("press 发送");
+			StringAssert.Contains("! 提示: 请输入好友的手机号码", HostConsole.Screen());
+			HostConsole.Execute("press 确定");
+			HostConsole.Execute("search 13800138000");
+			TextWriter stdout = System.Console.Out;
+			StringWriter output = new StringWriter();
+			System.Console.SetOut(output);
+			try { HostConsole.Execute("press 发送"); }
+			finally { System.Console.SetOut(stdout); }
+			StringAssert.StartsWith("open sms:13800138000", output.ToString());
+		}
+
+		[Test]
+		public void ChangedSettingSurvivesRestart()
+		{
+			StringAssert.Contains("搜索随心玩", Open("客户端设置"));
+			bool changed = !ClientSetting.Instance.SearchFavorplay;
+			HostConsole.Execute("tap 0 1");
+			HostConsole.Execute("back");
+			ClientSetting.Instance.SearchFavorplay = !changed;
+			UIApplication.Launch("AppDelegate");
+			Assert.That(ClientSetting.Instance.SearchFavorplay, Is.EqualTo(changed));
+		}
+
+		[Test]
+		public void AboutShowsVersionAndText()
+		{
+			StringAssert.Contains("版本：1.0.0", Open("关于"));
+			HostConsole.Execute("press 关于本软件");
+			StringAssert.Contains("在线客服", HostConsole.Screen());
+		}
+	}
+}
