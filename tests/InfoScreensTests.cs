@@ -68,6 +68,19 @@ namespace Tests
 		}
 
 		[Test]
+		public void FeedbackReachesServerAndClosesScreen()
+		{
+			Open("意见反馈");
+			HostConsole.Execute("type 1 界面很好用");
+			HostConsole.Execute("type 2 13800138000");
+			HostConsole.Execute("press 提交");
+			StringAssert.Contains("提交成功", HostConsole.Screen());
+			Assert.That(ServerFixture.Server.Feedback, Does.Contain("界面很好用 / 13800138000"));
+			HostConsole.Execute("press 确定");
+			Assert.That(HostConsole.TopController, Is.InstanceOf<global::Application.MainMenuView>());
+		}
+
+		[Test]
 		public void FavorplayListsEntries()
 		{
 			string screen = Open("随心玩");
