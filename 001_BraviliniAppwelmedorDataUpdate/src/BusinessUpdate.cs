@@ -1,14 +1,16 @@
 /*
  * Keeps one shared record of update state for the client: the server's module list, an update-mode
- * flag, a selected size and a downloaded size. Callers reach it through Instance and fill it
- * through write-only setters. The only value read back from outside is HasNewData, and it depends
- * on the list having been set first.
+ * flag, a selected size and a downloaded size. Callers reach it through Instance; the module list
+ * is asked from the server (UPDATE_FILE_LIST) with the time of the last data update. HasNewData
+ * depends on the list having been set first.
  */
 using MonoTouch.Foundation;
 using MonoTouch.UIKit;
 using Bravilin.App.HTCC.Message;
 using Bravilin.iApp.Common;
 using Bravilin.Net.FTP;
+using Bravilin.iApp.welmedor.Common;
+using Bravilin.iApp.welmedor.Packet;
 
 namespace Bravilin.iApp.welmedor.DataUpdate
 {
@@ -105,8 +107,8 @@ namespace Bravilin.iApp.welmedor.DataUpdate
 		/// </value>
 		public HTMSUpdateFileListResp UpdateFileList
 		{
-			// Write-only and stored as given, so assigning null puts HasNewData back into the
-			// throwing state.
+			// Stored as given, so assigning null puts HasNewData back into the throwing state.
+			get { return this._updateFileList; }
 			set { this._updateFileList = value; }
 		}
 
@@ -152,6 +154,21 @@ namespace Bravilin.iApp.welmedor.DataUpdate
 		/// </summary>
 		public void GetUpdateModuleList()
 		{
+			HTMSUpdateFileListReq request = new HTMSUpdateFileListReq();
+			request.CommandID = SERVICE_REQUEST_COMMAND_ID.UpdateFileList;
+			request.DeviceID = UIDevice.CurrentDevice.UniqueIdentifier;
+			// 首次更新时没有记录，服务器返回全部文件
+			request.LastUpdateTime = ClientSetting.Instance.LastUpdateDataTime ?? "";
+
+			HTMSUpdateFileListResp response = new BusinessPacketBase().SendRequest(request) as HTMSUpdateFileListResp;
+			// 服务器不可用或应答出错时保留原状态
+			if (response == null || response.ErrorCode != HTMErrorCode.Success)
+			{
+				return;
+			}
+
+			this.UpdateFileList = response;
+			this._isGetUpdateModuleFromServer = true;
 		}		
 		
 		#endregion
@@ -163,6 +180,12 @@ namespace Bravilin.iApp.welmedor.DataUpdate
 		/// </summary>
 		public void CancelUpdate()
 		{
+			// 下次需重新从服务器端获取模块列表
+			this._updateFileList = null;
+			this._isGetUpdateModuleFromServer = false;
+			this._isStartupUpdateMode = false;
+			this._selectDownloadSize = 0;
+			this._downloadSize = 0;
 		}
 		#endregion
 		
@@ -174,6 +197,10 @@ namespace Bravilin.iApp.welmedor.DataUpdate
 		/// </summary>
 		public void GetUpdateModuleFromServer()
 		{
+			if (!this._isStartupUpdateMode || !this._isGetUpdateModuleFromServer)
+			{
+				this.GetUpdateModuleList();
+			}
 		}
 		#endregion
 	}

@@ -2,8 +2,8 @@
  * Holds the client's configuration in one shared ClientSetting: interface and update addresses,
  * FTP login, update times, download retry count, timeout, application name, version and
  * full-function fee code, plus display and map defaults and search and auto-update switches.
- * SaveToFile writes the first group to setting.xml through XmlPacket, and the private LoadFromFile
- * reads the same keys back. Display, map, search and delegate settings live only in memory.
+ * SaveToFile writes the first group to setting.xml through XmlPacket, and LoadFromFile reads the
+ * same keys back. Display, map, search and delegate settings live only in memory.
  * UserStatus reads FullFunctionFeeCode both when it is constructed and in IsFullFunction.
  */
 using System;
@@ -46,7 +46,7 @@ namespace Bravilin.iApp.welmedor.Common
         private int _downloadTryCount;
         private int _accetpTimtoutSecond;
         private string _applicationName;
-        private string _clientVersion;
+        private string _clientVersion = "1.1";    // 客户端版本，启动时与服务器端版本比较
         private string _fullFunctionFeeCode;
         private int _bindValidDay;
 
@@ -140,6 +140,7 @@ namespace Bravilin.iApp.welmedor.Common
 
         public string DataUpdateFTPUrl
         {
+            get { return _dataUpdateFTPUrl; }
             set { _dataUpdateFTPUrl = value; }
         }
 
@@ -150,16 +151,19 @@ namespace Bravilin.iApp.welmedor.Common
 
         public string FtpUserName
         {
+            get { return _ftpUserName; }
             set { _ftpUserName = value; }
         }
 
         public string FtpPassword
         {
+            get { return _ftpPassword; }
             set { _ftpPassword = value; }
         }
 
         public string LastUpdateDataTime
         {
+            get { return _lastUpdateDataTime; }
             set { _lastUpdateDataTime = value; }
         }
 
@@ -343,7 +347,7 @@ namespace Bravilin.iApp.welmedor.Common
         /// <summary>
         /// Reads back the same 13 keys that SaveToFile writes, in the same order.
         /// </summary>
-        private void LoadFromFile() 
+        public void LoadFromFile() 
         {
             XmlPacket packet = IPhoneUtility.LoadXmlPacketFromDictionaryFile(ClientSetting.SettingFile);
 
