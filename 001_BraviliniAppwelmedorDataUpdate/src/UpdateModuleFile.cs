@@ -6,11 +6,15 @@
  * written, through TotalSize and TotalDownloadSize. A private lock object is kept with them for
  * state that more than one thread touches.
  */
+using System;
+using System.IO;
 using System.Threading;
 using MonoTouch.UIKit;
 using Bravilin.App.HTCC.Message;
 using Bravilin.iApp.Common;
 using Bravilin.Net.FTP;
+using Bravilin.iApp.welmedor.Common;
+using Bravilin.iPhoneUtil;
 
 namespace Bravilin.iApp.welmedor.DataUpdate
 {
@@ -28,7 +32,7 @@ namespace Bravilin.iApp.welmedor.DataUpdate
 		}
 		
 		/// <summary>
-		/// The path is relative, so it resolves against the process's current directory. Its
+		/// The path is relative to the app's home folder (IPhoneUtility.HomeDirectory). Its
 		/// trailing slash lets a file name be appended directly: "download/update/" plus "a.dll"
 		/// gives "download/update/a.dll".
 		/// </summary>
@@ -94,6 +98,11 @@ namespace Bravilin.iApp.welmedor.DataUpdate
 		/// on it cannot fail on a null target.
 		/// </summary>
 		private object _progressLockObject = new object();
+
+		/// <summary>
+		/// 用户在进度对话框中取消了下载.
+		/// </summary>
+		private volatile bool _isCancel = false;
 		#endregion
 		
 		#region 模块下载属性
@@ -133,6 +142,8 @@ namespace Bravilin.iApp.welmedor.DataUpdate
 		/// </summary>
 		private void ShowLoginMessageBox()
 		{
+			alertViewWait = new SBTAlertView("数据更新", "数据更新完成，请重新登录以初始化系统", "确定");
+			alertViewWait.Show();
 		}
 		
 		/// <summary>
@@ -140,6 +151,13 @@ namespace Bravilin.iApp.welmedor.DataUpdate
 		/// </summary>
 		private void ShowCopyMessageBox()
 		{
+			int nCount = 0;
+			foreach (int index in _selectModuleIndex)
+			{
+				nCount += ((HTMSUpdateModule)BusinessUpdate.Instance.UpdateFileList.UpdateModuleList[index]).FileCount;
+			}
+			alertViewWait = new SBTAlertView("数据更新", "还有" + (nCount - _successDownloadFileList.Count) + "个文件未能更新，请稍后再试", "确定");
+			alertViewWait.Show();
 		}
 		#endregion
 
@@ -150,6 +168,74 @@ namespace Bravilin.iApp.welmedor.DataUpdate
 		/// </summary>
 		private void DownLoadThread()
 		{
+			string sPath = Path.Combine(IPhoneUtility.HomeDirectory, downLoadPath);
+			HTMSUpdateFileListResp updateFileList = BusinessUpdate.Instance.UpdateFileList;
+			int nTryCount = Math.Max(1, ClientSetting.Instance.DownloadTryCount);
+			int nFileCount = 0;
+
+			ClearDownloadDirectory(sPath);
+			foreach (int index in _selectModuleIndex)
+			{
+				HTMSUpdateModule module = (HTMSUpdateModule)updateFileList.UpdateModuleList[index];
+				foreach (HTMSUpdateFileItem item in module.UpdateFileList)
+				{
+					nFileCount++;
+					// 下载失败时重试，次数见客户端设置
+					for (int i = 0; i < nTryCount && !_isCancel; i++)
+					{
+						try
+						{
+							_ftpClient.Download(item.FtpFileName, sPath + item.FtpFileName);
+							_successDownloadFileList.Add(item);
+							break;
+						}
+						catch (Exception)
+						{
+						}
+					}
+				}
+			}
+
+			_controller.InvokeOnMainThread(delegate {
+				_updateProgressView.Clicked -= HandleAlertViewClicked;
+				_updateProgressView.DismissWithClickedButtonIndex(0, true);
+				if (_isCancel)
+				{
+					return;
+				}
+
+				// 下载成功的文件替换应用中的数据文件
+				for (int i = _successDownloadFileList.Count - 1; i >= 0; i--)
+				{
+					HTMSUpdateFileItem item = (HTMSUpdateFileItem)_successDownloadFileList[i];
+					try
+					{
+						string sTarget = FileHelper.GetFullPath(item.FtpFileName);
+						Directory.CreateDirectory(Path.GetDirectoryName(sTarget));
+						File.Copy(sPath + item.FtpFileName, sTarget, true);
+					}
+					catch (Exception)
+					{
+						_successDownloadFileList.RemoveAt(i);
+					}
+				}
+
+				if (_successDownloadFileList.Count < nFileCount)
+				{
+					ShowCopyMessageBox();
+					return;
+				}
+
+				// 全部模块更新完成才记录更新时间，下次只取此后的新文件
+				if (_selectModuleIndex.Length == updateFileList.ModuleCount)
+				{
+					ClientSetting.Instance.LastUpdateDataTime = DateTime.Now.ToString("yyyyMMddHHmmss");
+					ClientSetting.Instance.SaveToFile();
+					BusinessUpdate.Instance.CancelUpdate();
+				}
+				ClearDownloadDirectory(sPath);
+				ShowLoginMessageBox();
+			});
 		}
 		
 		/// <summary>
@@ -163,6 +249,9 @@ namespace Bravilin.iApp.welmedor.DataUpdate
 		/// </param>
 		private void HandleAlertViewClicked(object sender, UIButtonEventArgs e)
 		{
+			// 进度对话框只有取消按钮
+			_isCancel = true;
+			BusinessUpdate.Instance.CancelUpdate();
 		}
 		
 		/// <summary>
@@ -170,6 +259,16 @@ namespace Bravilin.iApp.welmedor.DataUpdate
 		/// </summary>
 		private void UpdateProgress()
 		{
+			while (_threadDownload.IsAlive)
+			{
+				lock (_progressLockObject)
+				{
+					float progress = _totalSize > 0 ? (float)_totalDownloadSize / _totalSize : 0;
+					_updateProgressView.Progress = Math.Min(progress, 1);
+					_updateProgressView.Message = "已下载 " + _totalDownloadSize + " / " + _totalSize + " 字节";
+				}
+				Thread.Sleep(100);
+			}
 		}
 		
 		/// <summary>
@@ -180,6 +279,11 @@ namespace Bravilin.iApp.welmedor.DataUpdate
 		/// </param>
 		private void ClearDownloadDirectory(string sPath)
 		{
+			if (Directory.Exists(sPath))
+			{
+				Directory.Delete(sPath, true);
+			}
+			Directory.CreateDirectory(sPath);
 		}
 		#endregion
 		
@@ -195,6 +299,16 @@ namespace Bravilin.iApp.welmedor.DataUpdate
 		private void Handle_ftpClientTransferProgress(object sender, 
 			TransferProgressEventArgs e)
 		{
+			if (!e.Completed)
+			{
+				return;
+			}
+
+			lock (_progressLockObject)
+			{
+				_totalDownloadSize += (int)e.BytesTransferred;
+				BusinessUpdate.Instance.DownloadSize = _totalDownloadSize;
+			}
 		}
 		
 		/// <summary>
@@ -206,6 +320,35 @@ namespace Bravilin.iApp.welmedor.DataUpdate
 		public void UpdateModule(int[] selectModuleIndex, 
 			UIViewController controller)
 		{
+			HTMSUpdateFileListResp updateFileList = BusinessUpdate.Instance.UpdateFileList;
+
+			_selectModuleIndex = selectModuleIndex;
+			_controller = controller;
+			_successDownloadFileList = new System.Collections.ArrayList();
+			_isCancel = false;
+			_totalSize = 0;
+			_totalDownloadSize = 0;
+			foreach (int index in selectModuleIndex)
+			{
+				_totalSize += ((HTMSUpdateModule)updateFileList.UpdateModuleList[index]).UpdateSize;
+			}
+			BusinessUpdate.Instance.SelectDownloadSize = _totalSize;
+			BusinessUpdate.Instance.DownloadSize = 0;
+
+			_ftpClient = new FtpClient(ClientSetting.Instance.DataUpdateFTPUrl, 
+				ClientSetting.Instance.FtpUserName, ClientSetting.Instance.FtpPassword);
+			_ftpClient.TransferProgress += Handle_ftpClientTransferProgress;
+
+			_updateProgressView = new SBTAlertView("数据更新", "正在下载更新文件...", "取消");
+			_updateProgressView.Clicked += HandleAlertViewClicked;
+			_updateProgressView.Show();
+
+			_threadDownload = new Thread(DownLoadThread);
+			_threadDownload.IsBackground = true;
+			_threadUpdateProgress = new Thread(UpdateProgress);
+			_threadUpdateProgress.IsBackground = true;
+			_threadDownload.Start();
+			_threadUpdateProgress.Start();
 		}
 	}
 }

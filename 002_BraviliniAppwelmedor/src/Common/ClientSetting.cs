@@ -171,6 +171,7 @@ namespace Bravilin.iApp.welmedor.Common
 
         public int DownloadTryCount
         {
+            get { return _downloadTryCount; }
             set { _downloadTryCount = value; }
         }
 
