@@ -114,6 +114,7 @@ namespace Tests
 				Console.SetOut(console);
 				Environment.SetEnvironmentVariable("HTCC_SERVER_URL", url);
 				newer.Stop();
+				File.Delete(data);
 			}
 		}
 	}
