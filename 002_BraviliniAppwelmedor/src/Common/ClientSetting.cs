@@ -142,6 +142,7 @@ namespace Bravilin.iApp.welmedor.Common
 
         public string DataUpdateFTPUrl
         {
+            get { return _dataUpdateFTPUrl; }
             set { _dataUpdateFTPUrl = value; }
         }
 
@@ -152,21 +153,25 @@ namespace Bravilin.iApp.welmedor.Common
 
         public string FtpUserName
         {
+            get { return _ftpUserName; }
             set { _ftpUserName = value; }
         }
 
         public string FtpPassword
         {
+            get { return _ftpPassword; }
             set { _ftpPassword = value; }
         }
 
         public string LastUpdateDataTime
         {
+            get { return _lastUpdateDataTime; }
             set { _lastUpdateDataTime = value; }
         }
 
         public int DownloadTryCount
         {
+            get { return _downloadTryCount; }
             set { _downloadTryCount = value; }
         }
 
