@@ -5,6 +5,7 @@
  * private nested UITableViewSource is built with the controller and overrides row selection.
  */
 using System;
+using System.Drawing;
 using MonoTouch.Foundation;
 using MonoTouch.UIKit;
 using Bravilin.iApp.welmedor.MobileBusiness;
@@ -24,6 +25,15 @@ namespace Application
 	[Register("MeltaToHallSearchView")]
     public class MeltaToHallSearchView : UIViewController
     {
+		// 要搜索的营业厅和搜索结果
+		private CCHallList _hallList = new CCHallList();
+		private CCHallList _resultList = new CCHallList();
+
+		public MeltaToHallSearchView()
+		{
+			Initialize();
+		}
+
 		#region Sub-Class
 
 		/// <summary>
@@ -31,26 +41,68 @@ namespace Application
 		/// </summary>
 		private class MeltaToHallSearchViewDataSource : UITableViewSource
 		{
+			private MeltaToHallSearchView _controller;
+
 			/// <summary>
 			/// Receives the owning controller in its constructor.
 			/// </summary>
 			public MeltaToHallSearchViewDataSource(MeltaToHallSearchView controller)
 			{
+				_controller = controller;
 			}
+
+			public override int RowsInSection(UITableView tableView, int section)
+			{
+				return _controller._resultList.HallCount;
+			}
+
+			public override UITableViewCell GetCell(UITableView tableView, NSIndexPath indexPath)
+			{
+				CCHall hall = _controller._resultList[indexPath.Row];
+				UITableViewCell cell = tableView.DequeueReusableCell("HallCell") ?? new UITableViewCell(UITableViewCellStyle.Subtitle, "HallCell");
+				cell.TextLabel.Text = hall.HallName;
+				cell.DetailTextLabel.Text = hall.HallAddress;
+				cell.Accessory = UITableViewCellAccessory.DisclosureIndicator;
+				return cell;
+			}
+
 			/// <summary>
 			/// UITableView calls this when a row is tapped; indexPath gives its section and row.
 			/// </summary>
 			public override void RowSelected(UITableView tableView, NSIndexPath indexPath)
 			{
+				tableView.DeselectRow(indexPath, true);
+				CCHall hall = _controller._resultList[indexPath.Row];
+				MeltaToHallQueueView queueView = new MeltaToHallQueueView();
+				queueView.HallInfo = hall;
+				queueView.Title = hall.HallName;
+				_controller.NavigationController.PushViewController(queueView, true);
 			}
 		}
 		#endregion
 		#region Method
 		private void Initialize()
 		{
+			searchBar = new UISearchBar(new RectangleF(0, 0, 320, 44));
+			searchBar.Placeholder = "区域或关键字";
+			searchDisplayController = new UISearchDisplayController(searchBar, this);
+			tableView = new UITableView(new RectangleF(0, 44, 320, 436), UITableViewStyle.Plain);
 		}
 		public override void ViewDidLoad()
 		{
+			base.ViewDidLoad();
+			View.AddSubview(searchBar);
+			View.AddSubview(tableView);
+			tableView.Source = new MeltaToHallSearchViewDataSource(this);
+			searchBar.TextChanged += HandleSearchBarTextChanged;
+			searchBar.SearchButtonClicked += HandleSearchBarSearchButtonClicked;
+			// 在地图上显示搜索结果
+			NavigationItem.RightBarButtonItem = new UIBarButtonItem("地图", UIBarButtonItemStyle.Bordered, delegate {
+				ValteRenHallMapView mapView = new ValteRenHallMapView();
+				mapView.HallList = _resultList;
+				mapView.Title = Title;
+				NavigationController.PushViewController(mapView, true);
+			});
 		}
 		#endregion
 		#region Event Handler
@@ -59,6 +111,7 @@ namespace Application
 		/// </summary>
 		private void HandleSearchBarTextChanged(object sender, UISearchBarTextChangedEventArgs e)
 		{
+			SearchHall();
 		}
 		#endregion
 		#region Property
@@ -68,27 +121,47 @@ namespace Application
 		/// </summary>
 		public override void ViewWillAppear(bool animated)
 		{
+			base.ViewWillAppear(animated);
+			SearchHall();
 		}
 		/// <summary>
 		/// Write-only: takes a CCHallList, but this property has no getter.
 		/// </summary>
 		public CCHallList HallList {
 			set {
+				_hallList = value;
 			}
 		}
 		#endregion
 
 		/// <summary>
-		/// Searchs the hall.
+		/// 按区域或关键字（名称、地址、简拼）搜索营业厅；没有输入时为全部营业厅
 		/// </summary>
 		private void SearchHall()
 		{
+			string sKey = (searchBar.Text ?? "").Trim().ToLower();
+			_resultList = new CCHallList();
+			for (int i = 0; i < _hallList.HallCount; i++)
+			{
+				CCHall hall = _hallList[i];
+				if (sKey.Length == 0 || hall.CityArea.Contains(sKey) || hall.HallName.Contains(sKey) || hall.HallAddress.Contains(sKey)
+					|| (hall.HallName_JianPin != null && hall.HallName_JianPin.ToLower().Contains(sKey))
+					|| (hall.HallAddress_JianPin != null && hall.HallAddress_JianPin.ToLower().Contains(sKey)))
+				{
+					_resultList.AddHall(hall);
+				}
+			}
+			tableView.ReloadData();
 		}
 		/// <summary>
 		/// The signature fits EventHandler, matching UISearchBar's SearchButtonClicked event.
 		/// </summary>
 		private void HandleSearchBarSearchButtonClicked(object sender, EventArgs e)
 		{
+			searchBar.ResignFirstResponder();
+			SearchHall();
+			if (_resultList.HallCount == 0)
+				ViewHelper.ShowMessage("没有找到符合条件的营业厅");
 		}
 		#region Outlet
 		[Connect("view")]

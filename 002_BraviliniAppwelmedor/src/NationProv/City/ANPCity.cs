@@ -1,6 +1,6 @@
 /*
  * Describes one city by its fee code, its name and the code of its province. All three are
- * write-only strings that stay null until set.
+ * strings that stay null until set.
  */
 using Bravilin.Data;
 
@@ -25,7 +25,7 @@ namespace Bravilin.iApp.welmedor.NationProv.City
 		/// <summary>
 		/// 城市编码
 		/// </summary>
-		public string FeeCode { set { _feeCode = value; } }
+		public string FeeCode { get { return _feeCode; } set { _feeCode = value; } }
 		#endregion
 
 		#region 属性-城市名称
@@ -33,7 +33,7 @@ namespace Bravilin.iApp.welmedor.NationProv.City
 		/// <summary>
 		/// 城市名称
 		/// </summary>
-		public string CityName { set { _cityName = value; } }
+		public string CityName { get { return _cityName; } set { _cityName = value; } }
 		#endregion
 
 		#region 属性-省份编码
@@ -44,7 +44,7 @@ namespace Bravilin.iApp.welmedor.NationProv.City
 		/// <summary>
 		/// 省份编码
 		/// </summary>
-		public string ProvinceCode { set { _provinceCode = value; } }
+		public string ProvinceCode { get { return _provinceCode; } set { _provinceCode = value; } }
 		#endregion
 	}
 }

@@ -53,6 +53,17 @@ namespace Bravilin.iApp.welmedor.NationProv.City
 				return this._arrCityList.Count;
 			}
 		}
+
+		/// <summary>
+		/// 第index个城市
+		/// </summary>
+		public ANPCity this[int index]
+		{
+			get
+			{
+				return (ANPCity)this._arrCityList[index];
+			}
+		}
 		#endregion
 	}
 }

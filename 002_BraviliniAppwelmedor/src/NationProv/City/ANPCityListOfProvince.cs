@@ -4,6 +4,7 @@
  * construction. The public LoadFromFile takes an XML file name.
  */
 using System.Collections;
+using System.Xml;
 
 using Bravilin.Data;
 
@@ -69,6 +70,43 @@ namespace Bravilin.iApp.welmedor.NationProv.City
 		/// <param name="sCityListFileName">Xml文件名</param>
 		public void LoadFromFile(string sCityListFileName)
 		{
+			// 重新装载，先清空
+			this._htProvince.Clear();
+			this._alProvince.Clear();
+
+			XmlDocument xmlDoc = new XmlDocument();
+			xmlDoc.Load(sCityListFileName);
+
+			// 每个City节点为一个城市，按省份编码归入该省的城市列表
+			foreach (XmlNode cityNode in xmlDoc.DocumentElement.SelectNodes("City"))
+			{
+				ANPCity city = new ANPCity();
+				city.FeeCode = cityNode["FeeCode"].InnerText;
+				city.CityName = cityNode["CityName"].InnerText;
+				string sProvinceCode = cityNode["ProvinceCode"].InnerText;
+				city.ProvinceCode = sProvinceCode;
+
+				ANPCityList cityList = (ANPCityList)this._htProvince[sProvinceCode];
+				if (cityList == null)
+				{
+					cityList = new ANPCityList();
+					this._htProvince[sProvinceCode] = cityList;
+					this._alProvince.Add(sProvinceCode);
+				}
+				cityList.AddCity(city);
+			}
+		}
+		#endregion
+
+		#region 获取省份的城市列表
+		/// <summary>
+		/// 省份的城市列表，没有该省份时为空列表
+		/// </summary>
+		/// <param name="sProvinceCode">省份编码</param>
+		public ANPCityList CityListOfProvince(string sProvinceCode)
+		{
+			ANPCityList cityList = (ANPCityList)this._htProvince[sProvinceCode];
+			return cityList == null ? new ANPCityList() : cityList;
 		}
 		#endregion
 	}

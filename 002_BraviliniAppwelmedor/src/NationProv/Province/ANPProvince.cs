@@ -1,5 +1,5 @@
 /*
- * Describes one province by its code and name, both write-only strings that stay null until set.
+ * Describes one province by its code and name, both strings that stay null until set.
  */
 using Bravilin.Data;
 
@@ -27,7 +27,7 @@ namespace Bravilin.iApp.welmedor.NationProv.Province
 		/// <summary>
 		/// 省份编码
 		/// </summary>
-		public string ProvinceCode { set { _provinceCode = value; } }
+		public string ProvinceCode { get { return _provinceCode; } set { _provinceCode = value; } }
 		#endregion
 
 		#region 属性-省份名称
@@ -35,7 +35,7 @@ namespace Bravilin.iApp.welmedor.NationProv.Province
 		/// <summary>
 		/// 省份名称
 		/// </summary>
-		public string ProvinceName { set { _provinceName = value; } }
+		public string ProvinceName { get { return _provinceName; } set { _provinceName = value; } }
 		#endregion
 	}
 }

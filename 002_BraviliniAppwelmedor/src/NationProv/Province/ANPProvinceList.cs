@@ -4,6 +4,7 @@
  * ProvinceCount reports the total. The public LoadFromFile takes an XML file name.
  */
 using System.Collections;
+using System.Xml;
 
 using Bravilin.Data;
 
@@ -82,6 +83,17 @@ namespace Bravilin.iApp.welmedor.NationProv.Province
 				return this._arrProvinceList.Count;
 			}
 		}
+
+		/// <summary>
+		/// 第index个省份
+		/// </summary>
+		public ANPProvince this[int index]
+		{
+			get
+			{
+				return (ANPProvince)this._arrProvinceList[index];
+			}
+		}
 		#endregion
 
 		#region 从文件中读取
@@ -91,6 +103,20 @@ namespace Bravilin.iApp.welmedor.NationProv.Province
 		/// <param name="sProvinceListFileName">Xml文件名</param>
 		public void LoadFromFile(string sProvinceListFileName)
 		{
+			// 重新装载，先清空
+			this._arrProvinceList.Clear();
+
+			XmlDocument xmlDoc = new XmlDocument();
+			xmlDoc.Load(sProvinceListFileName);
+
+			// 每个Province节点为一个省份
+			foreach (XmlNode provinceNode in xmlDoc.DocumentElement.SelectNodes("Province"))
+			{
+				ANPProvince province = new ANPProvince();
+				province.ProvinceCode = provinceNode["ProvinceCode"].InnerText;
+				province.ProvinceName = provinceNode["ProvinceName"].InnerText;
+				this.AddProvince(province);
+			}
 		}
 		#endregion
 	}

@@ -1,7 +1,6 @@
 /*
  * Holds one service hall as loaded by CCHallList: number, city area, name, address, opening hours,
- * hotline, contact person and phone, and position as latitude and longitude. Every property is
- * write-only here.
+ * hotline, contact person and phone, and position as latitude and longitude.
  */
 using Bravilin.Net;
 
@@ -33,51 +32,61 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.CustomerCare.CCHall
 
         public string HallNo
         {
+            get { return _hallNo; }
             set { _hallNo = value; }
         }
 
         public string CityArea
         {
+            get { return _cityArea; }
             set { _cityArea = value; }
         }
 
         public string HallName
         {
+            get { return _hallName; }
             set { _hallName = value; }
         }
 
         public string HallName_JianPin
         {
+            get { return _hallName_JianPin; }
             set { _hallName_JianPin = value; }
         }
 
         public string HallAddress
         {
+            get { return _hallAddress; }
             set { _hallAddress = value; }
         }
 
         public string HallAddress_JianPin
         {
+            get { return _hallAddress_JianPin; }
             set { _hallAddress_JianPin = value; }
         }
 
         public string BusinessHours
         {
+            get { return _businessHours; }
             set { _businessHours = value; }
         }
 
         public string HotlineDN
         {
+            get { return _hotlineDN; }
             set { _hotlineDN = value; }
         }
 
         public string ContactPerson
         {
+            get { return _contactPerson; }
             set { _contactPerson = value; }
         }
 
         public string ContactPhone
         {
+            get { return _contactPhone; }
             set { _contactPhone = value; }
         }
 
@@ -87,11 +96,13 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.CustomerCare.CCHall
         /// </summary>
         public double Latitude
         {
+            get { return _latitude; }
             set { _latitude = value; }
         }
 
         public double Longitude
         {
+            get { return _longitude; }
             set { _longitude = value; }
         }
 

@@ -51,6 +51,11 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.CustomerCare.CCHall
             get { return _arrHallList.Count; }
         }
 
+        public CCHall this[int index]
+        {
+            get { return (CCHall)_arrHallList[index]; }
+        }
+
         
         public void LoadFromFile(string sCCHallListFileName)
         {

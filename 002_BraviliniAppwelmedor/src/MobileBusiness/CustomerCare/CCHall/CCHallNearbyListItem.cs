@@ -20,6 +20,7 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.CustomerCare.CCHall
 
         public CCHall Hall
         {
+            get { return _hall; }
             set { _hall = value; }
         }
 

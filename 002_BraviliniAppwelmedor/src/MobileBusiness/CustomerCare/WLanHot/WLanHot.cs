@@ -1,6 +1,6 @@
 /*
  * Holds one WLAN hotspot as loaded by WLanHotList: number, city, name, type, address, coverage
- * area, and position as latitude and longitude. Every property is write-only here.
+ * area, and position as latitude and longitude.
  */
 using Bravilin.Net;
 
@@ -30,41 +30,49 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.CustomerCare.WLanHot
 
         public string HotNo
         {
+            get { return _hotNo; }
             set { _hotNo = value; }
         }
 
         public string City
         {
+            get { return _city; }
             set { _city = value; }
         }
 
         public string HotName
         {
+            get { return _hotName; }
             set { _hotName = value; }
         }
 
         public string HotName_JianPin
         {
+            get { return _hotName_JianPin; }
             set { _hotName_JianPin = value; }
         }
 
         public string HotType
         {
+            get { return _hotType; }
             set { _hotType = value; }
         }
 
         public string HotAddress
         {
+            get { return _hotAddress; }
             set { _hotAddress = value; }
         }
 
         public string HotAddress_JianPin
         {
+            get { return _hotAddress_JianPin; }
             set { _hotAddress_JianPin = value; }
         }
 
         public string WlanArea
         {
+            get { return _wlanArea; }
             set { _wlanArea = value; }
         }
 
@@ -73,11 +81,13 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.CustomerCare.WLanHot
         /// </summary>
         public double Latitude
         {
+            get { return _latitude; }
             set { _latitude = value; }
         }
 
         public double Longitude
         {
+            get { return _longitude; }
             set { _longitude = value; }
         }
     }

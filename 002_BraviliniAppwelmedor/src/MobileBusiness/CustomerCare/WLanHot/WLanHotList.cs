@@ -50,6 +50,11 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.CustomerCare.WLanHot
             get { return _arrHotList.Count; }
         }
 
+        public WLanHot this[int index]
+        {
+            get { return (WLanHot)_arrHotList[index]; }
+        }
+
         
         public void LoadFromFile(string sWLanHotListFileName)
         {

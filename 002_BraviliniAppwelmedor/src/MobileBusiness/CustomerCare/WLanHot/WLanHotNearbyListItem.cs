@@ -20,6 +20,7 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.CustomerCare.WLanHot
 
         public WLanHot Hot
         {
+            get { return _hot; }
             set { _hot = value; }
         }
     }

@@ -1,0 +1,97 @@
+using System.Text.RegularExpressions;
+using MonoTouch.MapKit;
+using MonoTouch.UIKit;
+using NUnit.Framework;
+using Bravilin.iApp.welmedor.StatusTrack;
+
+namespace Tests
+{
+	/// <summary>Service halls and WLAN hotspots, from the main menu over the bundled lists.</summary>
+	[TestFixture, NonParallelizable]
+	public class HallTests
+	{
+		/// <summary>Answers alerts, goes back to the main menu and opens the entry named menuName.</summary>
+		private static string Open(string menuName)
+		{
+			if (UIApplication.SharedApplication.KeyWindow == null)
+				UIApplication.Launch("AppDelegate");
+			while (HostConsole.Screen().Contains("  ! "))
+				HostConsole.Execute("press 确定");
+			while (!(HostConsole.TopController is global::Application.MainMenuView))
+				HostConsole.Execute("back");
+			Bravilin.iApp.welmedor.ViewDefine.BusinessViewDefineList define = global::Application.MyDefine.Instance.BusinessDefine;
+			for (int i = 0; i < define.ItemCount; i++)
+				if (define[i].BusinessName == menuName)
+					HostConsole.Execute("tap " + i);
+			return HostConsole.Screen();
+		}
+
+		private static int MapAnnotations()
+		{
+			return ((MKMapView)HostConsole.Collect(HostConsole.TopController.View, typeof(MKMapView))[0]).Annotations.Length;
+		}
+
+		[Test]
+		public void CityGivesItsHallsAndTheMapOneAnnotationEach()
+		{
+			StringAssert.Contains("杭州", Open("营业厅"));
+			HostConsole.Execute("tap 0 0");
+			string screen = HostConsole.Screen();
+			StringAssert.Contains("天河营业厅", screen);
+			StringAssert.Contains("越秀营业厅", screen);
+			StringAssert.DoesNotContain("福田营业厅", screen);
+			HostConsole.Execute("press 地图");
+			Assert.That(MapAnnotations(), Is.EqualTo(2));
+			HostConsole.Execute("back");
+			HostConsole.Execute("search 越秀");
+			HostConsole.Execute("press 地图");
+			Assert.That(MapAnnotations(), Is.EqualTo(1));
+			StringAssert.Contains("@ 越秀营业厅", HostConsole.Screen());
+		}
+
+		[Test]
+		public void AreaWithoutHallsGivesEmptyResult()
+		{
+			Open("营业厅");
+			HostConsole.Execute("tap 2 1");
+			HostConsole.Execute("search 海珠");
+			string screen = HostConsole.Screen();
+			StringAssert.DoesNotContain("营业厅 |", screen);
+			StringAssert.Contains("! 提示: 没有找到符合条件的营业厅", screen);
+		}
+
+		[Test]
+		public void TakingANumberTwiceGivesIncreasingNumbers()
+		{
+			UserStatus.Instance.Msisdn = "13800138000";
+			UserStatus.Instance.IsLogin = true;
+			Open("营业厅");
+			HostConsole.Execute("tap 0 0");
+			HostConsole.Execute("tap 1");
+			int[] numbers = new int[2];
+			for (int i = 0; i < 2; i++)
+			{
+				HostConsole.Execute("press 取号");
+				HostConsole.Execute("press 确定");
+				numbers[i] = int.Parse(Regex.Match(HostConsole.Screen(), @"排队号码 \| (\d+)").Groups[1].Value);
+			}
+			Assert.That(numbers[1], Is.GreaterThan(numbers[0]));
+			// the queue state comes back from the server when the hall is opened again
+			HostConsole.Execute("back");
+			HostConsole.Execute("tap 1");
+			StringAssert.Contains("排队号码 | " + numbers[1].ToString("D3"), HostConsole.Screen());
+		}
+
+		[Test]
+		public void NearbyHallsAndDateList()
+		{
+			Open("营业厅");
+			HostConsole.Execute("tap 2 0");
+			StringAssert.Contains("@ 湖滨营业厅", HostConsole.Screen());
+			Assert.That(MapAnnotations(), Is.EqualTo(1));
+			HostConsole.Execute("tap 0");
+			HostConsole.Execute("tap 1 4");
+			StringAssert.Contains("0. " + System.DateTime.Today.ToString("yyyy-MM-dd"), HostConsole.Screen());
+		}
+	}
+}
