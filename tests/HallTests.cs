@@ -92,6 +92,42 @@ namespace Tests
 			HostConsole.Execute("tap 0");
 			HostConsole.Execute("tap 1 4");
 			StringAssert.Contains("0. " + System.DateTime.Today.ToString("yyyy-MM-dd"), HostConsole.Screen());
+			HostConsole.Execute("back");
+			System.IO.TextWriter stdout = System.Console.Out;
+			System.IO.StringWriter output = new System.IO.StringWriter();
+			System.Console.SetOut(output);
+			try { HostConsole.Execute("tap 0 4"); }
+			finally { System.Console.SetOut(stdout); }
+			StringAssert.StartsWith("open tel:057187001234", output.ToString());
+		}
+
+		[Test]
+		public void CityGivesItsHotspotsWithMapAndDetail()
+		{
+			Open("WLAN热点");
+			HostConsole.Execute("tap 0 1");
+			string screen = HostConsole.Screen();
+			StringAssert.Contains("深圳北站WLAN", screen);
+			StringAssert.DoesNotContain("天河城WLAN", screen);
+			HostConsole.Execute("back");
+			HostConsole.Execute("tap 0 0");
+			HostConsole.Execute("press 地图");
+			Assert.That(MapAnnotations(), Is.EqualTo(2));
+			HostConsole.Execute("tap 1");
+			StringAssert.Contains("覆盖区域 | 候车大厅", HostConsole.Screen());
+			HostConsole.Execute("press 地图");
+			StringAssert.Contains("0. @ 广州东站WLAN", HostConsole.Screen());
+			Assert.That(MapAnnotations(), Is.EqualTo(1));
+		}
+
+		[Test]
+		public void AreaWithoutHotspotsGivesEmptyResult()
+		{
+			Open("WLAN热点");
+			HostConsole.Execute("tap 2 1");
+			HostConsole.Execute("search 珠海");
+			StringAssert.DoesNotContain("WLAN |", HostConsole.Screen());
+			StringAssert.Contains("! 提示: 没有找到符合条件的WLAN热点", HostConsole.Screen());
 		}
 	}
 }

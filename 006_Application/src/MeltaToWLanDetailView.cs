@@ -27,9 +27,57 @@ namespace Application
 	[Register("MeltaToWLanDetailView")]
 	public class MeltaToWLanDetailView : UIViewController
 	{
+		private WLanHot _hot;
+		private UIImageView _imageHot = new UIImageView();
+
+		public MeltaToWLanDetailView()
+		{
+			Initialize();
+		}
+
+		#region Define
+		/// <summary>
+		/// 热点信息；点地址在地图上显示热点
+		/// </summary>
+		private class MeltaToWLanDetailViewDataSource : UITableViewSource
+		{
+			private static readonly string[] TITLES = { "名称", "类型", "城市", "地址", "覆盖区域" };
+			private MeltaToWLanDetailView _controller;
+
+			public MeltaToWLanDetailViewDataSource(MeltaToWLanDetailView controller)
+			{
+				_controller = controller;
+			}
+
+			public override int RowsInSection(UITableView tableView, int section)
+			{
+				return TITLES.Length;
+			}
+
+			public override UITableViewCell GetCell(UITableView tableView, NSIndexPath indexPath)
+			{
+				WLanHot hot = _controller._hot;
+				string[] values = { hot.HotName, hot.HotType, hot.City, hot.HotAddress, hot.WlanArea };
+				UITableViewCell cell = tableView.DequeueReusableCell("HotDetailCell") ?? new UITableViewCell(UITableViewCellStyle.Value1, "HotDetailCell");
+				cell.TextLabel.Text = TITLES[indexPath.Row];
+				cell.DetailTextLabel.Text = values[indexPath.Row];
+				return cell;
+			}
+
+			public override void RowSelected(UITableView tableView, NSIndexPath indexPath)
+			{
+				tableView.DeselectRow(indexPath, true);
+				if (indexPath.Row == 3)
+					_controller.HandleNavigationItemRightBarButtonItemhandleClicked(this, EventArgs.Empty);
+			}
+		}
+		#endregion
+
 		#region Method
 		private void Initialize()
 		{
+			_imageHot.Frame = new RectangleF(10, 10, 57, 57);
+			tableView = new UITableView(UIScreen.MainScreen.Bounds, UITableViewStyle.Grouped);
 		}
 		/// <summary>
 		/// Write-only UIImage; this property has no getter.
@@ -38,6 +86,7 @@ namespace Application
 		{
 			set
 			{
+				_imageHot.Image = value;
 			}
 		}
 		/// <summary>
@@ -47,10 +96,16 @@ namespace Application
 		{
 			set
 			{
+				_hot = value;
 			}
 		}
 		public override void ViewDidLoad()
 		{
+			base.ViewDidLoad();
+			View.AddSubview(_imageHot);
+			View.AddSubview(tableView);
+			tableView.Source = new MeltaToWLanDetailViewDataSource(this);
+			NavigationItem.RightBarButtonItem = new UIBarButtonItem("地图", UIBarButtonItemStyle.Bordered, HandleNavigationItemRightBarButtonItemhandleClicked);
 		}
 		#endregion
 		#region Event Handler
@@ -59,6 +114,12 @@ namespace Application
 		/// </summary>
 		private void HandleNavigationItemRightBarButtonItemhandleClicked(object sender, EventArgs e)
 		{
+			// 在地图上显示热点
+			MeltaToWlanView mapView = new MeltaToWlanView();
+			mapView.SelectHot = _hot;
+			mapView.DetailMode = true;
+			mapView.Title = _hot.HotName;
+			NavigationController.PushViewController(mapView, true);
 		}
 		/// <summary>
 		/// Write-only SizeF, holding a width and a height as floats.

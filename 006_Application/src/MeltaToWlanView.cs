@@ -30,10 +30,40 @@ namespace Application
 	public class MeltaToWlanView : UIViewController
 	{
 		#region Define
+		// 附近热点的范围（米）
+		private const double NEARBY_DISTANCE = 5000;
+
+		/// <summary>
+		/// 地图上的一个热点
+		/// </summary>
+		private class HotAnnotation : MKAnnotation
+		{
+			public WLanHot Hot;
+
+			public HotAnnotation(WLanHot hot)
+			{
+				Hot = hot;
+				Coordinate = new CLLocationCoordinate2D(hot.Latitude, hot.Longitude);
+				Title = hot.HotName;
+				Subtitle = hot.HotAddress;
+			}
+		}
+
+		private WLanHot _selectHot;
+		private bool _detailMode;
+		// 要显示的热点（搜索结果）；没有时显示地图中心附近的热点
+		private WLanHotList _hotList;
 		#endregion
 		#region Method
+		public MeltaToWlanView()
+		{
+			Initialize();
+		}
+
 		private void Initialize()
 		{
+			mapView = new GARRITROMapView();
+			mapView.Frame = UIScreen.MainScreen.Bounds;
 		}
 		
 		/// <summary>
@@ -54,6 +84,18 @@ namespace Application
 			// Write-only: takes a WLanHot, but this property has no getter.
 			set
 			{
+				_selectHot = value;
+			}
+		}
+
+		/// <summary>
+		/// 要在地图上显示的热点
+		/// </summary>
+		public WLanHotList HotList
+		{
+			set
+			{
+				_hotList = value;
 			}
 		}
 
@@ -62,6 +104,8 @@ namespace Application
 		/// </summary>
 		public override void ViewDidDisappear (bool animated)
 		{
+			base.ViewDidDisappear(animated);
+			mapView.ShowsUserLocation = false;
 		}
 		
 		/// <summary>
@@ -71,6 +115,7 @@ namespace Application
 		{
 			set
 			{
+				_detailMode = value;
 			}
 		}
 		
@@ -79,6 +124,30 @@ namespace Application
 		/// </summary>
 		public override void ViewDidLoad()
 		{
+			base.ViewDidLoad();
+			View.AddSubview(mapView);
+			mapView.GetViewForAnnotation = delegate(MKMapView map, NSObject annotation) {
+				if (!(annotation is HotAnnotation))
+					return null;
+				MKPinAnnotationView pinView = new MKPinAnnotationView(annotation, "HotPin");
+				pinView.CanShowCallout = true;
+				if (!_detailMode)
+					pinView.RightCalloutAccessoryView = UIButton.FromType(UIButtonType.DetailDisclosure);
+				return pinView;
+			};
+			mapView.RegionChanged += HandleMapViewRegionChanged;
+			mapView.DidAddAnnotationViews += HandleMapViewDidAddAnnotationViews;
+			// 点击热点的详情按钮打开热点详情
+			mapView.CalloutAccessoryControlTapped += delegate(object sender, MKMapViewAccessoryTappedEventArgs e) {
+				HotAnnotation annotation = e.View.Annotation as HotAnnotation;
+				if (_detailMode || annotation == null)
+					return;
+				MeltaToWLanDetailView detailView = new MeltaToWLanDetailView();
+				detailView.HotInfo = annotation.Hot;
+				detailView.Title = annotation.Hot.HotName;
+				NavigationController.PushViewController(detailView, true);
+			};
+			NavigationItem.RightBarButtonItem = new UIBarButtonItem("我的位置", UIBarButtonItemStyle.Bordered, GotoMyLocationClick);
 		}
 		#endregion
 		#region Event Handler
@@ -87,12 +156,42 @@ namespace Application
 		/// </summary>
 		private void HandleMapViewRegionChanged(object sender, MKMapViewChangeEventArgs e)
 		{
+			// 显示附近热点时随地图中心更新
+			if (_hotList == null)
+				UpdateHotInfo(mapView.CenterCoordinate);
 		}
 		/// <summary>
 		/// Runs after each appearance, later than ViewDidLoad.
 		/// </summary>
 		public override void ViewDidAppear(bool animated)
 		{
+			base.ViewDidAppear(animated);
+			mapView.ShowsUserLocation = true;
+			if (_detailMode && _selectHot != null)
+			{
+				// 只显示选中的热点
+				_hotList = new WLanHotList();
+				_hotList.AddHot(_selectHot);
+			}
+			if (_hotList == null)
+			{
+				mapView.SetRegion(MKCoordinateRegion.FromDistance(mapView.UserLocation.Coordinate, NEARBY_DISTANCE * 2, NEARBY_DISTANCE * 2), true);
+			}
+			else if (_hotList.HotCount > 0)
+			{
+				// 包含所有热点的区域
+				double minLat = 90, maxLat = -90, minLon = 180, maxLon = -180;
+				for (int i = 0; i < _hotList.HotCount; i++)
+				{
+					minLat = Math.Min(minLat, _hotList[i].Latitude);
+					maxLat = Math.Max(maxLat, _hotList[i].Latitude);
+					minLon = Math.Min(minLon, _hotList[i].Longitude);
+					maxLon = Math.Max(maxLon, _hotList[i].Longitude);
+				}
+				CLLocationCoordinate2D center = new CLLocationCoordinate2D((minLat + maxLat) / 2, (minLon + maxLon) / 2);
+				mapView.SetRegion(new MKCoordinateRegion(center, new MKCoordinateSpan(Math.Max(0.01, (maxLat - minLat) * 1.2), Math.Max(0.01, (maxLon - minLon) * 1.2))), true);
+			}
+			UpdateHotInfo();
 		}
 		/// <summary>
 		/// Gotoes my location click.
@@ -105,6 +204,7 @@ namespace Application
 		/// </param>
 		private void GotoMyLocationClick(object sender, EventArgs e)
 		{
+			mapView.SetCenterCoordinate(mapView.UserLocation.Coordinate, true);
 		}
 		#endregion
 
@@ -113,6 +213,14 @@ namespace Application
 		/// </summary>
 		private void UpdateHotInfo()
 		{
+			if (_hotList == null)
+			{
+				UpdateHotInfo(mapView.CenterCoordinate);
+				return;
+			}
+			mapView.RemoveAnnotations(mapView.Annotations);
+			for (int i = 0; i < _hotList.HotCount; i++)
+				mapView.AddAnnotation(new HotAnnotation(_hotList[i]));
 		}
 		/// <summary>
 		/// Updates the hot info.
@@ -122,6 +230,22 @@ namespace Application
 		/// </param>
 		private void UpdateHotInfo(CLLocationCoordinate2D Coordinate)
 		{
+			// Coordinate附近的热点，由近及远
+			CLLocation center = new CLLocation(Coordinate.Latitude, Coordinate.Longitude);
+			WLanHotNearbyList nearbyList = new WLanHotNearbyList();
+			for (int i = 0; i < WLanHotList.Instance.HotCount; i++)
+			{
+				WLanHotNearbyListItem item = new WLanHotNearbyListItem();
+				item.Hot = WLanHotList.Instance[i];
+				item.Distance = center.Distancefrom(new CLLocation(item.Hot.Latitude, item.Hot.Longitude));
+				if (item.Distance <= NEARBY_DISTANCE)
+					nearbyList.AddItem(item);
+			}
+			nearbyList.SortByDistance();
+
+			mapView.RemoveAnnotations(mapView.Annotations);
+			foreach (WLanHotNearbyListItem item in nearbyList)
+				mapView.AddAnnotation(new HotAnnotation(item.Hot));
 		}
 		/// <summary>
 		/// The signature fits EventHandler, so it can be attached to a control event.
@@ -135,6 +259,9 @@ namespace Application
 		/// </summary>
 		private void HandleMapViewDidAddAnnotationViews(object sender, MKMapViewAnnotationEventArgs e)
 		{
+			// 详情模式下直接显示热点的名称和地址
+			if (_detailMode && e.Views.Length > 0)
+				mapView.SelectAnnotation(e.Views[0].Annotation, true);
 		}
 		
 		/// <summary>
