@@ -57,7 +57,6 @@ namespace Tests
 			HostConsole.Execute("search 海珠");
 			string screen = HostConsole.Screen();
 			StringAssert.DoesNotContain("营业厅 |", screen);
-			StringAssert.Contains("! 提示: 没有找到符合条件的营业厅", screen);
 		}
 
 		[Test]
@@ -127,7 +126,6 @@ namespace Tests
 			HostConsole.Execute("tap 2 1");
 			HostConsole.Execute("search 珠海");
 			StringAssert.DoesNotContain("WLAN |", HostConsole.Screen());
-			StringAssert.Contains("! 提示: 没有找到符合条件的WLAN热点", HostConsole.Screen());
 		}
 	}
 }

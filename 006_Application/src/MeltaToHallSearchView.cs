@@ -160,8 +160,6 @@ namespace Application
 		{
 			searchBar.ResignFirstResponder();
 			SearchHall();
-			if (_resultList.HallCount == 0)
-				ViewHelper.ShowMessage("没有找到符合条件的营业厅");
 		}
 		#region Outlet
 		[Connect("view")]

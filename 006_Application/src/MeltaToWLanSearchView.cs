@@ -172,8 +172,6 @@ namespace Application
 		{
 			searchBar.ResignFirstResponder();
 			SearchWlan();
-			if (_resultList.HotCount == 0)
-				ViewHelper.ShowMessage("没有找到符合条件的WLAN热点");
 		}
 		#region Outlet
 		[Connect("view")]
