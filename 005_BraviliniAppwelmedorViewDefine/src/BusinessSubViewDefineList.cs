@@ -55,6 +55,14 @@ namespace Bravilin.iApp.welmedor.ViewDefine
 			}
 		}
 
+		/// <summary>
+		/// 第index项
+		/// </summary>
+		public BusinessSubViewDefineItem this[ int index ]
+		{
+			get { return (BusinessSubViewDefineItem)this._arrBusinessSubViewDefineItems[index]; }
+		}
+
 		
 		/// <summary>
 		/// 从配置文件中装入菜单数据项

@@ -1,16 +1,18 @@
 /*
- * Searches the business menu entries by text and, when a result row is tapped, leaves the search
- * screen and opens the chosen entry. BusinessSearchViewDataSource gets its rows once, when it is
- * built, from MyDefine.Instance.BusinessDefine.SearchItem. It also keeps a reference to the owning
+ * Searches the business menu entries and the businesses (MBSearchEngine) by text and, when a
+ * result row is tapped, leaves the search screen and opens the chosen entry (a business in its
+ * detail screen). BusinessSearchViewDataSource gets its rows once, when it is built, from
+ * MyDefine.Instance.BusinessDefine.SearchItem and MBSearchEngine.MBSearchText. It also keeps a reference to the owning
  * BusinessSearch, which it needs to reach that controller's searchDisplayController and
  * NavigationController. On a tap it closes the search display, pops the search screen, then passes
- * the item's ViewName and Name to ViewHelper.NavigateTo. The table, search bar and search display
- * controller are outlets bound by name from the interface file.
+ * the item's ViewName, Name and the item itself to ViewHelper.NavigateTo. The table, search bar and
+ * search display controller are outlets, built by Initialize.
  */
 using System;
 using System.Collections.Generic;
 using MonoTouch.UIKit;
 using Bravilin.iApp.welmedor.ViewDefine;
+using Bravilin.iApp.welmedor.MobileBusiness.Search;
 using MonoTouch.Foundation;
 
 namespace Application
@@ -120,6 +122,31 @@ namespace Application
 				// The result of SearchItem replaces the list wholesale. List position equals table
 				// row: row 0 is the first item SearchItem returned, row 1 the second, and so on.
 				lsdItems = MyDefine.Instance.BusinessDefine.SearchItem(sSearchText);
+
+				// 名称或简拼相符的业务，打开其业务详细页
+				MBSearchResultList resultList = MBSearchEngine.Instance.MBSearchText(sSearchText);
+				for (int i = 0; i < resultList.ItemCount; i++)
+				{
+					BusinessViewDefineItem item = new BusinessViewDefineItem();
+					item.BusinessCode = resultList[i].ResultKey;
+					item.BusinessName = resultList[i].TitleText;
+					item.ViewName = BusinessSubViewName.ViewBusinessDetail;
+					item.ViewDefineFile = "";
+					item.ViewParam = new string[] { resultList[i].ResultKey };
+					lsdItems.Add(item);
+				}
+			}
+			
+			public override int RowsInSection(UITableView tableView, int section)
+			{
+				return lsdItems.Count;
+			}
+			
+			public override UITableViewCell GetCell(UITableView tableView, NSIndexPath indexPath)
+			{
+				UITableViewCell cell = tableView.DequeueReusableCell("SearchCell") ?? new UITableViewCell(UITableViewCellStyle.Default, "SearchCell");
+				cell.TextLabel.Text = lsdItems[indexPath.Row].Name;
+				return cell;
 			}
 			
 			private void RefreshList(string sSearchTest)
@@ -152,7 +179,7 @@ namespace Application
                     {
                         // The target is chosen by the item's ViewName, and its Name is passed
                         // along with it.
-                        ViewHelper.NavigateTo(this._controller.NavigationController,((BusinessViewDefineItem)main).ViewName, main.Name);
+                        ViewHelper.NavigateTo(this._controller.NavigationController,((BusinessViewDefineItem)main).ViewName, main.Name, (BusinessViewDefineItem)main);
                     }
 				}
 			}
@@ -181,8 +208,18 @@ namespace Application
 		#endregion
 		#region Method
 
+		public BusinessSearch()
+		{
+			Initialize();
+		}
+
 		private void Initialize()
 		{
+			tableView = new UITableView(UIScreen.MainScreen.Bounds, UITableViewStyle.Plain);
+			searchBar = new UISearchBar(new System.Drawing.RectangleF(0, 0, 320, 44));
+			searchBar.Placeholder = "业务名称或简拼";
+			searchDisplayController = new UISearchDisplayController(searchBar, this);
+			searchDisplayController.Delegate = new LeesPlankjeDelegate();
 		}
 		public void ChangeArea()
 		{
@@ -212,6 +249,11 @@ namespace Application
 		/// </summary>
 		public override void ViewDidLoad()
 		{
+			base.ViewDidLoad();
+			View.AddSubview(searchBar);
+			View.AddSubview(tableView);
+			searchBar.TextChanged += HandleSearchBarTextChanged;
+			searchBar.SearchButtonClicked += HandleSearchBarSearchButtonClicked;
 		}
 		#endregion
 		#region Event Handler
@@ -220,6 +262,8 @@ namespace Application
 		/// </summary>
 		private void HandleSearchBarSearchButtonClicked(object sender, EventArgs e)
 		{
+			searchBar.ResignFirstResponder();
+			searchDisplayController.SearchResultsSource = new BusinessSearchViewDataSource(this, searchBar.Text);
 		}
 		private void HandleSearchBarCancelButtonClicked(object sender, EventArgs e)
 		{
@@ -229,6 +273,7 @@ namespace Application
 		/// </summary>
 		private void HandleSearchBarTextChanged(object sender, UISearchBarTextChangedEventArgs e)
 		{
+			searchDisplayController.SearchResultsSource = new BusinessSearchViewDataSource(this, e.SearchText);
 		}
 		#endregion
 	}

@@ -69,7 +69,7 @@ namespace Application
 			public override void RowSelected(UITableView tableView, NSIndexPath indexPath)
 			{
 				BusinessViewDefineItem item = MyDefine.Instance.BusinessDefine[indexPath.Row];
-				ViewHelper.NavigateTo(HostConsole.TopController.NavigationController, item.ViewName, item.BusinessName);
+				ViewHelper.NavigateTo(HostConsole.TopController.NavigationController, item.ViewName, item.BusinessName, item);
 			}
 		}
 	}

@@ -5,6 +5,7 @@ using MonoTouch.UIKit;
 using Bravilin.iApp.View;
 using Bravilin.App.HTCC.Message;
 using Bravilin.iApp.welmedor.StatusTrack;
+using Bravilin.iApp.welmedor.ViewDefine;
 
 namespace Application
 {
@@ -17,9 +18,10 @@ namespace Application
 
 		/// <summary>
 		/// Creates the controller registered as viewName, titles it and pushes it; an account
-		/// screen opened while no user is logged in shows the login screen first.
+		/// screen opened while no user is logged in shows the login screen first. A sub-menu gets
+		/// the chosen define item, a business detail screen its business code.
 		/// </summary>
-		public static UIViewController NavigateTo(UINavigationController navigationController, string viewName, string name)
+		public static UIViewController NavigateTo(UINavigationController navigationController, string viewName, string name, BusinessViewDefineItem defineItem = null)
 		{
 			if (!UserStatus.Instance.IsLogin && System.Array.IndexOf(LOGIN_VIEWS, viewName) >= 0)
 			{
@@ -29,6 +31,10 @@ namespace Application
 			}
 			UIViewController controller = BaseViewController.CreateViewController(viewName);
 			controller.Title = name;
+			if (controller is BusinessSubMenuView)
+				((BusinessSubMenuView)controller).SubMenuViewDefineItem = defineItem;
+			else if (controller is BusinessDetailView)
+				((BusinessDetailView)controller).BusinessCode = defineItem.BusinessCode;
 			navigationController.PushViewController(controller, true);
 			return controller;
 		}

@@ -4,7 +4,10 @@
  * of Instance and emptied by ReleaseMemory.
  */
 using System.Collections;
+using System.Xml;
 using Bravilin.Data;
+using Bravilin.iApp.Common;
+using Bravilin.iPhoneUtil;
 
 namespace Bravilin.iApp.welmedor.MobileBusiness.Accept
 {
@@ -30,6 +33,7 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.Accept
 
         public string AppStoreLink
         {
+            get { return _appStoreLink; }
             set { _appStoreLink = value; }
         }
     }
@@ -46,6 +50,8 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.Accept
         //单例模式
         private static AcceptBusinessAppStoreLinkPool _thisInstance;
 
+        private const string APPSTORE_LINK_FILE = "config/accept/appstore_link.xml";
+
         public AcceptBusinessAppStoreLinkPool()
         {
             
@@ -56,7 +62,11 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.Accept
             get
             {
                 if (_thisInstance == null)
+                {
                     _thisInstance = new AcceptBusinessAppStoreLinkPool();
+                    if (IPhoneUtility.IsFileExist(APPSTORE_LINK_FILE))
+                        _thisInstance.LoadFromFile(APPSTORE_LINK_FILE);
+                }
 
                 return _thisInstance;
             }
@@ -67,10 +77,31 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.Accept
             _htBusiLinksMap.Clear();
         }
 
+        /// <summary>
+        /// 业务的AppStore链接，没有时为null
+        /// </summary>
+        public AcceptBusinessAppStoreLinkPoolItem this[string sBusinessCode]
+        {
+            get { return (AcceptBusinessAppStoreLinkPoolItem)_htBusiLinksMap[sBusinessCode]; }
+        }
+
+        /// <summary>
+        /// 每个LinkItem有BusinessCode、BusinessName、AppStoreLink，按业务代码保存
+        /// </summary>
         private void LoadFromFile(string sAppStoreLinkFileName)
         {
             _htBusiLinksMap = new Hashtable();
 
+            XmlDocument xmlDoc = new XmlDocument();
+            xmlDoc.Load(FileHelper.GetFullPath(sAppStoreLinkFileName));
+            foreach (XmlNode linkNode in xmlDoc.DocumentElement.SelectNodes("LinkItem"))
+            {
+                AcceptBusinessAppStoreLinkPoolItem item = new AcceptBusinessAppStoreLinkPoolItem();
+                item.BusinessCode = linkNode["BusinessCode"].InnerText;
+                item.BusinessName = linkNode["BusinessName"].InnerText;
+                item.AppStoreLink = linkNode["AppStoreLink"].InnerText;
+                _htBusiLinksMap[linkNode["BusinessCode"].InnerText] = item;
+            }
         }
         
     }

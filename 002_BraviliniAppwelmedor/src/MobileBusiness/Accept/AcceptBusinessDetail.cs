@@ -49,6 +49,7 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.Accept
 
         public string BusinessDetail
         {
+            get { return _businessDetail; }
             set { _businessDetail = value; }
         }
 
@@ -59,7 +60,8 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.Accept
         /// </summary>
         private void LoadFromFile(string sXMLFileName)
         {
-            using (StreamReader sr = new StreamReader(sXMLFileName))
+            // 随应用发布的数据文件，在应用目录的 Resources 下
+            using (StreamReader sr = new StreamReader(Bravilin.iApp.Common.FileHelper.GetFullPath(sXMLFileName)))
             {
                 string xmlString = sr.ReadToEnd();
                 XmlDocument xmlDoc = new XmlDocument();

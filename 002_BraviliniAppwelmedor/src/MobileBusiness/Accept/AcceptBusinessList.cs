@@ -20,7 +20,7 @@ using Bravilin.iPhoneUtil;
 
 namespace Bravilin.iApp.welmedor.MobileBusiness.Accept
 {
-    public class AcceptBusinessList
+    public class AcceptBusinessList : IMBSearch
     {
         static Dictionary<string, int> dic = new Dictionary<string, int>()
         {
@@ -124,6 +124,20 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.Accept
             get { return _arrBusinessItems.Count; }
         }
 
+        /// <summary>
+        /// 检索业务：名称或简拼包含检索文本的业务
+        /// </summary>
+        public MBSearchResultList MBSearchText(string sTextForSearch)
+        {
+            MBSearchResultList resultList = new MBSearchResultList();
+            foreach (AcceptBusinessListItem item in _arrBusinessItems)
+            {
+                if (MBSearchEngine.IsMatch(sTextForSearch, item.BusinessName, item.BusinessName_JianPin))
+                    resultList.AddItem(item.ToMBSearchResultItem());
+            }
+            return resultList;
+        }
+
         //单例模式
         public AcceptBusinessList()
         {
@@ -142,7 +156,8 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.Accept
             _arrBusinessItems = new ArrayList();
             _htBusinessItems = new Hashtable();
 
-            using (StreamReader sr = new StreamReader(sBusinessListFileName))
+            // 随应用发布的数据文件，在应用目录的 Resources 下
+            using (StreamReader sr = new StreamReader(Bravilin.iApp.Common.FileHelper.GetFullPath(sBusinessListFileName)))
             {
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.LoadXml(sr.ReadToEnd());

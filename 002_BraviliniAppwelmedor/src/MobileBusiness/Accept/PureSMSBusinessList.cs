@@ -8,11 +8,12 @@ using System.Collections;
 
 using System.IO;
 using Bravilin.Data;
+using Bravilin.iApp.welmedor.MobileBusiness.Search;
 
 namespace Bravilin.iApp.welmedor.MobileBusiness.Accept
 {
     [Obsolete]
-    public class PureSMSBusinessList
+    public class PureSMSBusinessList : IMBSearch
     {
         private ArrayList _arrBusinessItems = new ArrayList();
 
@@ -38,6 +39,20 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.Accept
             get { return _arrBusinessItems.Count; }
         }
 
+        /// <summary>
+        /// 检索业务：名称或简拼包含检索文本的业务
+        /// </summary>
+        public MBSearchResultList MBSearchText(string sTextForSearch)
+        {
+            MBSearchResultList resultList = new MBSearchResultList();
+            foreach (PureSMSBusinessListItem item in _arrBusinessItems)
+            {
+                if (MBSearchEngine.IsMatch(sTextForSearch, item.BusinessName, item.BusinessName_JianPin))
+                    resultList.AddItem(item.ToMBSearchResultItem());
+            }
+            return resultList;
+        }
+
 
         //单例模式
         public PureSMSBusinessList()
@@ -47,7 +62,7 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.Accept
 
         private void LoadFromFile(string sBusinessListFileName)
         {
-            TextReader reader = new StreamReader(sBusinessListFileName);
+            TextReader reader = new StreamReader(Bravilin.iApp.Common.FileHelper.GetFullPath(sBusinessListFileName));
             string text = reader.ReadToEnd();
 
             TextParser parser = new TextParser(text);

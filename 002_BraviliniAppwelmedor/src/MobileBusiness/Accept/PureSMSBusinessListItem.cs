@@ -33,11 +33,13 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.Accept
 
         public string BusinessName
         {
+            get { return _businessName; }
             set { _businessName = value; }
         }
 
         public string BusinessName_JianPin
         {
+            get { return _businessName_JianPin; }
             set { _businessName_JianPin = value; }
         }
 

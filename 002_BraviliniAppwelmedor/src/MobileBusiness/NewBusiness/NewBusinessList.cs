@@ -8,6 +8,7 @@
  */
 using System;
 using System.Collections;
+using System.Xml;
 
 using Bravilin.Data;
 
@@ -63,13 +64,13 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.NewBusiness
 		/// <summary>
 		/// 业务名称
 		/// </summary>
-		public string BusinessName { set { _businessName = value; } }
+		public string BusinessName { get { return _businessName; } set { _businessName = value; } }
 
 		private string _businessName__JianPin;
 		/// <summary>
 		/// 业务名称带简拼
 		/// </summary>
-		public string BusinessName__JianPin { set { _businessName__JianPin = value; } }
+		public string BusinessName__JianPin { get { return _businessName__JianPin; } set { _businessName__JianPin = value; } }
 
 		private string _smsCommand;
 		/// <summary>
@@ -158,7 +159,7 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.NewBusiness
 	/// 新增业务数据池
 	/// </summary>
 	[Obsolete]
-	public partial class NewBusinessList
+	public partial class NewBusinessList : IMBSearch
 	{
 		/// <summary>
 		/// Holds only the items that passed IsMatch, in insertion order until SortByTopPoint
@@ -172,6 +173,11 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.NewBusiness
 		/// of Instance shares this one list.
 		/// </summary>
 		private static NewBusinessList _thisIntance;
+
+		/// <summary>
+		/// 新增业务列表文件
+		/// </summary>
+		private const string NEW_BUSINESS_LIST_FILE = "config/new_busi.xml";
 
 		/// <summary>
 		/// 构造函数
@@ -189,6 +195,12 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.NewBusiness
 		{
 			// 构造新增业务的数据池
 			_thisIntance = new NewBusinessList();
+
+			// 装入随应用发布（或数据更新下载）的新增业务列表
+			if (Bravilin.iPhoneUtil.IPhoneUtility.IsFileExist(NEW_BUSINESS_LIST_FILE))
+			{
+				_thisIntance.LoadFromFile(NEW_BUSINESS_LIST_FILE);
+			}
 		}
 
 		/// <summary>
@@ -243,6 +255,54 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.NewBusiness
 		/// <param name="sBusinessListFileName">Xml文件名</param>
 		private void LoadFromFile(string sBusinessListFileName)
 		{
+			XmlDocument xmlDoc = new XmlDocument();
+			xmlDoc.Load(Bravilin.iApp.Common.FileHelper.GetFullPath(sBusinessListFileName));
+
+			// 每个BusinessItem为一个业务，缺少的项目为空
+			foreach (XmlNode businessNode in xmlDoc.DocumentElement.SelectNodes("BusinessItem"))
+			{
+				NewBusinessListItem item = new NewBusinessListItem();
+				item.BusinessCode = NodeText(businessNode, "BusinessCode");
+				item.BusinessName = NodeText(businessNode, "BusinessName");
+				item.BusinessName__JianPin = NodeText(businessNode, "BusinessName_JianPin");
+				item.SmsCommand = NodeText(businessNode, "SmsCommand");
+				item.SmsDestDN = NodeText(businessNode, "SmsDestDN");
+				item.TopChargePoint = ToInt(NodeText(businessNode, "TopChargePoint"));
+				item.TopFreePoint = ToInt(NodeText(businessNode, "TopFreePoint"));
+				item.TopSuggestPoint = ToInt(NodeText(businessNode, "TopSuggestPoint"));
+				item.ParentBusinessCode = NodeText(businessNode, "ParentBusinessCode");
+				item.HasChild = NodeText(businessNode, "HasChild") == "true";
+				item.SupportOnlineAccept = NodeText(businessNode, "SupportOnlineAccept") != "false";
+				this.AddItem(item);
+			}
+		}
+
+		/// <summary>
+		/// 子节点的文本，没有时为空串
+		/// </summary>
+		private static string NodeText(XmlNode node, string sName)
+		{
+			return node[sName] == null ? "" : node[sName].InnerText;
+		}
+
+		private static int ToInt(string sValue)
+		{
+			int nValue;
+			return int.TryParse(sValue, out nValue) ? nValue : 0;
+		}
+
+		/// <summary>
+		/// 检索业务：名称或简拼包含检索文本的业务
+		/// </summary>
+		public MBSearchResultList MBSearchText(string sTextForSearch)
+		{
+			MBSearchResultList resultList = new MBSearchResultList();
+			foreach (NewBusinessListItem item in _arrBusinessItems)
+			{
+				if (MBSearchEngine.IsMatch(sTextForSearch, item.BusinessName, item.BusinessName__JianPin))
+					resultList.AddItem(item.ToMBSearchResultItem());
+			}
+			return resultList;
 		}
 
 		/// <summary>

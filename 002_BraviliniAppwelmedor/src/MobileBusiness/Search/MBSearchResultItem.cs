@@ -33,6 +33,7 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.Search
 
         public string TitleText
         {
+            get { return _titleText; }
             set { _titleText = value; }
         }
 

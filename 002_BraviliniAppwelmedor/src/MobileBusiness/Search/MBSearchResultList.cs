@@ -32,6 +32,11 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.Search
             get { return _arrSearchResultItems.Count; }
         }
 
+        public MBSearchResultItem this[int index]
+        {
+            get { return (MBSearchResultItem)_arrSearchResultItems[index]; }
+        }
+
         /// <summary>
         /// Appends the source's items after this list's own, sharing the same item objects. The
         /// count is read once before the loop, so merging a list into itself doubles it once

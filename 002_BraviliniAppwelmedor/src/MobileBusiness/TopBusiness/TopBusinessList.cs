@@ -8,6 +8,7 @@
  */
 using System;
 using System.Collections;
+using System.Xml;
 using Bravilin.Data;
 using Bravilin.iApp.welmedor.StatusTrack;
 
@@ -104,6 +105,11 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.TopBusiness
 		private static TopBusinessList _thisIntance;
 
 		/// <summary>
+		/// 热门业务列表文件
+		/// </summary>
+		private const string TOP_BUSINESS_LIST_FILE = "config/top_busi.xml";
+
+		/// <summary>
 		/// 构造函数
 		/// </summary>
 		public TopBusinessList()
@@ -120,6 +126,12 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.TopBusiness
 		{
 			// 构造数据池
 			_thisIntance = new TopBusinessList();
+
+			// 装入随应用发布的热门业务列表
+			if (Bravilin.iPhoneUtil.IPhoneUtility.IsFileExist(TOP_BUSINESS_LIST_FILE))
+			{
+				_thisIntance.LoadFromFile(TOP_BUSINESS_LIST_FILE);
+			}
 		}
 
 		/// <summary>
@@ -186,6 +198,26 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.TopBusiness
 		/// <param name="sBusinessListFileName">Xml文件名</param>
 		private void LoadFromFile(string sBusinessListFileName)
 		{
+			XmlDocument xmlDoc = new XmlDocument();
+			xmlDoc.Load(Bravilin.iApp.Common.FileHelper.GetFullPath(sBusinessListFileName));
+
+			// 每个BusinessItem有业务编码、名称和各版本套餐的TopStar
+			foreach (XmlNode businessNode in xmlDoc.DocumentElement.SelectNodes("BusinessItem"))
+			{
+				TopBusinessListItem item = new TopBusinessListItem();
+				item.BusinessCode = businessNode["BusinessCode"].InnerText;
+				item.BusinessName = businessNode["BusinessName"].InnerText;
+
+				XmlNodeList starNodes = businessNode.SelectNodes("TopStar");
+				int[] topStars = new int[starNodes.Count];
+				for (int i = 0; i < starNodes.Count; i++)
+				{
+					topStars[i] = int.Parse(starNodes[i].InnerText);
+				}
+				item.TopStars = topStars;
+
+				this.AddItem(item);
+			}
 		}
 
 		/// <summary>

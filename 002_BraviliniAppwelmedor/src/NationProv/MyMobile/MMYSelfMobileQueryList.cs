@@ -6,6 +6,7 @@
  * two private loading methods.
  */
 using System.Collections;
+using System.Xml;
 
 using Bravilin.Data;
 
@@ -107,6 +108,24 @@ namespace Bravilin.iApp.welmedor.NationProv.MyMobile
 		/// </summary>
 		private void ANPMayLoadFromListFile()
 		{
+			string sProvinceCode = Bravilin.iApp.welmedor.StatusTrack.UserStatus.Instance.ProvinceCode;
+			if (sProvinceCode == _thisANPProvinceCode)
+			{
+				return;
+			}
+			_thisANPProvinceCode = sProvinceCode;
+
+			// 先尝试本省的列表文件，没有时用全国的列表文件
+			string sListFileName = "config/anp/self_query." + sProvinceCode + ".xml";
+			if (!Bravilin.iPhoneUtil.IPhoneUtility.IsFileExist(sListFileName))
+			{
+				sListFileName = "config/anp/self_query.xml";
+			}
+			_arrSelfMobileItems = new ArrayList();
+			if (Bravilin.iPhoneUtil.IPhoneUtility.IsFileExist(sListFileName))
+			{
+				this.LoadFromFile(sListFileName);
+			}
 		}
 
 		/// <summary>
@@ -116,6 +135,8 @@ namespace Bravilin.iApp.welmedor.NationProv.MyMobile
 		{
 			get
 			{
+				// 用户的省份改变后重新载入
+				_thisIntance.ANPMayLoadFromListFile();
 				return _thisIntance;
 			}
 		}
@@ -149,6 +170,19 @@ namespace Bravilin.iApp.welmedor.NationProv.MyMobile
 		/// <param name="sBusinessListFileName">Xml文件名</param>
 		private void LoadFromFile(string sBusinessListFileName)
 		{
+			XmlDocument xmlDoc = new XmlDocument();
+			xmlDoc.Load(Bravilin.iApp.Common.FileHelper.GetFullPath(sBusinessListFileName));
+
+			foreach (XmlNode queryNode in xmlDoc.DocumentElement.SelectNodes("QueryItem"))
+			{
+				MMYSelfMobileQueryItem item = new MMYSelfMobileQueryItem();
+				item.SmsTypeName = queryNode["SmsTypeName"].InnerText;
+				item.SmsCommandName = queryNode["SmsCommandName"].InnerText;
+				item.SmsCommand = queryNode["SmsCommand"].InnerText;
+				item.SmsDestDN = queryNode["SmsDestDN"].InnerText;
+				item.Description = queryNode["Description"].InnerText;
+				this.AddItem(item);
+			}
 		}
 	}
 }

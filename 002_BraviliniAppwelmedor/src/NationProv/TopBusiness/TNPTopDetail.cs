@@ -1,7 +1,7 @@
 /*
  * Holds one popular service's code and its detail text through write-only properties. The
- * constructor takes a business code argument, while the field itself is filled through the
- * BusinessCode property.
+ * constructor keeps the business code and loads the detail from config/anp/top_detail/<code>.xml
+ * when that file exists.
  */
 namespace Bravilin.iApp.welmedor.NationProv.TopBusiness
 {
@@ -35,6 +35,14 @@ namespace Bravilin.iApp.welmedor.NationProv.TopBusiness
 		/// <param name="sBusinessCode">业务编码</param>
 		public TNPTopDetail(string sBusinessCode)
 		{
+			_businessCode = sBusinessCode;
+
+			// 例：编码"X"的详情在 config/anp/top_detail/X.xml，没有该文件时详情为null
+			string sDetailFileName = "config/anp/top_detail/" + sBusinessCode + ".xml";
+			if (Bravilin.iPhoneUtil.IPhoneUtility.IsFileExist(sDetailFileName))
+			{
+				this.LoadFromFile(sDetailFileName);
+			}
 		}
 
 		/// <summary>
@@ -43,6 +51,14 @@ namespace Bravilin.iApp.welmedor.NationProv.TopBusiness
 		/// <param name="sXMLFileName">Xml文件名</param>
 		private void LoadFromFile(string sXMLFileName)
 		{
+			System.Xml.XmlDocument xmlDoc = new System.Xml.XmlDocument();
+			xmlDoc.Load(Bravilin.iApp.Common.FileHelper.GetFullPath(sXMLFileName));
+
+			// 读取根节点下的BusinessDetail
+			if (xmlDoc.DocumentElement["BusinessDetail"] != null)
+			{
+				_businessDetail = xmlDoc.DocumentElement["BusinessDetail"].InnerText;
+			}
 		}
 	}
 }

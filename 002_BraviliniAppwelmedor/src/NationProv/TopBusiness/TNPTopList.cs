@@ -6,6 +6,7 @@
  * inside the item class can set those three.
  */
 using System.Collections;
+using System.Xml;
 
 using Bravilin.Data;
 
@@ -117,6 +118,11 @@ namespace Bravilin.iApp.welmedor.NationProv.TopBusiness
 		private static TNPTopList _thisIntance;
 
 		/// <summary>
+		/// 全国省营热门业务列表文件
+		/// </summary>
+		private const string TOP_LIST_FILE = "config/anp/top_list.xml";
+
+		/// <summary>
 		/// 构造函数
 		/// </summary>
 		public TNPTopList()
@@ -133,6 +139,12 @@ namespace Bravilin.iApp.welmedor.NationProv.TopBusiness
 		{
 			// 构造数据池
 			_thisIntance = new TNPTopList();
+
+			// 装入随应用发布的热门业务列表
+			if (Bravilin.iPhoneUtil.IPhoneUtility.IsFileExist(TOP_LIST_FILE))
+			{
+				_thisIntance.LoadFromFile(TOP_LIST_FILE);
+			}
 		}
 
 		/// <summary>
@@ -173,6 +185,19 @@ namespace Bravilin.iApp.welmedor.NationProv.TopBusiness
 		/// <param name="sBusinessListFileName">Xml文件名</param>
 		private void LoadFromFile(string sBusinessListFileName)
 		{
+			XmlDocument xmlDoc = new XmlDocument();
+			xmlDoc.Load(Bravilin.iApp.Common.FileHelper.GetFullPath(sBusinessListFileName));
+
+			foreach (XmlNode businessNode in xmlDoc.DocumentElement.SelectNodes("BusinessItem"))
+			{
+				TNPTopListItem item = new TNPTopListItem();
+				item.BusinessCode = businessNode["BusinessCode"].InnerText;
+				item.BusinessName = businessNode["BusinessName"].InnerText;
+				item.TopStar = int.Parse(businessNode["TopStar"].InnerText);
+				item.SmsCommand = businessNode["SmsCommand"].InnerText;
+				item.SmsDestDN = businessNode["SmsDestDN"].InnerText;
+				this.AddItem(item);
+			}
 		}
 	}
 }
