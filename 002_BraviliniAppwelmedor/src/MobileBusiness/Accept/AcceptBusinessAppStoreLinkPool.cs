@@ -1,7 +1,7 @@
 /*
  * Pairs service codes and names with store links: AcceptBusinessAppStoreLinkPoolItem holds one
- * entry, and AcceptBusinessAppStoreLinkPool keeps one shared hashtable, created on the first read
- * of Instance and emptied by ReleaseMemory.
+ * entry, and AcceptBusinessAppStoreLinkPool keeps one shared hashtable, created and loaded from
+ * config/accept/appstore_link.xml on the first read of Instance and emptied by ReleaseMemory.
  */
 using System.Collections;
 using System.Xml;

@@ -30,8 +30,7 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.Accept
         }
 
         /// <summary>
-        /// The only property here with both getter and setter; AcceptBusinessList.AddItem reads it
-        /// as the hashtable key.
+        /// AcceptBusinessList.AddItem reads it as the hashtable key.
         /// </summary>
         public string BusinessCode
         {

@@ -1,7 +1,7 @@
 /*
  * Keeps the app-wide list of newly added services; the list, its item type and the sort-type enum
  * are all marked Obsolete. The static constructor creates a single instance, reached through
- * Instance. AddItem stores an item only when IsMatch accepts it, then appends it to the ArrayList.
+ * Instance, and loads config/new_busi.xml into it. AddItem stores an item only when IsMatch accepts it, then appends it to the ArrayList.
  * SortByTopPoint reorders the stored items in place with a comparer that is built with one of the
  * three NewBusinessTopType values. Items also implement the interface that turns them into search
  * result items.

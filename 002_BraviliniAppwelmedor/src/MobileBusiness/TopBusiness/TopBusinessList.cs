@@ -1,7 +1,7 @@
 /*
  * Keeps the app-wide list of popular voice-call services. Each entry carries a code, a name and an
  * array of star ratings, one per plan version. The static constructor builds a single instance,
- * reached through Instance. AddItem appends to an ArrayList, and SortByTopPoint reorders that list
+ * reached through Instance, and loads config/top_busi.xml into it. AddItem appends to an ArrayList, and SortByTopPoint reorders that list
  * in place with a comparer bound to one star index. ReleaseMemory clears the list and the
  * hashtable and sets both to null, so it must come last: afterwards AddItem and ItemCount on the
  * shared instance raise NullReferenceException.

@@ -3,7 +3,8 @@
  * SMS type name, a command name, the command text, a destination number and a description. The
  * static constructor builds a single instance, reached through Instance. AddItem appends with no
  * check, and ItemCount reports the total. The same instance also carries a province code field and
- * two private loading methods.
+ * two private loading methods: each Instance read loads the list again when the user's province
+ * has changed, from config/anp/self_query.<province>.xml or else config/anp/self_query.xml.
  */
 using System.Collections;
 using System.Xml;

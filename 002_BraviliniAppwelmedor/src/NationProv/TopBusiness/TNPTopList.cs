@@ -1,7 +1,7 @@
 /*
  * Keeps the app-wide list of popular services. Each entry carries a code, a name, a star ranking,
  * an SMS command and a destination number. The static constructor builds a single list instance,
- * reached through Instance. AddItem appends to an ArrayList, and ItemCount reports its size. Each
+ * reached through Instance, and loads config/anp/top_list.xml into it. AddItem appends to an ArrayList, and ItemCount reports its size. Each
  * entry exposes its large image path, icon path and store link only through getters, so only code
  * inside the item class can set those three.
  */
