@@ -57,7 +57,7 @@ namespace Tests
 		public void UpdateReplacesTheFilesAndTheNextRunFindsNothing()
 		{
 			string target = FileHelper.GetFullPath("config/new_busi.xml");
-			File.Delete(target);
+			string bundled = File.ReadAllText(target);
 			ClientSetting.Instance.LastUpdateDataTime = null;
 			BusinessUpdate.Instance.CancelUpdate();
 			try
@@ -78,7 +78,7 @@ namespace Tests
 			}
 			finally
 			{
-				File.Delete(target);
+				File.WriteAllText(target, bundled);
 			}
 		}
 

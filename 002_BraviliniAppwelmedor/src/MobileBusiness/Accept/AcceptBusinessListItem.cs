@@ -30,8 +30,7 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.Accept
         }
 
         /// <summary>
-        /// The only property here with both getter and setter; AcceptBusinessList.AddItem reads it
-        /// as the hashtable key.
+        /// AcceptBusinessList.AddItem reads it as the hashtable key.
         /// </summary>
         public string BusinessCode
         {
@@ -41,11 +40,13 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.Accept
 
         public string BusinessName
         {
+            get { return _businessName; }
             set { _businessName = value; }
         }
 
         public string BusinessName_JianPin
         {
+            get { return _businessName_JianPin; }
             set { _businessName_JianPin = value; }
         }
 
