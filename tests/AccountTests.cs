@@ -14,10 +14,7 @@ namespace Tests
 		/// <summary>Logs msisdn in and opens main menu row <paramref name="row"/>; returns the screen.</summary>
 		private static string Open(string msisdn, int row)
 		{
-			if (UIApplication.SharedApplication.KeyWindow == null)
-				UIApplication.Launch("AppDelegate");
-			while (!(HostConsole.TopController is global::Application.MainMenuView))
-				HostConsole.Execute("back");
+			Menu.ToMainMenu();
 			UserStatus.Instance.Msisdn = msisdn;
 			UserStatus.Instance.IsLogin = true;
 			HostConsole.Execute("tap " + row);

@@ -12,23 +12,10 @@ namespace Tests
 	[TestFixture, NonParallelizable]
 	public class BusinessTests
 	{
-		/// <summary>Back to the main menu, then opens the entry named name.</summary>
-		private static void OpenMenu(string name)
-		{
-			if (UIApplication.SharedApplication.KeyWindow == null)
-				UIApplication.Launch("AppDelegate");
-			while (!(HostConsole.TopController is global::Application.MainMenuView))
-				HostConsole.Execute("back");
-			var define = global::Application.MyDefine.Instance.BusinessDefine;
-			for (int i = 0; i < define.ItemCount; i++)
-				if (define[i].BusinessName == name)
-					HostConsole.Execute("tap " + i);
-		}
-
 		[Test]
 		public void SearchGivesMatchingBusinessesAndOpensTheDetail()
 		{
-			OpenMenu("业务搜索");
+			Menu.Open("业务搜索");
 			HostConsole.Execute("search 来电");
 			StringAssert.Contains("0. 来电显示", HostConsole.Screen());
 			HostConsole.Execute("search 天气");
@@ -46,7 +33,7 @@ namespace Tests
 		{
 			UserStatus.Instance.Msisdn = "13800138000";
 			UserStatus.Instance.IsLogin = true;
-			OpenMenu("业务办理");
+			Menu.Open("业务办理");
 			StringAssert.Contains("GPRS10元套餐", HostConsole.Screen());
 			HostConsole.Execute("tap 2");
 			HostConsole.Execute("press 办理");
@@ -55,7 +42,7 @@ namespace Tests
 			HostConsole.Execute("press 办理");
 			StringAssert.Contains("您已订购该业务", HostConsole.Screen());
 			HostConsole.Execute("press 确定");
-			OpenMenu("我的业务");
+			Menu.Open("我的业务");
 			StringAssert.Contains("GPRS10元套餐", HostConsole.Screen());
 		}
 

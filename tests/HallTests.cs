@@ -10,22 +10,6 @@ namespace Tests
 	[TestFixture, NonParallelizable]
 	public class HallTests
 	{
-		/// <summary>Answers alerts, goes back to the main menu and opens the entry named menuName.</summary>
-		private static string Open(string menuName)
-		{
-			if (UIApplication.SharedApplication.KeyWindow == null)
-				UIApplication.Launch("AppDelegate");
-			while (HostConsole.Screen().Contains("  ! "))
-				HostConsole.Execute("press 确定");
-			while (!(HostConsole.TopController is global::Application.MainMenuView))
-				HostConsole.Execute("back");
-			Bravilin.iApp.welmedor.ViewDefine.BusinessViewDefineList define = global::Application.MyDefine.Instance.BusinessDefine;
-			for (int i = 0; i < define.ItemCount; i++)
-				if (define[i].BusinessName == menuName)
-					HostConsole.Execute("tap " + i);
-			return HostConsole.Screen();
-		}
-
 		private static int MapAnnotations()
 		{
 			return ((MKMapView)HostConsole.Collect(HostConsole.TopController.View, typeof(MKMapView))[0]).Annotations.Length;
@@ -34,7 +18,7 @@ namespace Tests
 		[Test]
 		public void CityGivesItsHallsAndTheMapOneAnnotationEach()
 		{
-			StringAssert.Contains("杭州", Open("营业厅"));
+			StringAssert.Contains("杭州", Menu.Open("营业厅"));
 			HostConsole.Execute("tap 0 0");
 			string screen = HostConsole.Screen();
 			StringAssert.Contains("天河营业厅", screen);
@@ -52,7 +36,7 @@ namespace Tests
 		[Test]
 		public void AreaWithoutHallsGivesEmptyResult()
 		{
-			Open("营业厅");
+			Menu.Open("营业厅");
 			HostConsole.Execute("tap 2 1");
 			HostConsole.Execute("search 海珠");
 			string screen = HostConsole.Screen();
@@ -64,7 +48,7 @@ namespace Tests
 		{
 			UserStatus.Instance.Msisdn = "13800138000";
 			UserStatus.Instance.IsLogin = true;
-			Open("营业厅");
+			Menu.Open("营业厅");
 			HostConsole.Execute("tap 0 0");
 			HostConsole.Execute("tap 1");
 			int[] numbers = new int[2];
@@ -84,7 +68,7 @@ namespace Tests
 		[Test]
 		public void NearbyHallsAndDateList()
 		{
-			Open("营业厅");
+			Menu.Open("营业厅");
 			HostConsole.Execute("tap 2 0");
 			StringAssert.Contains("@ 湖滨营业厅", HostConsole.Screen());
 			Assert.That(MapAnnotations(), Is.EqualTo(1));
@@ -103,7 +87,7 @@ namespace Tests
 		[Test]
 		public void CityGivesItsHotspotsWithMapAndDetail()
 		{
-			Open("WLAN热点");
+			Menu.Open("WLAN热点");
 			HostConsole.Execute("tap 0 1");
 			string screen = HostConsole.Screen();
 			StringAssert.Contains("深圳北站WLAN", screen);
@@ -122,7 +106,7 @@ namespace Tests
 		[Test]
 		public void AreaWithoutHotspotsGivesEmptyResult()
 		{
-			Open("WLAN热点");
+			Menu.Open("WLAN热点");
 			HostConsole.Execute("tap 2 1");
 			HostConsole.Execute("search 珠海");
 			StringAssert.DoesNotContain("WLAN |", HostConsole.Screen());

@@ -9,37 +9,10 @@ namespace Tests
 	[TestFixture, NonParallelizable]
 	public class InfoScreensTests
 	{
-		[OneTimeSetUp]
-		public void Start()
-		{
-			System.Environment.SetEnvironmentVariable("HTCC_HOME", Path.Combine(Path.GetTempPath(), "htcc_test_home"));
-			if (UIApplication.SharedApplication.KeyWindow == null)
-				UIApplication.Launch("AppDelegate");
-		}
-
-		/// <summary>Answers open alerts and goes back to the main menu.</summary>
-		[SetUp, TearDown]
-		public void ToMainMenu()
-		{
-			while (HostConsole.Screen().Contains("  ! "))
-				HostConsole.Execute("press 确定");
-			while (!(HostConsole.TopController is global::Application.MainMenuView))
-				HostConsole.Execute("back");
-		}
-
-		private static string Open(string menuName)
-		{
-			Bravilin.iApp.welmedor.ViewDefine.BusinessViewDefineList define = global::Application.MyDefine.Instance.BusinessDefine;
-			for (int i = 0; i < define.ItemCount; i++)
-				if (define[i].BusinessName == menuName)
-					HostConsole.Execute("tap " + i);
-			return HostConsole.Screen();
-		}
-
 		[Test]
 		public void NoticeListShowsNoticesAndPromotionsAndOneDetail()
 		{
-			string screen = Open("最新公告");
+			string screen = Menu.Open("最新公告");
 			StringAssert.Contains("系统维护通知", screen);
 			StringAssert.Contains("流量半价", screen);
 			HostConsole.Execute("tap 0 1");
@@ -50,7 +23,7 @@ namespace Tests
 		[Test]
 		public void AskBarShowsQuestionsAnswerAndOnlineServiceRefusesEmptyQuestion()
 		{
-			StringAssert.Contains("忘记服务密码怎么办？", Open("问吧"));
+			StringAssert.Contains("忘记服务密码怎么办？", Menu.Open("问吧"));
 			HostConsole.Execute("tap 1");
 			StringAssert.Contains("短信随机密码", HostConsole.Screen());
 			HostConsole.Execute("back");
@@ -62,7 +35,7 @@ namespace Tests
 		[Test]
 		public void FeedbackRefusesEmptyText()
 		{
-			Open("意见反馈");
+			Menu.Open("意见反馈");
 			HostConsole.Execute("press 提交");
 			StringAssert.Contains("! 提示: 请输入您的意见或建议", HostConsole.Screen());
 		}
@@ -70,7 +43,7 @@ namespace Tests
 		[Test]
 		public void FeedbackReachesServerAndClosesScreen()
 		{
-			Open("意见反馈");
+			Menu.Open("意见反馈");
 			HostConsole.Execute("type 1 界面很好用");
 			HostConsole.Execute("type 2 13800138000");
 			HostConsole.Execute("press 提交");
@@ -83,7 +56,7 @@ namespace Tests
 		[Test]
 		public void FavorplayListsEntries()
 		{
-			string screen = Open("随心玩");
+			string screen = Menu.Open("随心玩");
 			StringAssert.Contains("彩铃点歌", screen);
 			StringAssert.Contains("手机阅读", screen);
 		}
@@ -91,7 +64,7 @@ namespace Tests
 		[Test]
 		public void FriendRecommendRefusesEmptyNumberAndSendsSms()
 		{
-			Open("推荐给好友");
+			Menu.Open("推荐给好友");
 			HostConsole.Execute("press 发送");
 			StringAssert.Contains("! 提示: 请输入好友的手机号码", HostConsole.Screen());
 			HostConsole.Execute("press 确定");
@@ -107,7 +80,7 @@ namespace Tests
 		[Test]
 		public void ChangedSettingSurvivesRestart()
 		{
-			StringAssert.Contains("搜索随心玩", Open("客户端设置"));
+			StringAssert.Contains("搜索随心玩", Menu.Open("客户端设置"));
 			bool changed = !ClientSetting.Instance.SearchFavorplay;
 			HostConsole.Execute("tap 0 1");
 			HostConsole.Execute("back");
@@ -119,7 +92,7 @@ namespace Tests
 		[Test]
 		public void AboutShowsVersionAndText()
 		{
-			StringAssert.Contains("版本：1.0.0", Open("关于"));
+			StringAssert.Contains("版本：1.0.0", Menu.Open("关于"));
 			HostConsole.Execute("press 关于本软件");
 			StringAssert.Contains("在线客服", HostConsole.Screen());
 		}

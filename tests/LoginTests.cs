@@ -10,10 +10,7 @@ namespace Tests
 		[Test]
 		public void AccountScreenAsksForLoginAndRefusesAWrongPassword()
 		{
-			if (UIApplication.SharedApplication.KeyWindow == null)
-				UIApplication.Launch("AppDelegate");
-			while (!(HostConsole.TopController is global::Application.MainMenuView))
-				HostConsole.Execute("back");
+			Menu.ToMainMenu();
 			UserStatus.Instance.IsLogin = false;
 			HostConsole.Execute("tap 1");
 			Assert.That(HostConsole.TopController, Is.InstanceOf<global::Application.LoginView>());

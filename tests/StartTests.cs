@@ -9,12 +9,10 @@ namespace Tests
 	[TestFixture, NonParallelizable]
 	public class StartTests
 	{
-		[OneTimeSetUp]
-		public void Start()
+		[SetUp]
+		public void ToMainMenu()
 		{
-			System.Environment.SetEnvironmentVariable("HTCC_HOME", Path.Combine(Path.GetTempPath(), "htcc_test_home"));
-			if (UIApplication.SharedApplication.KeyWindow == null)
-				UIApplication.Launch("AppDelegate");
+			Menu.ToMainMenu();
 		}
 
 		[Test]

@@ -13,33 +13,6 @@ namespace Tests
 	[TestFixture, NonParallelizable]
 	public class UpdateTests
 	{
-		[OneTimeSetUp]
-		public void Start()
-		{
-			Environment.SetEnvironmentVariable("HTCC_HOME", Path.Combine(Path.GetTempPath(), "htcc_test_home"));
-			if (UIApplication.SharedApplication.KeyWindow == null)
-				UIApplication.Launch("AppDelegate");
-		}
-
-		/// <summary>Answers open alerts and goes back to the main menu.</summary>
-		[SetUp, TearDown]
-		public void ToMainMenu()
-		{
-			while (HostConsole.Screen().Contains("  ! "))
-				HostConsole.Execute("press 确定");
-			while (!(HostConsole.TopController is global::Application.MainMenuView))
-				HostConsole.Execute("back");
-		}
-
-		private static string Open(string menuName)
-		{
-			Bravilin.iApp.welmedor.ViewDefine.BusinessViewDefineList define = global::Application.MyDefine.Instance.BusinessDefine;
-			for (int i = 0; i < define.ItemCount; i++)
-				if (define[i].BusinessName == menuName)
-					HostConsole.Execute("tap " + i);
-			return HostConsole.Screen();
-		}
-
 		/// <summary>The screen once it shows text (the download runs on its own thread).</summary>
 		private static string WaitFor(string text)
 		{
@@ -62,7 +35,7 @@ namespace Tests
 			BusinessUpdate.Instance.CancelUpdate();
 			try
 			{
-				string screen = Open("数据更新");
+				string screen = Menu.Open("数据更新");
 				StringAssert.Contains("Business", screen);
 				StringAssert.Contains("1个文件，256字节", screen);
 				HostConsole.Execute("press 更新");
@@ -74,7 +47,7 @@ namespace Tests
 				// 下一次运行：从设置文件读回更新时间，服务器没有更新的文件
 				ClientSetting.Instance.LastUpdateDataTime = null;
 				ClientSetting.Instance.LoadFromFile();
-				StringAssert.Contains("! 提示: 当前数据已是最新", Open("数据更新"));
+				StringAssert.Contains("! 提示: 当前数据已是最新", Menu.Open("数据更新"));
 			}
 			finally
 			{
