@@ -17,6 +17,7 @@ using Bravilin.Net;
 using Bravilin.iApp.welmedor.MobileBusiness.CustomerCare;
 using Bravilin.iApp.welmedor.MobileBusiness.CustomerCare.WLanHot;
 using MonoTouch.MapKit;
+using Bravilin.iApp.welmedor.Common;
 using MonoTouch.CoreLocation;
 using PublicAnimation;
 using MonoTouch.CoreGraphics;
@@ -180,16 +181,10 @@ namespace Application
 			else if (_hotList.HotCount > 0)
 			{
 				// 包含所有热点的区域
-				double minLat = 90, maxLat = -90, minLon = 180, maxLon = -180;
-				for (int i = 0; i < _hotList.HotCount; i++)
-				{
-					minLat = Math.Min(minLat, _hotList[i].Latitude);
-					maxLat = Math.Max(maxLat, _hotList[i].Latitude);
-					minLon = Math.Min(minLon, _hotList[i].Longitude);
-					maxLon = Math.Max(maxLon, _hotList[i].Longitude);
-				}
-				CLLocationCoordinate2D center = new CLLocationCoordinate2D((minLat + maxLat) / 2, (minLon + maxLon) / 2);
-				mapView.SetRegion(new MKCoordinateRegion(center, new MKCoordinateSpan(Math.Max(0.01, (maxLat - minLat) * 1.2), Math.Max(0.01, (maxLon - minLon) * 1.2))), true);
+				CLLocationCoordinate2D[] points = new CLLocationCoordinate2D[_hotList.HotCount];
+				for (int i = 0; i < points.Length; i++)
+					points[i] = new CLLocationCoordinate2D(_hotList[i].Latitude, _hotList[i].Longitude);
+				mapView.SetRegion(MapUtil.RegionOf(points), true);
 			}
 			UpdateHotInfo();
 		}

@@ -17,6 +17,7 @@ using Bravilin.Net;
 using Bravilin.iApp.welmedor.MobileBusiness.CustomerCare.CCHall;
 using Bravilin.iApp.welmedor.MobileBusiness.CustomerCare;
 using MonoTouch.MapKit;
+using Bravilin.iApp.welmedor.Common;
 using MonoTouch.CoreLocation;
 using Bravilin.iApp.welmedor.MobileBusiness.CustomerCare.WLanHot;
 using PublicAnimation;
@@ -137,16 +138,10 @@ namespace Application
 			else if (_hallList.HallCount > 0)
 			{
 				// 包含所有营业厅的区域
-				double minLat = 90, maxLat = -90, minLon = 180, maxLon = -180;
-				for (int i = 0; i < _hallList.HallCount; i++)
-				{
-					minLat = Math.Min(minLat, _hallList[i].Latitude);
-					maxLat = Math.Max(maxLat, _hallList[i].Latitude);
-					minLon = Math.Min(minLon, _hallList[i].Longitude);
-					maxLon = Math.Max(maxLon, _hallList[i].Longitude);
-				}
-				CLLocationCoordinate2D center = new CLLocationCoordinate2D((minLat + maxLat) / 2, (minLon + maxLon) / 2);
-				mapView.SetRegion(new MKCoordinateRegion(center, new MKCoordinateSpan(Math.Max(0.01, (maxLat - minLat) * 1.2), Math.Max(0.01, (maxLon - minLon) * 1.2))), true);
+				CLLocationCoordinate2D[] points = new CLLocationCoordinate2D[_hallList.HallCount];
+				for (int i = 0; i < points.Length; i++)
+					points[i] = new CLLocationCoordinate2D(_hallList[i].Latitude, _hallList[i].Longitude);
+				mapView.SetRegion(MapUtil.RegionOf(points), true);
 			}
 			UpdateHallInfo();
 		}
