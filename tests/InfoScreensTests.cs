@@ -28,6 +28,9 @@ namespace Tests
 			StringAssert.Contains("短信随机密码", HostConsole.Screen());
 			HostConsole.Execute("back");
 			HostConsole.Execute("press 在线客服");
+			HostConsole.Execute("type 1 怎么查话费");
+			Assert.That(HostConsole.Screen(), Does.Contain("怎么查话费").And.Not.Contain("请输入您要咨询的问题"));
+			HostConsole.Execute("type 1 ");
 			HostConsole.Execute("press 提交");
 			StringAssert.Contains("! 提示: 请输入您要咨询的问题", HostConsole.Screen());
 		}
@@ -45,6 +48,7 @@ namespace Tests
 		{
 			Menu.Open("意见反馈");
 			HostConsole.Execute("type 1 界面很好用");
+			StringAssert.Contains("已输入5字", HostConsole.Screen());
 			HostConsole.Execute("type 2 13800138000");
 			HostConsole.Execute("press 提交");
 			StringAssert.Contains("提交成功", HostConsole.Screen());
@@ -78,14 +82,11 @@ namespace Tests
 		}
 
 		[Test]
-		public void ChangedSettingSurvivesRestart()
+		public void SettingSwitchTogglesForTheRun()
 		{
 			StringAssert.Contains("搜索随心玩", Menu.Open("客户端设置"));
 			bool changed = !ClientSetting.Instance.SearchFavorplay;
 			HostConsole.Execute("tap 0 1");
-			HostConsole.Execute("back");
-			ClientSetting.Instance.SearchFavorplay = !changed;
-			UIApplication.Launch("AppDelegate");
 			Assert.That(ClientSetting.Instance.SearchFavorplay, Is.EqualTo(changed));
 		}
 

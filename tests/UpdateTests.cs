@@ -1,5 +1,7 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Net.Sockets;
 using System.Threading;
 using MonoTouch.UIKit;
 using NUnit.Framework;
@@ -13,6 +15,27 @@ namespace Tests
 	[TestFixture, NonParallelizable]
 	public class UpdateTests
 	{
+		private Process _ftpServer;
+
+		/// <summary>The data-update FTP server (Debian's pyftpdlib) on the port of the server data's UpdateFtpUrl.</summary>
+		[OneTimeSetUp]
+		public void StartFtpServer()
+		{
+			_ftpServer = Process.Start("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p 2121 -d " + Path.Combine(AppContext.BaseDirectory, "ftp"));
+			for (int i = 0; i < 100; i++)
+			{
+				try { new TcpClient("127.0.0.1", 2121).Close(); return; }
+				catch (SocketException) { Thread.Sleep(100); }
+			}
+		}
+
+		[OneTimeTearDown]
+		public void StopFtpServer()
+		{
+			_ftpServer.Kill();
+			_ftpServer.WaitForExit();
+		}
+
 		/// <summary>The screen once it shows text (the download runs on its own thread).</summary>
 		private static string WaitFor(string text)
 		{

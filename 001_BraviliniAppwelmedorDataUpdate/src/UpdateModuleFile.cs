@@ -14,7 +14,6 @@ using Bravilin.App.HTCC.Message;
 using Bravilin.iApp.Common;
 using Bravilin.Net.FTP;
 using Bravilin.iApp.welmedor.Common;
-using Bravilin.iPhoneUtil;
 
 namespace Bravilin.iApp.welmedor.DataUpdate
 {
@@ -32,7 +31,7 @@ namespace Bravilin.iApp.welmedor.DataUpdate
 		}
 		
 		/// <summary>
-		/// The path is relative to the app's home folder (IPhoneUtility.HomeDirectory). Its
+		/// The path is relative, so it resolves against the process's current directory. Its
 		/// trailing slash lets a file name be appended directly: "download/update/" plus "a.dll"
 		/// gives "download/update/a.dll".
 		/// </summary>
@@ -168,7 +167,7 @@ namespace Bravilin.iApp.welmedor.DataUpdate
 		/// </summary>
 		private void DownLoadThread()
 		{
-			string sPath = Path.Combine(IPhoneUtility.HomeDirectory, downLoadPath);
+			string sPath = downLoadPath;
 			HTMSUpdateFileListResp updateFileList = BusinessUpdate.Instance.UpdateFileList;
 			int nTryCount = Math.Max(1, ClientSetting.Instance.DownloadTryCount);
 			int nFileCount = 0;

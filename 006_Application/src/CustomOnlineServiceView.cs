@@ -41,12 +41,9 @@ namespace Application
 			base.ViewDidLoad();
 			View.AddSubview(memQuestion);
 			memQuestion.Text = QUESTION_HINT;
+			memQuestion.Started += HandleMemQuestionStarted;
+			memQuestion.Ended += HandleMemQuestionEnded;
 			NavigationItem.RightBarButtonItem = new UIBarButtonItem("提交", UIBarButtonItemStyle.Done, HandleNavigationItemRightBarButtonItemhandleClicked);
-		}
-
-		private static void ShowMessage(string message)
-		{
-			new UIAlertView("提示", message, null, "确定").Show();
 		}
 		#endregion
 
@@ -61,7 +58,7 @@ namespace Application
 			string question = memQuestion.Text == null ? "" : memQuestion.Text.Trim();
 			if (question.Length == 0 || question == QUESTION_HINT)
 			{
-				ShowMessage(QUESTION_HINT);
+				ViewHelper.ShowMessage(QUESTION_HINT);
 				return;
 			}
 			HTMSOpinionFeedbackReq request = new HTMSOpinionFeedbackReq();
@@ -69,18 +66,10 @@ namespace Application
 			request.Content = question;
 			request.ContactMethod = "在线客服";
 			HTMResponseBase response = new BusinessPacketBase().SendRequest(request);
-			if (response == null)
-			{
-				ShowMessage("网络连接失败，请稍后再试");
+			if (!ViewHelper.CheckResponse(response))
 				return;
-			}
-			if (response.ErrorCode != HTMErrorCode.Success)
-			{
-				ShowMessage(response.ErrorDesc);
-				return;
-			}
 			memQuestion.Text = QUESTION_HINT;
-			ShowMessage("您的问题已提交，客服人员会尽快答复您");
+			ViewHelper.ShowMessage("您的问题已提交，客服人员会尽快答复您");
 		}
 		/// <summary>
 		/// The signature fits UITextView's Started event, raised when editing begins.

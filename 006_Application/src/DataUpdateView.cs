@@ -38,11 +38,8 @@ namespace Application
 			base.ViewDidLoad();
 			View.AddSubview(_tableView);
 			BusinessUpdate.Instance.GetUpdateModuleFromServer();
-			if (BusinessUpdate.Instance.UpdateFileList == null)
-			{
-				ViewHelper.ShowMessage("网络连接失败，请稍后再试");
+			if (!ViewHelper.CheckResponse(BusinessUpdate.Instance.UpdateFileList))
 				return;
-			}
 			if (!BusinessUpdate.Instance.HasNewData)
 			{
 				ViewHelper.ShowMessage("当前数据已是最新，没有需要更新的数据");

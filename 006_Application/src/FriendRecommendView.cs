@@ -48,10 +48,6 @@ namespace Application
 			NavigationItem.RightBarButtonItem = new UIBarButtonItem("发送", UIBarButtonItemStyle.Done, HandleNavigationItemRightBarButtonItemhandleClicked);
 		}
 
-		private static void ShowMessage(string message)
-		{
-			new UIAlertView("提示", message, null, "确定").Show();
-		}
 		#endregion
 		#region Event Handler
 		/// <summary>
@@ -72,12 +68,12 @@ namespace Application
 			searchBar.ResignFirstResponder();
 			if (_friendMsisdn.Length == 0)
 			{
-				ShowMessage("请输入好友的手机号码");
+				ViewHelper.ShowMessage("请输入好友的手机号码");
 				return;
 			}
 			if (!new DataDefineRoleSelmelinMsisdn().IsValid(_friendMsisdn))
 			{
-				ShowMessage("请输入正确的手机号码");
+				ViewHelper.ShowMessage("请输入正确的手机号码");
 				return;
 			}
 			UIApplication.SharedApplication.OpenUrl(new NSUrl("sms:" + _friendMsisdn + "?body=" + Uri.EscapeDataString(RECOMMEND_TEXT + ClientSetting.ClientAppStoreUrl)));

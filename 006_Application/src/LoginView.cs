@@ -66,29 +66,21 @@ namespace Application
 			lblPasswordType.Text = passwordType == HTMPasswordType.SJDX ? "短信随机密码" : "服务密码";
 		}
 
-		private static void ShowMessage(string message)
-		{
-			new UIAlertView("提示", message, null, "确定").Show();
-		}
-
 		private void SendSmsPassword()
 		{
 			HTMSSendSmsPassReq request = new HTMSSendSmsPassReq();
 			request.CommandID = SERVICE_REQUEST_COMMAND_ID.SendRandomPassSMS;
 			request.Msisdn = txtMsisdn.Text;
 			HTMSSendSmsPassResp response = new BusinessPacketBase().SendRequest(request) as HTMSSendSmsPassResp;
-			if (response == null)
-			{
-				ShowMessage("网络连接失败，请稍后再试");
+			if (!ViewHelper.CheckResponse(response))
 				return;
-			}
 			if (response.SendResult != HTMLoginResult.Success)
 			{
-				ShowMessage(response.SendResultDesc);
+				ViewHelper.ShowMessage(response.SendResultDesc);
 				return;
 			}
 			SetPasswordType(HTMPasswordType.SJDX);
-			ShowMessage("随机密码已发送到您的手机");
+			ViewHelper.ShowMessage("随机密码已发送到您的手机");
 		}
 
 		private void Login()
@@ -99,14 +91,11 @@ namespace Application
 			request.Password = txtPassword.Text;
 			request.PasswordType = _passwordType;
 			HTMSUserLoginResp response = new BusinessPacketBase().SendRequest(request) as HTMSUserLoginResp;
-			if (response == null)
-			{
-				ShowMessage("网络连接失败，请稍后再试");
+			if (!ViewHelper.CheckResponse(response))
 				return;
-			}
 			if (response.LoginResult != HTMLoginResult.Success)
 			{
-				ShowMessage(response.LoginResultDesc);
+				ViewHelper.ShowMessage(response.LoginResultDesc);
 				return;
 			}
 			UserStatus status = UserStatus.Instance;

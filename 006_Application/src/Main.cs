@@ -131,11 +131,18 @@ namespace Application
 		public MainMenuView()
 		{
 			Title = "HTCC";
-			TableView.Source = new MainMenuSource();
+			TableView.Source = new MainMenuSource(this);
 		}
 
 		private class MainMenuSource : UITableViewSource
 		{
+			private MainMenuView _controller;
+
+			public MainMenuSource(MainMenuView controller)
+			{
+				_controller = controller;
+			}
+
 			public override int RowsInSection(UITableView tableView, int section)
 			{
 				return MyDefine.Instance.BusinessDefine.ItemCount;
@@ -151,7 +158,7 @@ namespace Application
 			public override void RowSelected(UITableView tableView, NSIndexPath indexPath)
 			{
 				BusinessViewDefineItem item = MyDefine.Instance.BusinessDefine[indexPath.Row];
-				ViewHelper.NavigateTo(HostConsole.TopController.NavigationController, item.ViewName, item.BusinessName, item);
+				ViewHelper.NavigateTo(_controller.NavigationController, item.ViewName, item.BusinessName, item);
 			}
 		}
 	}

@@ -44,9 +44,21 @@ namespace Application
 			public HotAnnotation(WLanHot hot)
 			{
 				Hot = hot;
-				Coordinate = new CLLocationCoordinate2D(hot.Latitude, hot.Longitude);
-				Title = hot.HotName;
-				Subtitle = hot.HotAddress;
+			}
+
+			public override CLLocationCoordinate2D Coordinate
+			{
+				get { return new CLLocationCoordinate2D(Hot.Latitude, Hot.Longitude); }
+			}
+
+			public override string Title
+			{
+				get { return Hot.HotName; }
+			}
+
+			public override string Subtitle
+			{
+				get { return Hot.HotAddress; }
 			}
 		}
 

@@ -109,7 +109,7 @@ namespace Application
 			}
 			else
 			{
-				new UIAlertView("提示", response == null ? "网络连接失败，请稍后再试" : response.ErrorDesc, null, "确定").Show();
+				ViewHelper.CheckResponse(response);
 			}
 		}
 		

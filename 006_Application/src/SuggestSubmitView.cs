@@ -47,6 +47,9 @@ namespace Application
 			View.AddSubview(memSuggest);
 			View.AddSubview(lblInputCount);
 			View.AddSubview(edtContact);
+			memSuggest.Started += HandleMemSuggestStarted;
+			memSuggest.Ended += HandleMemSuggestEnded;
+			edtContact.EditingDidEndOnExit += HandleEdtContactReturn;
 			UpdateInputCount();
 			NavigationItem.RightBarButtonItem = new UIBarButtonItem("提交", UIBarButtonItemStyle.Done, HandleNavigationItemRightBarButtonItemhandleClicked);
 		}
@@ -55,11 +58,6 @@ namespace Application
 		{
 			int count = memSuggest.Text == null ? 0 : memSuggest.Text.Length;
 			lblInputCount.Text = "已输入" + count + "字，最多" + MAX_INPUT_COUNT + "字";
-		}
-
-		private static void ShowMessage(string message)
-		{
-			new UIAlertView("提示", message, null, "确定").Show();
 		}
 		#endregion
 		#region Event Handler
@@ -85,12 +83,12 @@ namespace Application
 			string suggest = memSuggest.Text == null ? "" : memSuggest.Text.Trim();
 			if (suggest.Length == 0)
 			{
-				ShowMessage("请输入您的意见或建议");
+				ViewHelper.ShowMessage("请输入您的意见或建议");
 				return;
 			}
 			if (suggest.Length > MAX_INPUT_COUNT)
 			{
-				ShowMessage("意见或建议不能超过" + MAX_INPUT_COUNT + "字");
+				ViewHelper.ShowMessage("意见或建议不能超过" + MAX_INPUT_COUNT + "字");
 				return;
 			}
 			new PendingSubmit(this, suggest, edtContact.Text).Execute();
@@ -196,16 +194,8 @@ namespace Application
 				request.Content = _content;
 				request.ContactMethod = _contactMethod;
 				HTMResponseBase response = new BusinessPacketBase().SendRequest(request);
-				if (response == null)
-				{
-					ShowMessage("网络连接失败，请稍后再试");
+				if (!ViewHelper.CheckResponse(response))
 					return;
-				}
-				if (response.ErrorCode != HTMErrorCode.Success)
-				{
-					ShowMessage(response.ErrorDesc);
-					return;
-				}
 				UIAlertView alert = new UIAlertView("提示", "提交成功，感谢您的宝贵意见", null, "确定");
 				alert.Clicked += _view.HandleAlertClicked;
 				alert.Show();

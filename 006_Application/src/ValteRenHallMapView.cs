@@ -46,9 +46,21 @@ namespace Application
 			public HallAnnotation(CCHall hall)
 			{
 				Hall = hall;
-				Coordinate = new CLLocationCoordinate2D(hall.Latitude, hall.Longitude);
-				Title = hall.HallName;
-				Subtitle = hall.HallAddress;
+			}
+
+			public override CLLocationCoordinate2D Coordinate
+			{
+				get { return new CLLocationCoordinate2D(Hall.Latitude, Hall.Longitude); }
+			}
+
+			public override string Title
+			{
+				get { return Hall.HallName; }
+			}
+
+			public override string Subtitle
+			{
+				get { return Hall.HallAddress; }
 			}
 		}
 

@@ -1,6 +1,6 @@
 /*
- * Replacement for the maker's Bravilin.iApp.Common.FileHelper: the app folder (the bundle), where
- * Resources/ lies, ending with a path separator.
+ * Replacement for the maker's Bravilin.iApp.Common.FileHelper: the app folder, where the bundle
+ * Resources/ (the current directory) lies, ending with a path separator.
  */
 using System;
 using System.IO;

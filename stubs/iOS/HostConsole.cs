@@ -93,8 +93,8 @@ namespace MonoTouch.UIKit
 					List<UIView> inputs = Collect(top.View, typeof(UITextField), typeof(UITextView), typeof(UISearchBar));
 					UIView v = inputs[int.Parse(a[0]) - 1];
 					string text = a.Length > 1 ? a[1] : "";
-					if (v is UITextField) ((UITextField)v).Text = text;
-					else if (v is UITextView) ((UITextView)v).Text = text;
+					if (v is UITextField) ((UITextField)v).Type(text);
+					else if (v is UITextView) ((UITextView)v).Type(text);
 					else ((UISearchBar)v).Type(text);
 					return "";
 				}
@@ -114,6 +114,14 @@ namespace MonoTouch.UIKit
 			default:
 				return "commands: tap <row> | tap <section> <row> | press <title> | type <n> <text> | search <text> | back | quit\n";
 			}
+		}
+
+		/// <summary>Typing into a field or text view: editing starts, the text is set, editing ends.</summary>
+		internal static void Typing(object sender, EventHandler started, Action setText, EventHandler ended)
+		{
+			if (started != null) started(sender, EventArgs.Empty);
+			setText();
+			if (ended != null) ended(sender, EventArgs.Empty);
 		}
 
 		private static string Tap(UIViewController top, string arg)

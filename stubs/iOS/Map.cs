@@ -128,14 +128,13 @@ namespace MonoTouch.MapKit
 		}
 	}
 
-	public class MKAnnotation : NSObject
+	/// <summary>As in MapKit: the coordinate, title and subtitle are read-only; a subclass overrides them.</summary>
+	public abstract class MKAnnotation : NSObject
 	{
-		public virtual CLLocationCoordinate2D Coordinate { get; set; }
-		public virtual string Title { get; set; }
-		public virtual string Subtitle { get; set; }
+		public abstract CLLocationCoordinate2D Coordinate { get; }
+		public virtual string Title { get { return null; } }
+		public virtual string Subtitle { get { return null; } }
 	}
-
-	public class MKPointAnnotation : MKAnnotation { }
 
 	public class MKAnnotationView : UIView
 	{
@@ -158,7 +157,10 @@ namespace MonoTouch.MapKit
 		public bool AnimatesDrop { get; set; }
 	}
 
-	public class MKUserLocation : MKAnnotation { }
+	public class MKUserLocation : MKAnnotation
+	{
+		public override CLLocationCoordinate2D Coordinate { get { return CLLocationManager.StandInPosition; } }
+	}
 
 	public class MKMapViewChangeEventArgs : EventArgs
 	{
@@ -203,12 +205,7 @@ namespace MonoTouch.MapKit
 
 		public MKUserLocation UserLocation
 		{
-			get
-			{
-				MKUserLocation u = new MKUserLocation();
-				u.Coordinate = CLLocationManager.StandInPosition;
-				return u;
-			}
+			get { return new MKUserLocation(); }
 		}
 
 		public MKCoordinateRegion Region

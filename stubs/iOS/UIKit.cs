@@ -88,12 +88,20 @@ namespace MonoTouch.UIKit
 		public UIControl() { Enabled = true; }
 		public bool Enabled { get; set; }
 		public event EventHandler TouchUpInside;
+		public event EventHandler EditingDidEndOnExit;
 
 		/// <summary>A finger lifted inside the control (the console's press).</summary>
 		public void SendTouchUpInside()
 		{
 			if (Enabled && TouchUpInside != null)
 				TouchUpInside(this, EventArgs.Empty);
+		}
+
+		/// <summary>The return key, at the end of typing into a field (the console's type).</summary>
+		internal void SendEditingDidEndOnExit()
+		{
+			if (EditingDidEndOnExit != null)
+				EditingDidEndOnExit(this, EventArgs.Empty);
 		}
 	}
 
@@ -131,6 +139,9 @@ namespace MonoTouch.UIKit
 		public string Placeholder { get; set; }
 		public bool SecureTextEntry { get; set; }
 		public bool ResignFirstResponder() { return true; }
+		public event EventHandler Started;
+		public event EventHandler Ended;
+		public void Type(string text) { HostConsole.Typing(this, Started, delegate { Text = text; SendEditingDidEndOnExit(); }, Ended); }
 	}
 
 	public class UITextView : UIScrollView
@@ -140,6 +151,9 @@ namespace MonoTouch.UIKit
 		public string Text { get; set; }
 		public bool Editable { get; set; }
 		public bool ResignFirstResponder() { return true; }
+		public event EventHandler Started;
+		public event EventHandler Ended;
+		public void Type(string text) { HostConsole.Typing(this, Started, delegate { Text = text; }, Ended); }
 	}
 
 	public class UIImageView : UIView
@@ -534,9 +548,13 @@ namespace MonoTouch.UIKit
 				SharedApplication.Delegate.WillTerminate(SharedApplication);
 		}
 
-		/// <summary>The start without the console (used by Main).</summary>
+		/// <summary>
+		/// The start without the console (used by Main). As on iOS, the current directory is the
+		/// bundle: the bundled Resources contents, copied beside the built app.
+		/// </summary>
 		public static void Launch(string delegateClassName)
 		{
+			System.IO.Directory.SetCurrentDirectory(System.IO.Path.Combine(AppContext.BaseDirectory, "Resources"));
 			Type type = HostConsole.FindRegistered(delegateClassName);
 			SharedApplication.Delegate = (UIApplicationDelegate)Activator.CreateInstance(type);
 			SharedApplication.Delegate.FinishedLaunching(SharedApplication, null);

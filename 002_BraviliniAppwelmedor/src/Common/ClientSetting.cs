@@ -2,9 +2,9 @@
  * Holds the client's configuration in one shared ClientSetting: interface and update addresses,
  * FTP login, update times, download retry count, timeout, application name, version and
  * full-function fee code, plus display and map defaults and search and auto-update switches.
- * SaveToFile writes the first group and the search and auto-update switches to setting.xml through
- * XmlPacket, and LoadFromFile (called by the AppDelegate at start when the file exists) reads the
- * same keys back. Display, map and delegate settings live only in memory.
+ * SaveToFile writes the first group to setting.xml through XmlPacket, and LoadFromFile (called by
+ * the AppDelegate at start when the file exists) reads the same keys back. Display, map, search and
+ * delegate settings live only in memory.
  * UserStatus reads FullFunctionFeeCode both when it is constructed and in IsFullFunction.
  */
 using System;
@@ -83,8 +83,7 @@ namespace Bravilin.iApp.welmedor.Common
         private double _lastLongitude;
 
         /// <summary>
-        /// Search-scope and auto-update switches all start false; the client setting screen changes
-        /// them and SaveToFile keeps them.
+        /// Search-scope and auto-update switches all start false and are not saved by SaveToFile.
         /// </summary>
         private bool _searchDetail;
         private bool _searchFavorplay;
@@ -327,9 +326,8 @@ namespace Bravilin.iApp.welmedor.Common
         }
 
         /// <summary>
-        /// Writes 19 keys: the addresses, FTP login, update times, try count, timeout, application
-        /// name, version, fee code and the six switches. Display, map and bind-day values are not
-        /// written.
+        /// Writes 13 keys: the addresses, FTP login, update times, try count, timeout, application
+        /// name, version and fee code. Display, map, search and bind-day values are not written.
         /// Every key written here has a matching read in LoadFromFile.
         /// </summary>
         public void SaveToFile()
@@ -349,19 +347,13 @@ namespace Bravilin.iApp.welmedor.Common
             packet.SetValue("APPLICATION_NAME", _applicationName);
             packet.SetValue("CLIENT_VERSION", _clientVersion);
             packet.SetValue("FULL_FUNCTION_FEE_CODE", _fullFunctionFeeCode);
-            packet.SetValue("SEARCH_DETAIL", _searchDetail);
-            packet.SetValue("SEARCH_FAVORPLAY", _searchFavorplay);
-            packet.SetValue("SEARCH_PACKET", _searchPacket);
-            packet.SetValue("SEARCH_SMS_COMMAND", _searchSmsCommand);
-            packet.SetValue("AUTO_UPDATE_BUSINESS", _autoUpdateBusiness);
-            packet.SetValue("AUTO_UPDATE_USER_INFO", _autoUpdateUserInfo);
 
             packet.WriteToNSDictionaryFile(ClientSetting.SettingFile);
             packet.Dispose();
         }
 
         /// <summary>
-        /// Reads back the same 19 keys that SaveToFile writes, in the same order.
+        /// Reads back the same 13 keys that SaveToFile writes, in the same order.
         /// </summary>
         public void LoadFromFile() 
         {
@@ -383,12 +375,6 @@ namespace Bravilin.iApp.welmedor.Common
             _applicationName = packet.GetValue("APPLICATION_NAME");
             _clientVersion = packet.GetValue("CLIENT_VERSION");
             _fullFunctionFeeCode = packet.GetValue("FULL_FUNCTION_FEE_CODE");
-            _searchDetail = packet.GetValue("SEARCH_DETAIL") == Boolean.TrueString;
-            _searchFavorplay = packet.GetValue("SEARCH_FAVORPLAY") == Boolean.TrueString;
-            _searchPacket = packet.GetValue("SEARCH_PACKET") == Boolean.TrueString;
-            _searchSmsCommand = packet.GetValue("SEARCH_SMS_COMMAND") == Boolean.TrueString;
-            _autoUpdateBusiness = packet.GetValue("AUTO_UPDATE_BUSINESS") == Boolean.TrueString;
-            _autoUpdateUserInfo = packet.GetValue("AUTO_UPDATE_USER_INFO") == Boolean.TrueString;
 
         }
     }

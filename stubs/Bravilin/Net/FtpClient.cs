@@ -1,7 +1,7 @@
 /*
- * Replacement for the maker's library Bravilin.Net.FTP: an FTP client whose "server" is a local
- * folder, the setting HTCC_FTP_ROOT (by default "ftp" beside the app), since no FTP server runs
- * here. Files are copied from that folder and progress is reported as on a real transfer.
+ * Replacement for the maker's library Bravilin.Net.FTP: an FTP client that hands on to a real one
+ * (FluentFTP). It downloads from the server of the url it is given (ftp://host:port/path/), with
+ * the user and password it is given, anonymous when none is set, and reports the progress.
  */
 using System;
 using System.IO;
@@ -23,39 +23,36 @@ namespace Bravilin.Net.FTP
 
 	public class FtpClient
 	{
+		private Uri _url;
+		private string _userName;
+		private string _password;
+
 		public FtpClient(string url, string userName, string password)
 		{
+			_url = new Uri(url);
+			_userName = string.IsNullOrEmpty(userName) ? "anonymous" : userName;
+			_password = string.IsNullOrEmpty(userName) ? "anonymous" : password;
 		}
 
 		public event EventHandler<TransferProgressEventArgs> TransferProgress;
 
-		private static string Root
-		{
-			get
-			{
-				string root = Environment.GetEnvironmentVariable("HTCC_FTP_ROOT");
-				return string.IsNullOrEmpty(root) ? Path.Combine(AppContext.BaseDirectory, "ftp") : root;
-			}
-		}
-
-		/// <summary>Downloads remoteFile to localFile in blocks, reporting each block.</summary>
+		/// <summary>Downloads remoteFile (relative to the url's folder) to localFile; throws when it fails.</summary>
 		public void Download(string remoteFile, string localFile)
 		{
 			Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(localFile)));
-			using (FileStream source = File.OpenRead(Path.Combine(Root, remoteFile.TrimStart('/'))))
-			using (FileStream target = File.Create(localFile))
+			using (FluentFTP.FtpClient client = new FluentFTP.FtpClient(_url.Host, _userName, _password, _url.Port))
 			{
-				byte[] buffer = new byte[4096];
-				long done = 0;
-				int read;
-				while ((read = source.Read(buffer, 0, buffer.Length)) > 0)
-				{
-					target.Write(buffer, 0, read);
-					done += read;
-					if (TransferProgress != null)
-						TransferProgress(this, new TransferProgressEventArgs(remoteFile, done, done == source.Length));
-				}
+				client.Connect();
+				FluentFTP.FtpStatus status = client.DownloadFile(localFile, _url.AbsolutePath.TrimEnd('/') + "/" + remoteFile.TrimStart('/'),
+					FluentFTP.FtpLocalExists.Overwrite, FluentFTP.FtpVerify.None, delegate(FluentFTP.FtpProgress p) {
+						if (TransferProgress != null)
+							TransferProgress(this, new TransferProgressEventArgs(remoteFile, p.TransferredBytes, false));
+					});
+				if (status != FluentFTP.FtpStatus.Success)
+					throw new IOException("FTP download failed: " + remoteFile);
 			}
+			if (TransferProgress != null)
+				TransferProgress(this, new TransferProgressEventArgs(remoteFile, new FileInfo(localFile).Length, true));
 		}
 	}
 }

@@ -157,7 +157,7 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.Accept
             _htBusinessItems = new Hashtable();
 
             // 随应用发布的数据文件，在应用目录的 Resources 下
-            using (StreamReader sr = new StreamReader(Bravilin.iApp.Common.FileHelper.GetFullPath(sBusinessListFileName)))
+            using (StreamReader sr = new StreamReader(sBusinessListFileName))
             {
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.LoadXml(sr.ReadToEnd());

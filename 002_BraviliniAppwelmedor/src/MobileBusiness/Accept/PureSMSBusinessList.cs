@@ -62,7 +62,7 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.Accept
 
         private void LoadFromFile(string sBusinessListFileName)
         {
-            TextReader reader = new StreamReader(Bravilin.iApp.Common.FileHelper.GetFullPath(sBusinessListFileName));
+            TextReader reader = new StreamReader(sBusinessListFileName);
             string text = reader.ReadToEnd();
 
             TextParser parser = new TextParser(text);

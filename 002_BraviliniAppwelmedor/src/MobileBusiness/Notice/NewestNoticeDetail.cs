@@ -41,7 +41,7 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.Notice
         private void LoadFromFile(string sXMLFileName)
         {
             // 随应用发布的数据文件，在应用目录的 Resources 下
-            using (StreamReader sr = new StreamReader(Bravilin.iApp.Common.FileHelper.GetFullPath(sXMLFileName)))
+            using (StreamReader sr = new StreamReader(sXMLFileName))
             {
                 string xmlString = sr.ReadToEnd();
                 XmlDocument xmlDoc = new XmlDocument();
