@@ -31,6 +31,7 @@ namespace Tests
 			HostConsole.Execute("type 1 怎么查话费");
 			Assert.That(HostConsole.Screen(), Does.Contain("怎么查话费").And.Not.Contain("请输入您要咨询的问题"));
 			HostConsole.Execute("type 1 ");
+			StringAssert.Contains("[1] 请输入您要咨询的问题", HostConsole.Screen());
 			HostConsole.Execute("press 提交");
 			StringAssert.Contains("! 提示: 请输入您要咨询的问题", HostConsole.Screen());
 		}
