@@ -1,7 +1,7 @@
 /*
  * Replacement for the maker's library Bravilin.Net.FTP: an FTP client that hands on to a real one
  * (FluentFTP). It downloads from the server of the url it is given (ftp://host:port/path/), with
- * the user and password it is given, anonymous when none is set, and reports the progress.
+ * the user and password it is given, anonymous when none is set, and reports each file done.
  */
 using System;
 using System.IO;
@@ -44,10 +44,7 @@ namespace Bravilin.Net.FTP
 			{
 				client.Connect();
 				FluentFTP.FtpStatus status = client.DownloadFile(localFile, _url.AbsolutePath.TrimEnd('/') + "/" + remoteFile.TrimStart('/'),
-					FluentFTP.FtpLocalExists.Overwrite, FluentFTP.FtpVerify.None, delegate(FluentFTP.FtpProgress p) {
-						if (TransferProgress != null)
-							TransferProgress(this, new TransferProgressEventArgs(remoteFile, p.TransferredBytes, false));
-					});
+					FluentFTP.FtpLocalExists.Overwrite);
 				if (status != FluentFTP.FtpStatus.Success)
 					throw new IOException("FTP download failed: " + remoteFile);
 			}
