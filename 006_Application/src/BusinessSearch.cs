@@ -170,8 +170,10 @@ namespace Application
 					// off the animation.
 					this._controller.searchDisplayController.SetActive(false, false); //deactivates the search controller
 					// Removes the search screen itself from the navigation stack before the
-					// selected item's screen is opened.
-					this._controller.NavigationController.PopViewControllerAnimated(false);
+					// selected item's screen is opened; the popped screen no longer has a
+					// navigation controller, so it is kept first.
+					UINavigationController navigationController = this._controller.NavigationController;
+					navigationController.PopViewControllerAnimated(false);
 
                     // Every element of lsdItems is declared as BusinessViewDefineItem, so this
                     // test fails only for a null entry.
@@ -179,7 +181,7 @@ namespace Application
                     {
                         // The target is chosen by the item's ViewName, and its Name is passed
                         // along with it.
-                        ViewHelper.NavigateTo(this._controller.NavigationController,((BusinessViewDefineItem)main).ViewName, main.Name, (BusinessViewDefineItem)main);
+                        ViewHelper.NavigateTo(navigationController,((BusinessViewDefineItem)main).ViewName, main.Name, (BusinessViewDefineItem)main);
                     }
 				}
 			}

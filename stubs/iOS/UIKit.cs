@@ -487,6 +487,9 @@ namespace MonoTouch.UIKit
 			UIViewController top = TopViewController;
 			Disappear(top, animated);
 			_stack.Remove(top);
+			// As on iOS, a popped controller has no navigation controller any more.
+			top.NavigationController = null;
+			top.ParentViewController = null;
 			Appear(TopViewController, animated);
 			return top;
 		}
