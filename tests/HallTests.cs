@@ -1,7 +1,10 @@
+using System.Globalization;
 using System.Text.RegularExpressions;
 using MonoTouch.MapKit;
 using MonoTouch.UIKit;
 using NUnit.Framework;
+using Bravilin.iApp.welmedor.MobileBusiness.CustomerCare.CCHall;
+using Bravilin.iApp.welmedor.MobileBusiness.CustomerCare.WLanHot;
 using Bravilin.iApp.welmedor.StatusTrack;
 
 namespace Tests
@@ -82,6 +85,29 @@ namespace Tests
 			try { HostConsole.Execute("tap 0 4"); }
 			finally { System.Console.SetOut(stdout); }
 			StringAssert.StartsWith("open tel:057187001234", output.ToString());
+		}
+
+		[Test]
+		public void BundledCoordinatesAndTheDateTimeFormKeepUnderACommaCulture()
+		{
+			CultureInfo culture = CultureInfo.CurrentCulture;
+			CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+			try
+			{
+				CCHallList.Instance.ReleaseMemory();
+				WLanHotList.Instance.ReleaseMemory();
+				Menu.Open("营业厅");
+				HostConsole.Execute("tap 2 0");
+				StringAssert.Contains("@ 湖滨营业厅 (30.259,120.163)", HostConsole.Screen());
+				Menu.Open("WLAN热点");
+				HostConsole.Execute("tap 2 0");
+				StringAssert.Contains("@ 湖滨银泰WLAN (30.258,120.165)", HostConsole.Screen());
+				StringAssert.IsMatch(@"^\d{4}-\d{2}-\d{2} \d{2}:\d{2}:\d{2}$", SeltaRio.DateTimeUtil.Now);
+			}
+			finally
+			{
+				CultureInfo.CurrentCulture = culture;
+			}
 		}
 
 		[Test]

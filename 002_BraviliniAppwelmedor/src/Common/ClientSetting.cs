@@ -357,24 +357,25 @@ namespace Bravilin.iApp.welmedor.Common
         /// </summary>
         public void LoadFromFile() 
         {
-            XmlPacket packet = IPhoneUtility.LoadXmlPacketFromDictionaryFile(ClientSetting.SettingFile);
-
-            _getInterfaceUrlAddress = packet.GetValue("GET_INTERFACE_URL_ADDRESS");
-            _interfaceUrl = packet.GetValue("INTERFACE_URL");
-            _interfaceUrlSpare = packet.GetValue("INTERFACE_URL_SPARE");
-            _dataUpdateFTPUrl = packet.GetValue("DATA_UPDATE_FTP_URL");
-            _lastUpdateInterfaceUrlTime = packet.GetValue("LAST_UPDATE_INTERFACE_URL_TIME");
-            _ftpUserName = packet.GetValue("FTP_USERNAME");
-            _ftpPassword = packet.GetValue("FTP_PASSWORD");
-            _lastUpdateDataTime = packet.GetValue("LAST_UPDATE_DATA_TIME");
-            // Int32.Parse throws FormatException on non-numeric text and ArgumentNullException on
-            // null, so a bad value for either numeric key stops the load here and leaves the
-            // fields after it unchanged.
-            _downloadTryCount = Int32.Parse(packet.GetValue("DOWNLOAD_TRY_COUNT"));
-            _accetpTimtoutSecond = Int32.Parse(packet.GetValue("ACCEPT_TIMTOUT_SECOND"));
-            _applicationName = packet.GetValue("APPLICATION_NAME");
-            _clientVersion = packet.GetValue("CLIENT_VERSION");
-            _fullFunctionFeeCode = packet.GetValue("FULL_FUNCTION_FEE_CODE");
+            using (XmlPacket packet = IPhoneUtility.LoadXmlPacketFromDictionaryFile(ClientSetting.SettingFile))
+            {
+                _getInterfaceUrlAddress = packet.GetValue("GET_INTERFACE_URL_ADDRESS");
+                _interfaceUrl = packet.GetValue("INTERFACE_URL");
+                _interfaceUrlSpare = packet.GetValue("INTERFACE_URL_SPARE");
+                _dataUpdateFTPUrl = packet.GetValue("DATA_UPDATE_FTP_URL");
+                _lastUpdateInterfaceUrlTime = packet.GetValue("LAST_UPDATE_INTERFACE_URL_TIME");
+                _ftpUserName = packet.GetValue("FTP_USERNAME");
+                _ftpPassword = packet.GetValue("FTP_PASSWORD");
+                _lastUpdateDataTime = packet.GetValue("LAST_UPDATE_DATA_TIME");
+                // Int32.Parse throws FormatException on non-numeric text and ArgumentNullException on
+                // null, so a bad value for either numeric key stops the load here and leaves the
+                // fields after it unchanged.
+                _downloadTryCount = Int32.Parse(packet.GetValue("DOWNLOAD_TRY_COUNT"));
+                _accetpTimtoutSecond = Int32.Parse(packet.GetValue("ACCEPT_TIMTOUT_SECOND"));
+                _applicationName = packet.GetValue("APPLICATION_NAME");
+                _clientVersion = packet.GetValue("CLIENT_VERSION");
+                _fullFunctionFeeCode = packet.GetValue("FULL_FUNCTION_FEE_CODE");
+            }
 
         }
     }

@@ -53,11 +53,11 @@ namespace Bravilin.iApp.welmedor.Common
                 {
                     MapShowLevelListItem levelItem = new MapShowLevelListItem();
 
-                    // Both values are required and parsed with Double.Parse in the current
-                    // culture; a missing or empty element throws NullReferenceException and
-                    // unreadable text throws FormatException.
-                    levelItem.MaxDistance = Double.Parse(levelNode["MaxDistance"].FirstChild.Value);
-                    levelItem.ShowDegree = Double.Parse(levelNode["ShowDegree"].FirstChild.Value);
+                    // Both values are required and parsed with Double.Parse, a dot as the decimal
+                    // separator whatever the culture; a missing or empty element throws
+                    // NullReferenceException and unreadable text throws FormatException.
+                    levelItem.MaxDistance = Double.Parse(levelNode["MaxDistance"].FirstChild.Value, System.Globalization.CultureInfo.InvariantCulture);
+                    levelItem.ShowDegree = Double.Parse(levelNode["ShowDegree"].FirstChild.Value, System.Globalization.CultureInfo.InvariantCulture);
 
                     this.AddItem(levelItem);
                 }

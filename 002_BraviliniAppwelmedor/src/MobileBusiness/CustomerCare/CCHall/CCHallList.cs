@@ -95,11 +95,10 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.CustomerCare.CCHall
                     hall.ContactPerson = businessNode["ContactPerson"].FirstChild.Value;
                     hall.ContactPhone = businessNode["ContactPhone"].FirstChild.Value;
 
-                    // Double.Parse follows the current culture, so "12.5" reads as expected only
-                    // where the decimal separator is a dot; text it cannot read throws
-                    // FormatException.
-                    hall.Latitude = Double.Parse(businessNode["Latitude"].FirstChild.Value);
-                    hall.Longitude = Double.Parse(businessNode["Longitude"].FirstChild.Value);
+                    // The file writes "12.5" with a dot whatever the device's culture; text
+                    // Double.Parse cannot read throws FormatException.
+                    hall.Latitude = Double.Parse(businessNode["Latitude"].FirstChild.Value, System.Globalization.CultureInfo.InvariantCulture);
+                    hall.Longitude = Double.Parse(businessNode["Longitude"].FirstChild.Value, System.Globalization.CultureInfo.InvariantCulture);
 
                     this.AddHall(hall);
                 }

@@ -95,10 +95,10 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.CustomerCare.WLanHot
 
                     hot.WlanArea = businessNode["WlanArea"].FirstChild.Value;
 
-                    // Double.Parse follows the current culture's decimal separator and throws
-                    // FormatException on text it cannot read.
-                    hot.Latitude = Double.Parse(businessNode["Latitude"].FirstChild.Value);
-                    hot.Longitude = Double.Parse(businessNode["Longitude"].FirstChild.Value);
+                    // Read with a dot as the decimal separator whatever the device's culture;
+                    // Double.Parse throws FormatException on text it cannot read.
+                    hot.Latitude = Double.Parse(businessNode["Latitude"].FirstChild.Value, System.Globalization.CultureInfo.InvariantCulture);
+                    hot.Longitude = Double.Parse(businessNode["Longitude"].FirstChild.Value, System.Globalization.CultureInfo.InvariantCulture);
 
                     this.AddHot(hot);
                 }
