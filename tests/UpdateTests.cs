@@ -11,7 +11,7 @@ using Bravilin.iApp.welmedor.DataUpdate;
 
 namespace Tests
 {
-	/// <summary>Data update (001) from the menu, and the version check at the app's start.</summary>
+	/// <summary>Data update from the menu, and the version check at the app's start.</summary>
 	[TestFixture, NonParallelizable]
 	public class UpdateTests
 	{

@@ -1,6 +1,6 @@
 /*
  * Stand-in for the operator's HTCC server (not the operator's code): an HttpListener on 127.0.0.1
- * (port from setting HTCC_SERVER_PORT, default 8090) that takes the app's 007 request messages,
+ * (port from setting HTCC_SERVER_PORT, default 8090) that takes the app's HTM request messages,
  * answers each command id from server_data.xml (setting HTCC_SERVER_DATA) and keeps the run's
  * state: subscriptions, SP unsubscriptions, hall queue numbers, feedback, SMS random passwords.
  */
