@@ -30,9 +30,9 @@ namespace Bravilin.iApp.welmedor.StatusTrack
         /// Assigning through the indexer replaces any bill already stored for that month instead of
         /// throwing.
         /// </summary>
-        public void AddBill(string sBillMonth, UserMonthBill userMonthList)
+        public void AddBill(string sBillMonth, UserMonthBill userMonthBill)
         {
-            _billMonthList[sBillMonth] = userMonthList;
+            _billMonthList[sBillMonth] = userMonthBill;
         }
 
         /// <summary>

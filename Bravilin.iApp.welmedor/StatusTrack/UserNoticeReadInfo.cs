@@ -44,10 +44,10 @@ namespace Bravilin.iApp.welmedor.StatusTrack
 
         public void Clean()
         {
-            Clean__Notice();
+            CleanNotice();
         }
 
-        private void Clean__Notice() 
+        private void CleanNotice() 
         {
             _readList.Clear();
             _noReadList.Clear();

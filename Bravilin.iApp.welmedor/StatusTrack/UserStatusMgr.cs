@@ -427,11 +427,6 @@ namespace Bravilin.iApp.welmedor.StatusTrack
         }
 
         /// <summary>
-        /// Order matters: clearing first drops rights left from an earlier login, Nomal is the base
-        /// right every state keeps, and the login-type rights come last because they read
-        /// _userLoginType and _isBindMsisdn as currently set, so set those first.
-        /// </summary>
-        /// <summary>
         /// 图片缓存目录
         /// </summary>
         public string GetTempImageDir()
@@ -439,6 +434,11 @@ namespace Bravilin.iApp.welmedor.StatusTrack
             return IPhoneUtility.HomeDirectory + "/Library/Caches/ImageCache";
         }
 
+        /// <summary>
+        /// Order matters: clearing first drops rights left from an earlier login, Nomal is the base
+        /// right every state keeps, and the login-type rights come last because they read
+        /// _userLoginType and _isBindMsisdn as currently set, so set those first.
+        /// </summary>
         public void ResetPopedom()
         {
             // 首先把权限置为空
