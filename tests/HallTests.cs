@@ -42,8 +42,7 @@ namespace Tests
 			Menu.Open("营业厅");
 			HostConsole.Execute("tap 2 1");
 			HostConsole.Execute("search 海珠");
-			string screen = HostConsole.Screen();
-			StringAssert.DoesNotContain("营业厅 |", screen);
+			StringAssert.DoesNotContain("营业厅 |", HostConsole.Screen());
 		}
 
 		[Test]

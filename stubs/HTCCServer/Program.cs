@@ -104,7 +104,7 @@ namespace HTCCServer
 			return (XmlElement)_data.SelectSingleNode("/ServerData/Users/User[@Msisdn='" + (msisdn ?? "").Replace("'", "") + "']");
 		}
 
-		private static string A(XmlNode node, string name)
+		private static string Attr(XmlNode node, string name)
 		{
 			return ((XmlElement)node).GetAttribute(name);
 		}
@@ -139,9 +139,9 @@ namespace HTCCServer
 				case SERVICE_REQUEST_COMMAND_ID.InterfaceUrl:
 				{
 					HTMSInterfaceUrlResp resp = (HTMSInterfaceUrlResp)response;
-					resp.InterfaceUrlMain = A(app, "InterfaceUrlMain");
-					resp.InterfaceUrlSpare = A(app, "InterfaceUrlSpare");
-					resp.UpdateFTPUrl = A(app, "UpdateFtpUrl");
+					resp.InterfaceUrlMain = Attr(app, "InterfaceUrlMain");
+					resp.InterfaceUrlSpare = Attr(app, "InterfaceUrlSpare");
+					resp.UpdateFTPUrl = Attr(app, "UpdateFtpUrl");
 					break;
 				}
 				case SERVICE_REQUEST_COMMAND_ID.UpdateFileList:
@@ -151,9 +151,9 @@ namespace HTCCServer
 					resp.UpdateModuleList = new ArrayList();
 					foreach (XmlNode file in _data.SelectNodes("/ServerData/UpdateFiles/File"))
 					{
-						if (string.CompareOrdinal(A(file, "UpdateTime"), last) > 0)
+						if (string.CompareOrdinal(Attr(file, "UpdateTime"), last) > 0)
 						{
-							resp.AddUpdateFile(A(file, "Name"), HTMConvert.ToInt(A(file, "Size")), A(file, "Module"));
+							resp.AddUpdateFile(Attr(file, "Name"), HTMConvert.ToInt(Attr(file, "Size")), Attr(file, "Module"));
 						}
 					}
 					resp.NewVersionFlag = resp.ModuleCount > 0 ? 1 : 0;
@@ -174,8 +174,8 @@ namespace HTCCServer
 					string id = Load<HTMSNoticeDetailReq>(doc).NoticeId ?? "";
 					XmlNode node = _data.SelectSingleNode("/ServerData/Notices/Notice[@Id='" + id.Replace("'", "") + "']");
 					if (node == null) { NoData(resp); break; }
-					resp.Title = A(node, "Title");
-					resp.Content = A(node, "Content");
+					resp.Title = Attr(node, "Title");
+					resp.Content = Attr(node, "Content");
 					break;
 				}
 				case SERVICE_REQUEST_COMMAND_ID.PromotionDetail:
@@ -184,14 +184,14 @@ namespace HTCCServer
 					string id = Load<HTMSPromotionDetailReq>(doc).PromotionId ?? "";
 					XmlNode node = _data.SelectSingleNode("/ServerData/Promotions/Promotion[@Id='" + id.Replace("'", "") + "']");
 					if (node == null) { NoData(resp); break; }
-					resp.Title = A(node, "Title");
-					resp.Content = A(node, "Content");
+					resp.Title = Attr(node, "Title");
+					resp.Content = Attr(node, "Content");
 					break;
 				}
 				case SERVICE_REQUEST_COMMAND_ID.AppStartup:
 				{
 					HTMSAppStartupResp resp = (HTMSAppStartupResp)response;
-					resp.CurrentVersion = A(app, "Version");
+					resp.CurrentVersion = Attr(app, "Version");
 					resp.HasUpdate = new Version(resp.CurrentVersion) > new Version(Load<HTMSAppStartupReq>(doc).AppVersion);
 					break;
 				}
@@ -227,10 +227,10 @@ namespace HTCCServer
 				{
 					if (user == null) break;
 					HTMSUserInfoResp resp = (HTMSUserInfoResp)response;
-					resp.Brand = (HTMBrand)HTMConvert.ToInt(A(user, "Brand"));
-					resp.CurrentFee = A(user, "CurrentFee");
-					resp.LeftFee = A(user, "LeftFee");
-					resp.CountDate = A(user, "CountDate");
+					resp.Brand = (HTMBrand)HTMConvert.ToInt(Attr(user, "Brand"));
+					resp.CurrentFee = Attr(user, "CurrentFee");
+					resp.LeftFee = Attr(user, "LeftFee");
+					resp.CountDate = Attr(user, "CountDate");
 					resp.DataUpdateTime = Now;
 					break;
 				}
@@ -239,9 +239,9 @@ namespace HTCCServer
 					if (user == null) break;
 					HTMSUserIntegralResp resp = (HTMSUserIntegralResp)response;
 					XmlNode node = user["Integral"];
-					resp.CurrentIntegral = A(node, "Current");
-					resp.LastMonthIntegral = A(node, "LastMonth");
-					resp.ThisYearIntegral = A(node, "ThisYear");
+					resp.CurrentIntegral = Attr(node, "Current");
+					resp.LastMonthIntegral = Attr(node, "LastMonth");
+					resp.ThisYearIntegral = Attr(node, "ThisYear");
 					break;
 				}
 				case SERVICE_REQUEST_COMMAND_ID.UserPackage:
@@ -249,15 +249,15 @@ namespace HTCCServer
 					if (user == null) break;
 					HTMSUserPackageResp resp = (HTMSUserPackageResp)response;
 					XmlNode node = user["Package"];
-					resp.VoicePackageType = A(node, "VoiceType");
-					resp.VoicePackageTotal = HTMConvert.ToInt(A(node, "VoiceTotal"));
-					resp.VoicePackageLeft = HTMConvert.ToInt(A(node, "VoiceLeft"));
-					resp.SmsPackageType = A(node, "SmsType");
-					resp.SmsPackageTotal = HTMConvert.ToInt(A(node, "SmsTotal"));
-					resp.SmsPackageLeft = HTMConvert.ToInt(A(node, "SmsLeft"));
-					resp.GprsPackageType = A(node, "GprsType");
-					resp.GprsPackageTotal = HTMConvert.ToDouble(A(node, "GprsTotal"));
-					resp.GprsPackageLeft = HTMConvert.ToDouble(A(node, "GprsLeft"));
+					resp.VoicePackageType = Attr(node, "VoiceType");
+					resp.VoicePackageTotal = HTMConvert.ToInt(Attr(node, "VoiceTotal"));
+					resp.VoicePackageLeft = HTMConvert.ToInt(Attr(node, "VoiceLeft"));
+					resp.SmsPackageType = Attr(node, "SmsType");
+					resp.SmsPackageTotal = HTMConvert.ToInt(Attr(node, "SmsTotal"));
+					resp.SmsPackageLeft = HTMConvert.ToInt(Attr(node, "SmsLeft"));
+					resp.GprsPackageType = Attr(node, "GprsType");
+					resp.GprsPackageTotal = HTMConvert.ToDouble(Attr(node, "GprsTotal"));
+					resp.GprsPackageLeft = HTMConvert.ToDouble(Attr(node, "GprsLeft"));
 					break;
 				}
 				case SERVICE_REQUEST_COMMAND_ID.UserRecentBillTotal:
@@ -267,9 +267,9 @@ namespace HTCCServer
 					foreach (XmlNode month in user.SelectNodes("Month"))
 					{
 						HTMSUserRecentBillItem item = new HTMSUserRecentBillItem();
-						item.Month = A(month, "Month");
+						item.Month = Attr(month, "Month");
 						foreach (XmlNode bill in month.SelectNodes("Bill"))
-							item.TotalFee += HTMConvert.ToDouble(A(bill, "Fee"));
+							item.TotalFee += HTMConvert.ToDouble(Attr(bill, "Fee"));
 						resp.AddBillItem(item);
 					}
 					resp.DataUpdateTime = Now;
@@ -285,11 +285,11 @@ namespace HTCCServer
 					foreach (XmlNode bill in bills)
 					{
 						HTMSUserBillItem item = new HTMSUserBillItem();
-						item.ListLevel = HTMConvert.ToInt(A(bill, "Level"));
-						item.ParentFeeName = A(bill, "Parent");
-						item.AccountName = A(bill, "Account");
-						item.FeeName = A(bill, "Name");
-						item.Fee = HTMConvert.ToDouble(A(bill, "Fee"));
+						item.ListLevel = HTMConvert.ToInt(Attr(bill, "Level"));
+						item.ParentFeeName = Attr(bill, "Parent");
+						item.AccountName = Attr(bill, "Account");
+						item.FeeName = Attr(bill, "Name");
+						item.Fee = HTMConvert.ToDouble(Attr(bill, "Fee"));
 						resp.AddUserBillItem(item);
 						resp.TotalFee += item.Fee;
 					}
@@ -301,13 +301,13 @@ namespace HTCCServer
 					HTMSUserBusinessSELMELINResp resp = (HTMSUserBusinessSELMELINResp)response;
 					foreach (XmlNode subs in user.SelectNodes("Business"))
 					{
-						XmlNode busi = Business(A(subs, "Code"));
+						XmlNode busi = Business(Attr(subs, "Code"));
 						HTMSUserBusinessSELMELINItem item = new HTMSUserBusinessSELMELINItem();
-						item.BusinessCode = A(subs, "Code");
-						item.BusinessName = busi == null ? item.BusinessCode : A(busi, "Name");
-						item.BusinessIntro = busi == null ? "" : A(busi, "Intro");
-						item.BusinessFee = busi == null ? "" : A(busi, "Fee");
-						item.SubsDate = A(subs, "SubsDate");
+						item.BusinessCode = Attr(subs, "Code");
+						item.BusinessName = busi == null ? item.BusinessCode : Attr(busi, "Name");
+						item.BusinessIntro = busi == null ? "" : Attr(busi, "Intro");
+						item.BusinessFee = busi == null ? "" : Attr(busi, "Fee");
+						item.SubsDate = Attr(subs, "SubsDate");
 						item.CanUnsubs = true;
 						resp.AddBusinessItem(item);
 					}
@@ -321,15 +321,15 @@ namespace HTCCServer
 					foreach (XmlNode sp in user.SelectNodes("SP"))
 					{
 						HTMSUserBusinessSPItem item = new HTMSUserBusinessSPItem();
-						item.BusinessID = A(sp, "Id");
-						item.BusinessCode = A(sp, "Code");
-						item.BusinessTypeCode = A(sp, "Type");
-						item.CorporationCode = A(sp, "Corp");
-						item.CorporationName = A(sp, "CorpName");
-						item.BusinessName = A(sp, "Name");
-						item.BusinessIntro = A(sp, "Intro");
-						item.SubsDate = A(sp, "SubsDate");
-						item.BusinessFee = A(sp, "Fee");
+						item.BusinessID = Attr(sp, "Id");
+						item.BusinessCode = Attr(sp, "Code");
+						item.BusinessTypeCode = Attr(sp, "Type");
+						item.CorporationCode = Attr(sp, "Corp");
+						item.CorporationName = Attr(sp, "CorpName");
+						item.BusinessName = Attr(sp, "Name");
+						item.BusinessIntro = Attr(sp, "Intro");
+						item.SubsDate = Attr(sp, "SubsDate");
+						item.BusinessFee = Attr(sp, "Fee");
 						item.CanUnsubs = true;
 						resp.AddBusinessItem(item);
 					}
@@ -369,7 +369,7 @@ namespace HTCCServer
 					HTMSBusinessSPUnsubscribeResp resp = (HTMSBusinessSPUnsubscribeResp)response;
 					XmlNode sp = null;
 					foreach (XmlNode node in user.SelectNodes("SP"))
-						if (A(node, "Code") == req.BusinessCode && A(node, "Corp") == req.CorporationCode)
+						if (Attr(node, "Code") == req.BusinessCode && Attr(node, "Corp") == req.CorporationCode)
 							sp = node;
 					resp.ProcessResult = sp != null;
 					resp.ProcessErrorDesc = sp != null ? "退订成功" : "未订购该业务";
@@ -409,7 +409,7 @@ namespace HTCCServer
 					string number;
 					if (!_queues.TryGetValue(req.Msisdn + "/" + req.ServiceHallId, out number)) { NoData(resp); break; }
 					resp.ServiceHallId = req.ServiceHallId;
-					resp.ServiceType = A(Hall(req.ServiceHallId), "ServiceType");
+					resp.ServiceType = Attr(Hall(req.ServiceHallId), "ServiceType");
 					resp.QueueNumber = number;
 					resp.QueueStatus = HTMServiceHallQueueStatus.Queueing;
 					resp.FrontPeople = (int.Parse(number) - 1).ToString();
@@ -431,7 +431,7 @@ namespace HTCCServer
 					foreach (char c in chinese)
 					{
 						XmlNode node = _data.SelectSingleNode("/ServerData/PinYin/Char[@Hanzi='" + c + "']");
-						jianpin += node == null ? c.ToString() : A(node, "JianPin");
+						jianpin += node == null ? c.ToString() : Attr(node, "JianPin");
 					}
 					resp.AddJianPin(chinese, jianpin);
 					resp.JianpinString = jianpin;
@@ -465,9 +465,9 @@ namespace HTCCServer
 		private static HTMSNoticeAndPromotionRespItem NoticeItem(XmlNode node)
 		{
 			HTMSNoticeAndPromotionRespItem item = new HTMSNoticeAndPromotionRespItem();
-			item.Id = A(node, "Id");
-			item.Title = A(node, "Title");
-			item.Desc = A(node, "Desc");
+			item.Id = Attr(node, "Id");
+			item.Title = Attr(node, "Title");
+			item.Desc = Attr(node, "Desc");
 			return item;
 		}
 
@@ -478,11 +478,11 @@ namespace HTCCServer
 			if (type == HTMPasswordType.SJDX)
 			{
 				string sent;
-				if (!_randomPasswords.TryGetValue(A(user, "Msisdn"), out sent))
+				if (!_randomPasswords.TryGetValue(Attr(user, "Msisdn"), out sent))
 					return HTMLoginResult.RandomPasswordExpired;
 				return sent == password ? HTMLoginResult.Success : HTMLoginResult.PasswordError;
 			}
-			return A(user, "Password") == password ? HTMLoginResult.Success : HTMLoginResult.PasswordError;
+			return Attr(user, "Password") == password ? HTMLoginResult.Success : HTMLoginResult.PasswordError;
 		}
 
 		private static string LoginDesc(HTMLoginResult result)
