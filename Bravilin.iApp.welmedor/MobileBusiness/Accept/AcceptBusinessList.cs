@@ -58,8 +58,6 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.Accept
         {
             if (null == _thisANPProvinceCode || _thisANPProvinceCode.Length < 5)
             {
-                ClientSetting setting = ClientSetting.Instance;
-
                 if (IPhoneUtility.IsFileExist("config/accept/busi_list.xml"))
                 {
                     _thisANPProvinceCode = UserStatus.Instance.ProvinceCode;

@@ -63,9 +63,7 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.Accept
         private void LoadFromFile(string sBusinessListFileName)
         {
             TextReader reader = new StreamReader(sBusinessListFileName);
-            string text = reader.ReadToEnd();
-
-            TextParser parser = new TextParser(text);
+            TextParser parser = new TextParser(reader.ReadToEnd());
             // Only the text between <bss> and </bss> is parsed into commands; each child command
             // of the SELECT command becomes one item.
             CommandCollection commands = parser.ParseLines("<bss>", "</bss>");

@@ -66,11 +66,11 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.NewBusiness
 		/// </summary>
 		public string BusinessName { get { return _businessName; } set { _businessName = value; } }
 
-		private string _businessName__JianPin;
+		private string _businessName_JianPin;
 		/// <summary>
 		/// 业务名称带简拼
 		/// </summary>
-		public string BusinessName__JianPin { get { return _businessName__JianPin; } set { _businessName__JianPin = value; } }
+		public string BusinessName_JianPin { get { return _businessName_JianPin; } set { _businessName_JianPin = value; } }
 
 		private string _smsCommand;
 		/// <summary>
@@ -264,7 +264,7 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.NewBusiness
 				NewBusinessListItem item = new NewBusinessListItem();
 				item.BusinessCode = NodeText(businessNode, "BusinessCode");
 				item.BusinessName = NodeText(businessNode, "BusinessName");
-				item.BusinessName__JianPin = NodeText(businessNode, "BusinessName_JianPin");
+				item.BusinessName_JianPin = NodeText(businessNode, "BusinessName_JianPin");
 				item.SmsCommand = NodeText(businessNode, "SmsCommand");
 				item.SmsDestDN = NodeText(businessNode, "SmsDestDN");
 				item.TopChargePoint = ToInt(NodeText(businessNode, "TopChargePoint"));
@@ -299,7 +299,7 @@ namespace Bravilin.iApp.welmedor.MobileBusiness.NewBusiness
 			MBSearchResultList resultList = new MBSearchResultList();
 			foreach (NewBusinessListItem item in _arrBusinessItems)
 			{
-				if (MBSearchEngine.IsMatch(sTextForSearch, item.BusinessName, item.BusinessName__JianPin))
+				if (MBSearchEngine.IsMatch(sTextForSearch, item.BusinessName, item.BusinessName_JianPin))
 					resultList.AddItem(item.ToMBSearchResultItem());
 			}
 			return resultList;
