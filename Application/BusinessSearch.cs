@@ -164,7 +164,7 @@ namespace Application
 				if(this._controller.searchDisplayController.DisplaysSearchResults)
 				{
 					// if the search controller is currently being displayed
-					ViewDefineItem main = this.lsdItems[indexPath.Row];
+					ViewDefineItem selectedItem = this.lsdItems[indexPath.Row];
 					// Deactivation runs before the pop and the navigation, so the search overlay
 					// is closed before the navigation stack changes. Passing false, false turns
 					// off the animation.
@@ -177,11 +177,11 @@ namespace Application
 
                     // Every element of lsdItems is declared as BusinessViewDefineItem, so this
                     // test fails only for a null entry.
-                    if (main is BusinessViewDefineItem)
+                    if (selectedItem is BusinessViewDefineItem)
                     {
                         // The target is chosen by the item's ViewName, and its Name is passed
                         // along with it.
-                        ViewHelper.NavigateTo(navigationController,((BusinessViewDefineItem)main).ViewName, main.Name, (BusinessViewDefineItem)main);
+                        ViewHelper.NavigateTo(navigationController,((BusinessViewDefineItem)selectedItem).ViewName, selectedItem.Name, (BusinessViewDefineItem)selectedItem);
                     }
 				}
 			}
