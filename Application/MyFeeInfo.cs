@@ -159,7 +159,7 @@ namespace Application
 			HTMSUserInfoResp userInfo = (HTMSUserInfoResp)response;
 			UserFeeInfor feeInfo = UserStatus.Instance.UserFeeInfo;
 			feeInfo.Msisdn = request.Msisdn;
-			feeInfo.Brand = (AcceptBusinessBrand)(int)userInfo.Brand;
+			feeInfo.Brand = (AcceptBusinessBrand)userInfo.Brand;
 			feeInfo.CurrentFee = userInfo.CurrentFee;
 			feeInfo.LeftFee = userInfo.LeftFee;
 			feeInfo.CountDate = userInfo.CountDate;

@@ -85,7 +85,7 @@ namespace Application
 			// 没有当前用户的业务列表时才向服务器查询
 			if (UserStatus.Instance.UserSmsBusinessInfo.Msisdn != UserStatus.Instance.Msisdn)
 			{
-				UpdateMobileBusinessInfo();
+				UpdateSmsBusinessInfo();
 			}
 			RefreshSmsBusinessView();
 		}
@@ -103,15 +103,15 @@ namespace Application
 		/// </summary>
 		private void HandleNavigationItemRightBarButtonItemhandleClicked(object sender, EventArgs e)
 		{
-			UpdateMobileBusinessInfo();
+			UpdateSmsBusinessInfo();
 			RefreshSmsBusinessView();
 		}
 		#endregion
 		#region PrivateMethod
 		/// <summary>
-		/// Updates the mobile business info.
+		/// Updates the SMS business info.
 		/// </summary>
-		private void UpdateMobileBusinessInfo()
+		private void UpdateSmsBusinessInfo()
 		{
 			HTMSUserBusinessSPReq request = new HTMSUserBusinessSPReq();
 			request.CommandID = SERVICE_REQUEST_COMMAND_ID.UserBusinessSP;
