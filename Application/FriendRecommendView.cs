@@ -146,8 +146,7 @@ namespace Application
 			}
 		}
 		/// <summary>
-		/// The search display controller is bound as an outlet like the views; the interface file
-		/// must contain one under this name.
+		/// The search display controller is bound as an outlet like the views.
 		/// </summary>
 		[Connect("searchDisplayController")]
 		private UISearchDisplayController searchDisplayController {

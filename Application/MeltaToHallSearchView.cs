@@ -184,8 +184,7 @@ namespace Application
 			}
 		}
 		/// <summary>
-		/// The search display controller, bound like a view outlet; the interface file must supply
-		/// one under this name.
+		/// The search display controller, bound like a view outlet.
 		/// </summary>
 		[Connect("searchDisplayController")]
 		private UISearchDisplayController searchDisplayController {

@@ -74,8 +74,7 @@ namespace Application
 			}
 		}
 		/// <summary>
-		/// The getter casts the stored native object to UITableView, so the interface file must
-		/// connect a table here.
+		/// The getter casts the stored native object to UITableView.
 		/// </summary>
 		[Connect("tableView")]
 		private UITableView tableView {

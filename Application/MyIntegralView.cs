@@ -1,6 +1,6 @@
 /*
  * Declares the controller registered as "MyIntegralView", with a root view and a table bound as
- * outlets from the interface file. Lifecycle overrides for loading and appearing sit alongside a
+ * outlets. Lifecycle overrides for loading and appearing sit alongside a
  * handler shaped for a bar button click and private update and refresh methods. Only this class
  * can call the update and refresh methods, and the click handler has the EventHandler signature so
  * it can be attached to a button's Clicked event.
@@ -145,7 +145,7 @@ namespace Application
 			}
 		}
 		/// <summary>
-		/// The table outlet; the interface file must contain an outlet named exactly "tableView".
+		/// The table outlet.
 		/// </summary>
 		[Connect("tableView")]
 		private UITableView tableView {

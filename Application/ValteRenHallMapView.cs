@@ -287,8 +287,7 @@ namespace Application
 			}
 		}
 		/// <summary>
-		/// The native field is cast to GARRITROMapView, so the interface file must put that class
-		/// here or the cast throws.
+		/// The native field is cast to GARRITROMapView.
 		/// </summary>
 		[Connect("mapView")]
 		private GARRITROMapView mapView {
