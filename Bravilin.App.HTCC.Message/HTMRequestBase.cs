@@ -1,7 +1,6 @@
 /*
  * Common base for every request type. It keeps a command identifier and a device identifier that
- * callers set through write-only properties. Both packet synchronization hooks are overridden here
- * with empty bodies.
+ * callers set through properties.
  */
 namespace  Bravilin.App.HTCC.Message
 {
@@ -14,9 +13,6 @@ namespace  Bravilin.App.HTCC.Message
 	{
 
 		#region 成员变量
-		/// <summary>
-		/// Private and written only by the CommandID setter, so derived requests cannot read it.
-		/// </summary>
 		private string _commandID;
 		private string _deviceID;
 		#endregion

@@ -1,7 +1,6 @@
 /*
  * Common base for every response type. It holds the command identifier, an HTMErrorCode and an
- * error description, all set through write-only properties. Both packet synchronization hooks are
- * overridden with empty bodies.
+ * error description.
  */
 namespace  Bravilin.App.HTCC.Message
 {

@@ -1,6 +1,6 @@
 /*
  * Request for the exit command. It adds no fields to the command and device identifiers it
- * inherits, and overrides both hooks with empty bodies.
+ * inherits.
  */
 namespace  Bravilin.App.HTCC.Message
 {

@@ -1,6 +1,6 @@
 /*
  * Startup request carrying the app version and the device's platform, platform version, brand and
- * model. Each value sits in its own string field behind a write-only property, and nothing here
+ * model. Each value sits in its own string field behind a property, and nothing here
  * checks its format.
  */
 namespace  Bravilin.App.HTCC.Message

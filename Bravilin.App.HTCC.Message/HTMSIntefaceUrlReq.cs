@@ -1,6 +1,6 @@
 /*
  * Request for interface addresses, carrying the app name, the app version and the device platform
- * with its version. Each is a plain string behind a write-only property.
+ * with its version. Each is a plain string behind a property.
  */
 namespace  Bravilin.App.HTCC.Message
 {

@@ -1,7 +1,7 @@
 /*
  * Reply holding two separate lists, notices and promotions, of HTMSNoticeAndPromotionRespItem
- * entries. Each entry carries an id, title, description, icon and action. Neither list is created
- * here: NoticeList and PromotionList must each be assigned before its count or add method is
+ * entries. Each entry carries an id, title, description, icon and action.
+ * NoticeList and PromotionList must each be assigned before its count or add method is
  * called. The detail requests take an id, which matches the Id field of these items.
  */
 namespace  Bravilin.App.HTCC.Message

@@ -18,7 +18,7 @@ namespace  Bravilin.App.HTCC.Message
 	public class HTMSUpdateFileItem
 	{
 		/// <summary>
-		/// The item's fields have setters only and are filled once by AddUpdateFile.
+		/// The item's fields are filled once by AddUpdateFile.
 		/// </summary>
 		private string _ftpFileName;
 		private int _fileSize;

@@ -1,7 +1,6 @@
 /*
  * Holds the settings for one sub-menu entry: title, description, icon name, target screen name,
- * definition file, parameter strings, a nested sub-menu list and a data packet. Every property is
- * write-only, so the stored values can only be read inside this class.
+ * definition file, parameter strings, a nested sub-menu list and a data packet.
  * BusinessSubViewDefineList.LoadFromFile fills everything except the nested list and the packet.
  */
 using Bravilin.Net.XmlPacket;

@@ -1,6 +1,6 @@
 /*
  * Holds one top-level business entry: its code, name, target screen name, definition file,
- * parameter strings and a sub-menu list. All properties are write-only.
+ * parameter strings and a sub-menu list.
  * BusinessViewDefineList.LoadFromFile fills every property except SubViewDefineList, which stays
  * null.
  */
