@@ -15,7 +15,6 @@ using System.Xml;
 using Bravilin.Data;
 using Bravilin.iApp.welmedor.MobileBusiness.Search;
 using Bravilin.iApp.welmedor.StatusTrack;
-using Bravilin.iApp.welmedor.Common;
 using Bravilin.iPhoneUtil;
 
 namespace Bravilin.iApp.welmedor.MobileBusiness.Accept
